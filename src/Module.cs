@@ -1,0 +1,1180 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal partial class Module
+{
+	/// <summary>
+	/// Every declaration here has a native body: MethodImplOptions.Unmanaged marks the
+	/// implementation as native code, PreserveSig keeps the return value exactly as declared, and
+	/// SuppressUnmanagedCodeSecurity skips the security stack walk on each call. Sizes are uint,
+	/// matching a 32-bit size_t, so these signatures fit only a 32-bit process.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Lockit_Destruct(
+		std._Lockit* p0);
+
+	/// <summary>
+	/// Constructs into p0 and returns it. That same object must reach Lockit_Destruct to release
+	/// the lock, on every path.
+	/// </summary>
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern std._Lockit* Lockit_Construct(
+		std._Lockit* p0,
+		int p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void* @new(
+		uint p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void delete(
+		void* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Fl_Gl_Window_Destruct(
+		Fl_Gl_Window* p0);
+
+	/// <summary>
+	/// FLTK keeps the label pointer p5 without copying it, so the string must stay alive and
+	/// unchanged while the window exists. Widgets constructed after the window are added to it
+	/// until Fl_Group_End.
+	/// </summary>
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern Fl_Window* Fl_Window_Construct(
+		Fl_Window* p0,
+		int p1,
+		int p2,
+		int p3,
+		int p4,
+		sbyte* p5);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Fl_Gl_Window_Show(
+		Fl_Gl_Window* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void DeleteArray(
+		void* p0);
+
+	/// <summary>
+	/// Call before enabling GL_COLOR_MATERIAL. Once it is enabled, the chosen material parameters
+	/// follow glColor.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glColorMaterial(
+		uint p0,
+		uint p1);
+
+	/// <summary>
+	/// Shininess accepts 0 to 128. Values outside that range are rejected.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glMaterialf(
+		uint p0,
+		uint p1,
+		float p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glMaterialfv(
+		uint p0,
+		uint p1,
+		float* p2);
+
+	/// <summary>
+	/// Colours and positions take 4 floats. A position with w = 0 is a directional light and w = 1
+	/// a point light. The position is transformed by the modelview matrix current at the call, so
+	/// setting it before or after gluLookAt decides whether the light moves with the camera.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glLightfv(
+		uint p0,
+		uint p1,
+		float* p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glLightModeli(
+		uint p0,
+		int p1);
+
+	/// <summary>
+	/// Components are clamped to 0 to 1, so a byte colour must be divided by 255 (128 becomes
+	/// 0.502).
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glClearColor(
+		float p0,
+		float p1,
+		float p2,
+		float p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glLineWidth(
+		float p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glShadeModel(
+		uint p0);
+
+	/// <summary>
+	/// Counter-clockwise is the default. Polygon winding must agree, or culling hides visible
+	/// faces.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glFrontFace(
+		uint p0);
+
+	/// <summary>
+	/// Has no effect until GL_CULL_FACE is enabled.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glCullFace(
+		uint p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glEnable(
+		uint p0);
+
+	/// <summary>
+	/// Compares depths only while GL_DEPTH_TEST is enabled and the window has a depth buffer.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glDepthFunc(
+		uint p0);
+
+	/// <summary>
+	/// p0 is the vertical field of view in degrees, p1 is width / height (800 x 600 gives 1.333),
+	/// and p2 and p3 are the near and far planes. Near must be above zero. Depth precision drops as
+	/// far / near grows: with near 0.1 and far 1000, most depth values go to the first few units.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void gluPerspective(
+		double p0,
+		double p1,
+		double p2,
+		double p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glLoadIdentity();
+
+	/// <summary>
+	/// Later matrix calls act on the selected stack. Returning to GL_MODELVIEW after setting the
+	/// projection keeps model transforms off the projection.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glMatrixMode(
+		uint p0);
+
+	/// <summary>
+	/// Recompute on every resize, and take the gluPerspective aspect from the same width and
+	/// height.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glViewport(
+		int p0,
+		int p1,
+		int p2,
+		int p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glPopMatrix();
+
+	/// <summary>
+	/// Submits commands only. It neither swaps buffers nor waits for completion.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glFlush();
+
+	/// <summary>
+	/// p0 must hold 16 floats in column-major order, with the translation in p0[12], p0[13] and
+	/// p0[14]. A row-major array produces the transpose.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glMultMatrixf(
+		float* p0);
+
+	/// <summary>
+	/// Multiplies onto the current matrix, so the transform called last is applied to vertices
+	/// first.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glTranslatef(
+		float p0,
+		float p1,
+		float p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glPolygonMode(
+		uint p0,
+		uint p1);
+
+	/// <summary>
+	/// The parameters are eye, centre and up vector. Up must not be parallel to the view direction:
+	/// eye (0,0,5), centre (0,0,0) and up (0,0,1) give a degenerate matrix.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void gluLookAt(
+		double p0,
+		double p1,
+		double p2,
+		double p3,
+		double p4,
+		double p5,
+		double p6,
+		double p7,
+		double p8);
+
+	/// <summary>
+	/// Every push needs a pop in the same matrix mode. The modelview stack holds at least 32
+	/// entries and the projection stack at least 2. An overflowing push is ignored.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glPushMatrix();
+
+	/// <summary>
+	/// Leaving out the depth bit keeps the previous frame's depths.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glClear(
+		uint p0);
+
+	/// <summary>
+	/// A nonzero return means the event was used. Events an override does not consume should return
+	/// the base result so FLTK can pass them on.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int Fl_Window_Handle(
+		Fl_Window* p0,
+		int p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int Fl_EventKey(
+		int p0);
+
+	/// <summary>
+	/// p1 must hold every value the query returns, such as 16 floats for a matrix.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glGetFloatv(
+		uint p0,
+		float* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glRotatef(
+		float p0,
+		float p1,
+		float p2,
+		float p3);
+
+	/// <summary>
+	/// A negative argument returns NaN.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern double sqrt(
+		double p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void String_Construct(
+		std._String_base* p0);
+
+	/// <summary>
+	/// The regions must not overlap. Use memmove when they might.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void* memcpy(
+		void* p0,
+		void* p1,
+		uint p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void* memmove(
+		void* p0,
+		void* p1,
+		uint p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void String_Destruct(
+		std._String_base* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Exception_Destruct(
+		exception* p0);
+
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern exception* Exception_Construct(
+		exception* p0,
+		exception* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void __CxxUnregisterExceptionObject(
+		void* p0,
+		int p1);
+
+	/// <summary>
+	/// Does not return. p1 describes the thrown type so a catch can match it.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void _CxxThrowException(
+		void* p0,
+		_s__ThrowInfo* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int __CxxRegisterExceptionObject(
+		void* p0,
+		void* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int __CxxQueryExceptionSize();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int __CxxDetectRethrow(
+		void* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int __CxxExceptionFilter(
+		void* p0,
+		void* p1,
+		int p2,
+		void* p3);
+
+	/// <summary>
+	/// p2 and p3 are the file name and line the debug heap records for leak reports. Release this
+	/// memory only with DeleteArray.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void* NewArray(
+		uint p0,
+		std._DebugHeapTag_t* p1,
+		sbyte* p2,
+		int p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void free(
+		void* p0);
+
+	/// <summary>
+	/// The stream pointer is invalid afterwards, even when EOF reports a failure.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int fclose(
+		_iobuf* p0);
+
+	/// <summary>
+	/// Returns null on failure. Text mode turns "\r\n" into "\n", which changes byte counts and
+	/// fseek offsets, so binary data needs "b" in the mode.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern _iobuf* fopen(
+		sbyte* p0,
+		sbyte* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Ios_Base_Clear(
+		std.ios_base* p0,
+		int p1,
+		bool p2);
+
+	/// <summary>
+	/// True from a throw until the matching catch. It is marshalled as one byte.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe static extern bool UncaughtException();
+
+	/// <summary>
+	/// Each lock must be matched by Mutex_Unlock on the same mutex, including when an exception
+	/// leaves early.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Mutex_Lock(
+		std._Mutex* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Mutex_Unlock(
+		std._Mutex* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern uint strlen(
+		sbyte* p0);
+
+	/// <summary>
+	/// The argument must be EOF or a value from 0 to 255. Characters read through sbyte* that are
+	/// above 127 are negative and must be widened through byte first, so -23 is passed as 233.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int toupper(
+		int p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int tolower(
+		int p0);
+
+	/// <summary>
+	/// Only marks the widget. Drawing happens the next time the event loop flushes.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Fl_Widget_Redraw(
+		Fl_Widget* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int Fl_Run();
+
+	/// <summary>
+	/// The destination needs strlen(p1) + 1 bytes, so "mesh" needs 5.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern sbyte* strcpy(
+		sbyte* p0,
+		sbyte* p1);
+
+	/// <summary>
+	/// p1 is converted to one byte and repeated, so filling an int array with 1 gives 0x01010101
+	/// (16843009) in each element, not 1.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void* memset(
+		void* p0,
+		int p1,
+		uint p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void* NewArray(
+		uint p0);
+
+	/// <summary>
+	/// Returns 0 when the dialog was cancelled.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int File_Chooser_Count(
+		Fl_File_Chooser* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void File_Chooser_Show(
+		Fl_File_Chooser* p0);
+
+	/// <summary>
+	/// p1 is 1-based, up to File_Chooser_Count. Returns null when nothing was chosen. Copy the text
+	/// before the chooser is reused or destructed.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern sbyte* File_Chooser_Value(
+		Fl_File_Chooser* p0,
+		int p1);
+
+	/// <summary>
+	/// Blocks until an event arrives. A modal dialog loops on this while File_Chooser_Shown is
+	/// nonzero.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int Fl_Wait();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int File_Chooser_Shown(
+		Fl_File_Chooser* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void File_Chooser_Destruct(
+		Fl_File_Chooser* p0);
+
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern Fl_File_Chooser* File_Chooser_Construct(
+		Fl_File_Chooser* p0,
+		sbyte* p1,
+		sbyte* p2,
+		int p3,
+		sbyte* p4);
+
+	/// <summary>
+	/// Handles pending events without blocking.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int Fl_Check();
+
+	/// <summary>
+	/// The parameters are message, pattern, initial file name and a relative flag. Returns null on
+	/// cancel. The result sits in a buffer reused by the next call, so copy it first.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern sbyte* fl_file_chooser(
+		sbyte* p0,
+		sbyte* p1,
+		sbyte* p2,
+		int p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Fl_Widget_Hide(
+		Fl_Widget* p0);
+
+	/// <summary>
+	/// Returns nonzero only when the state changed. For round buttons in a radio set it does not
+	/// clear the siblings.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int Fl_Button_Value(
+		Fl_Button* p0,
+		int p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Fl_Widget_Show(
+		Fl_Widget* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int Fl_Valuator_Value(
+		Fl_Valuator* p0,
+		double p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SpecialName]
+	public unsafe static extern Fl_Value_Input* Fl_Value_Input_Construct(
+		Fl_Value_Input* p0,
+		int p1,
+		int p2,
+		int p3,
+		int p4,
+		sbyte* p5);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SpecialName]
+	public unsafe static extern Fl_Button* Fl_Button_Construct(
+		Fl_Button* p0,
+		int p1,
+		int p2,
+		int p3,
+		int p4,
+		sbyte* p5);
+
+	/// <summary>
+	/// Reports pending events without handling them, so it can be polled cheaply inside a long
+	/// computation.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int Fl_Ready();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SpecialName]
+	public unsafe static extern Fl_Round_Button* Fl_Round_Button_Construct(
+		Fl_Round_Button* p0,
+		int p1,
+		int p2,
+		int p3,
+		int p4,
+		sbyte* p5);
+
+	/// <summary>
+	/// Stops adding newly constructed widgets to this group. If it is skipped, later widgets land
+	/// inside the group.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Fl_Group_End(
+		Fl_Group* p0);
+
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern Fl_Check_Button* Fl_Check_Button_Construct(
+		Fl_Check_Button* p0,
+		int p1,
+		int p2,
+		int p3,
+		int p4,
+		sbyte* p5);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SpecialName]
+	public unsafe static extern Fl_Group* Fl_Group_Construct(
+		Fl_Group* p0,
+		int p1,
+		int p2,
+		int p3,
+		int p4,
+		sbyte* p5);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern Fl_Group* Fl_Group_Current();
+
+	/// <summary>
+	/// The item array must end with an item whose text is null, or the copy reads past the end.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Fl_Menu_Copy(
+		Fl_Menu_* p0,
+		Fl_Menu_Item* p1);
+
+	/// <summary>
+	/// This form leaves the window position to the window manager.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SpecialName]
+	public unsafe static extern Fl_Window* Fl_Window_Construct(
+		Fl_Window* p0,
+		int p1,
+		int p2,
+		sbyte* p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Fl_Double_Window_Show(
+		Fl_Double_Window* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SpecialName]
+	public unsafe static extern Fl_Menu_* Fl_Menu_Construct(
+		Fl_Menu_* p0,
+		int p1,
+		int p2,
+		int p3,
+		int p4,
+		sbyte* p5);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Fl_Menu_Destruct(
+		Fl_Menu_* p0);
+
+	/// <summary>
+	/// When the source has p2 or more characters, no terminator is written: copying "surface" with
+	/// p2 = 4 leaves "surf" unterminated. A shorter source is padded with zeros up to p2.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern sbyte* strncpy(
+		sbyte* p0,
+		sbyte* p1,
+		uint p2);
+
+	/// <summary>
+	/// Searching for 0 returns the terminator's address. Returns null when the character is absent.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern sbyte* strchr(
+		sbyte* p0,
+		int p1);
+
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern exception* Exception_Construct(
+		exception* p0);
+
+	/// <summary>
+	/// The destination must hold strlen(p0) + strlen(p1) + 1 bytes.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern sbyte* strcat(
+		sbyte* p0,
+		sbyte* p1);
+
+	/// <summary>
+	/// p2 is the base, from 2 to 36. The buffer must hold 12 bytes for any base-10 int
+	/// ("-2147483648" is 11 characters plus the terminator) and 33 for base 2. A minus sign is
+	/// written only in base 10.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern sbyte* itoa(
+		int p0,
+		sbyte* p1,
+		int p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glPointSize(
+		float p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glEnd();
+
+	/// <summary>
+	/// Normal and colour are latched at each vertex, so glNormal3fv and glColor3fv must come before
+	/// the vertex they describe.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glVertex3fv(
+		float* p0);
+
+	/// <summary>
+	/// Between glBegin and glEnd only vertex, normal, colour and material calls are allowed.
+	/// glEnable, matrix calls and glLoadName there are errors.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glBegin(
+		uint p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glDisable(
+		uint p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glColor3f(
+		float p0,
+		float p1,
+		float p2);
+
+	/// <summary>
+	/// Returns a 26-byte buffer ending in a newline and terminator. The next call overwrites it, so
+	/// copy the text first. Returns null for negative or out-of-range times.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern sbyte* _ctime64(
+		long* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void _ftime64(
+		__timeb64* p0);
+
+	/// <summary>
+	/// Ticks run at 1000 per second on this runtime, so 2500 ticks between two calls is 2.5 s. The
+	/// int count wraps after 2^31 ms, about 24.8 days. The call returns -1 when the time is
+	/// unavailable.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int clock();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Facet_Destruct(
+		std.locale.facet* p0);
+
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern bad_cast* Bad_Cast_Construct(
+		bad_cast* p0,
+		sbyte* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern std.locale.facet* Locale_GetFacet(
+		std.locale* p0,
+		uint p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void* @new(
+		uint p0,
+		std._DebugHeapTag_t* p1,
+		sbyte* p2,
+		int p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void delete(
+		void* p0,
+		std._DebugHeapTag_t* p1,
+		sbyte* p2,
+		int p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Locinfo_Destruct(
+		std._Locinfo* p0);
+
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern std._Locinfo* Locinfo_Construct(
+		std._Locinfo* p0,
+		sbyte* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern uint strcspn(
+		sbyte* p0,
+		sbyte* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void* memchr(
+		void* p0,
+		int p1,
+		uint p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern lconv* localeconv();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern _Cvtvec _Getcvt();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Ios_Base_Destruct(
+		std.ios_base* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Mutex_Destruct(
+		std._Mutex* p0);
+
+	/// <summary>
+	/// Returns the number of items written. Fewer than p2 means a write error.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern uint fwrite(
+		void* p0,
+		uint p1,
+		uint p2,
+		_iobuf* p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int fputc(
+		int p0,
+		_iobuf* p1);
+
+	/// <summary>
+	/// Only one pushed-back character is guaranteed, pushing EOF fails, and a seek discards it.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int ungetc(
+		int p0,
+		_iobuf* p1);
+
+	/// <summary>
+	/// Returns int so that EOF (-1) stays distinct from byte 255.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int fgetc(
+		_iobuf* p0);
+
+	/// <summary>
+	/// The position is opaque, so pass to fsetpos only values obtained from this call.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int fgetpos(
+		_iobuf* p0,
+		long* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int fseek(
+		_iobuf* p0,
+		int p1,
+		int p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int fsetpos(
+		_iobuf* p0,
+		long* p1);
+
+	/// <summary>
+	/// Must come before any other operation on the stream, and a supplied buffer must outlive the
+	/// stream.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int setvbuf(
+		_iobuf* p0,
+		sbyte* p1,
+		int p2,
+		uint p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int fflush(
+		_iobuf* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern _iobuf* File_Open(
+		sbyte* p0,
+		int p1,
+		int p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Ios_Base_Init(
+		std.ios_base* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Ios_Base_AddStd(
+		std.ios_base* p0);
+
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern std.locale* Locale_Construct(
+		std.locale* p0);
+
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern std._Mutex* Mutex_Construct(
+		std._Mutex* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern _Ctypevec _Getctype();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int _Tolower(
+		int p0,
+		_Ctypevec* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int _Toupper(
+		int p0,
+		_Ctypevec* p1);
+
+	/// <summary>
+	/// A leading minus is accepted and the result is negated, so "-1" yields 4294967295 rather than
+	/// an error.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern uint strtoul(
+		sbyte* p0,
+		sbyte** p1,
+		int p2);
+
+	/// <summary>
+	/// Points at the calling thread's errno, so read it on the same thread that made the call.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int* _errno();
+
+	/// <summary>
+	/// With base 0 a "0x" prefix means hex and a leading 0 means octal, so "010" parses as 8. On
+	/// overflow the result is the int limit and errno becomes ERANGE. Success does not clear errno,
+	/// so set *_errno() to 0 before calling. If *p1 equals p0, no digits were converted.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int strtol(
+		sbyte* p0,
+		sbyte** p1,
+		int p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern long _strtoi64(
+		sbyte* p0,
+		sbyte** p1,
+		int p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern ulong _strtoui64(
+		sbyte* p0,
+		sbyte** p1,
+		int p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern float _Stof(
+		sbyte* p0,
+		sbyte** p1,
+		int p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern double _Stod(
+		sbyte* p0,
+		sbyte** p1,
+		int p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern double _Stold(
+		sbyte* p0,
+		sbyte** p1,
+		int p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Native_Initializer1();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Native_Initializer2();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Native_Initializer3();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Native_Initializer4();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Native_Initializer5();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Native_Initializer6();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Native_Initializer7();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Native_Initializer8();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern double fabs(
+		double p0);
+
+	/// <summary>
+	/// abs(int.MinValue) returns int.MinValue, because +2147483648 does not fit in an int.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern int abs(
+		int p0);
+
+	/// <summary>
+	/// Normals should be unit length for correct lighting. Scaling in the modelview also changes
+	/// their length.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glNormal3fv(
+		float* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glColor3fv(
+		float* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glVertex3f(
+		float p0,
+		float p1,
+		float p2);
+
+	/// <summary>
+	/// Has an effect only in GL_SELECT render mode, and it is an error inside glBegin/glEnd.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void glLoadName(
+		uint p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern void Native_Initializer9();
+
+	/// <summary>
+	/// Initializes the runtime and static objects before main. Its return value is the process exit
+	/// code.
+	/// </summary>
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	public unsafe static extern uint _mainCRTStartup();
+}
