@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 #nullable disable
 
-internal partial class Module
+internal static unsafe partial class Module
 {
     public unsafe static void bnx(sbyte* _Left, sbyte* _Right)
     {
@@ -66,7 +66,7 @@ internal partial class Module
     public unsafe static std.locale* bok(std.locale* _Left, std.locale* _Right)
     {
         *(int*)_Left = *(int*)_Right;
-        boj(*(int*)_Left);
+        boj((std.locale.facet*)(*(int*)_Left));
         return _Left;
     }
 
@@ -97,7 +97,7 @@ internal partial class Module
         *(float*)((nint)_this + 12) = farplane;
         if (*(int*)((nint)_this + 16) != 0)
         {
-            eel(*(int*)((nint)_this + 16), (int)width, (int)height, (int)nearplane, (int)farplane);
+            eel((Mesh*)(*(int*)((nint)_this + 16)), (int)width, (int)height, (int)nearplane, (int)farplane);
         }
     }
 
@@ -162,12 +162,12 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Runs cgy first and frees the object only when bit 0 of __flags is set. The pointer is
+    /// Runs Ctr2SufManagerDestruct first and frees the object only when bit 0 of __flags is set. The pointer is
     /// returned either way.
     /// </summary>
     public unsafe static void* bpa(Ctr2SufManager* _this, uint __flags)
     {
-        cgy(_this);
+        Ctr2SufManagerDestruct(_this);
         if ((__flags & 1) != 0)
         {
             delete(_this);
@@ -244,7 +244,7 @@ internal partial class Module
         // The translate is applied before the 16 floats at 200 are multiplied in, so the rotation
         // turns the mesh about its own origin after the move.
         glMultMatrixf((float*)((nint)_this + 200));
-        cha(*(int*)((nint)_this + 152));
+        cha((Ctr2SufManager*)(*(int*)((nint)_this + 152)));
         glFlush();
         glPopMatrix();
         *(sbyte*)((nint)_this + 282) = 0;
@@ -737,46 +737,46 @@ internal partial class Module
     public unsafe static void brg(GLWindow* _this, int filenum, sbyte** fnames)
     {
         _global_IsCtrGraph = false;
-        ciu(*(int*)((nint)_this + 152), filenum, fnames);
+        ciu((Ctr2SufManager*)(*(int*)((nint)_this + 152)), filenum, fnames);
         RedrawWindow();
     }
 
     public unsafe static void brh(GLWindow* _this, int filenum, sbyte** fnames)
     {
         _global_IsCtrGraph = false;
-        ciw(*(int*)((nint)_this + 152), filenum, fnames);
+        ciw((Ctr2SufManager*)(*(int*)((nint)_this + 152)), filenum, fnames);
         RedrawWindow();
     }
 
     public unsafe static void brj(GLWindow* _this, int filenum, sbyte** fnames)
     {
-        civ(*(int*)((nint)_this + 152), filenum, fnames);
+        civ((Ctr2SufManager*)(*(int*)((nint)_this + 152)), filenum, fnames);
         RedrawWindow();
     }
 
     public unsafe static void brk(GLWindow* _this)
     {
-        crh(*(int*)((nint)_this + 152));
+        crh((Ctr2SufManager*)(*(int*)((nint)_this + 152)));
     }
 
     public unsafe static void brl(GLWindow* _this, sbyte* fname)
     {
-        crk(*(int*)((nint)_this + 152), fname);
+        crk((Ctr2SufManager*)(*(int*)((nint)_this + 152)), fname);
     }
 
     public unsafe static void brm(GLWindow* _this)
     {
-        cro(*(int*)((nint)_this + 152), false);
+        cro((Ctr2SufManager*)(*(int*)((nint)_this + 152)), false);
     }
 
     public unsafe static void brn(GLWindow* _this)
     {
-        crn(*(int*)((nint)_this + 152));
+        crn((Ctr2SufManager*)(*(int*)((nint)_this + 152)));
     }
 
     public unsafe static void bro(GLWindow* _this)
     {
-        ckj(*(int*)((nint)_this + 152));
+        ckj((Ctr2SufManager*)(*(int*)((nint)_this + 152)));
         RedrawWindow();
     }
 
@@ -820,17 +820,17 @@ internal partial class Module
     }
 
     /// <summary>
-    /// A null stream buffer at 40 always adds bit 4 to the state passed to efs.
+    /// A null stream buffer at 40 always adds bit 4 to the state passed to Ios_Base_Clear.
     /// </summary>
     public unsafe static void bsu(std.ag* _this, int _State, [MarshalAs(UnmanagedType.U1)] bool _Except)
     {
         int state = ((*(int*)((nint)_this + 40) == 0) ? (_State | 4) : _State);
-        efs((std.ios_base*)_this, state, _Except);
+        Ios_Base_Clear((std.ios_base*)_this, state, _Except);
     }
 
     public unsafe static void bsx(std.ah* _this)
     {
-        efv((std._Mutex*)((nint)_this + 4));
+        Mutex_Unlock((std._Mutex*)((nint)_this + 4));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -848,7 +848,7 @@ internal partial class Module
 
     public unsafe static void btf(std.ah* _this)
     {
-        efu((std._Mutex*)((nint)_this + 4));
+        Mutex_Lock((std._Mutex*)((nint)_this + 4));
     }
 
     public unsafe static sbyte btk(std.ag* _this)
@@ -943,7 +943,7 @@ internal partial class Module
 
     public unsafe static void buh(Fl_Menu_Bar* t)
     {
-        egv((Fl_Menu_*)t);
+        Fl_Menu_Destruct((Fl_Menu_*)t);
     }
 
     public unsafe static sbyte bui(Fl_Button* _this)
@@ -1038,7 +1038,7 @@ internal partial class Module
 
     public unsafe static void bvj(MainFrm* _this, Fl_Check_Button* __unnamed001, void* __unnamed002)
     {
-        bse(*(int*)((nint)_this + 4));
+        bse((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
     public unsafe static void bvk(Fl_Check_Button* _this, void* __unnamed001)
@@ -1054,13 +1054,13 @@ internal partial class Module
     /// </summary>
     public unsafe static void bvl(MainFrm* _this, Fl_Check_Button* __unnamed001, void* __unnamed002)
     {
-        if (bui(*(Fl_Button**)((nint)_this + 12)) != 0)
+        if (bui(((Fl_Button*)*(int*)((nint)_this + 12))) != 0)
         {
-            brr(*(int*)((nint)_this + 4), true);
+            brr((GLWindow*)(*(int*)((nint)_this + 4)), true);
         }
         else
         {
-            brr(*(int*)((nint)_this + 4), false);
+            brr((GLWindow*)(*(int*)((nint)_this + 4)), false);
         }
     }
 
@@ -1071,7 +1071,7 @@ internal partial class Module
 
     public unsafe static void bvn(MainFrm* _this, Fl_Check_Button* __unnamed001, void* __unnamed002)
     {
-        bsd(*(int*)((nint)_this + 4));
+        bsd((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
     public unsafe static void bvo(Fl_Check_Button* _this, void* __unnamed001)
@@ -1085,10 +1085,10 @@ internal partial class Module
     /// </summary>
     public unsafe static void bvp(MainFrm* _this, Fl_Round_Button* __unnamed001, void* __unnamed002)
     {
-        bui(*(Fl_Button**)((nint)_this + 16), 1);
-        bsf(*(int*)((nint)_this + 4), true);
-        bui(*(Fl_Button**)((nint)_this + 20), 0);
-        egi(*(int*)((nint)_this + 24));
+        Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 16)), 1);
+        bsf((GLWindow*)(*(int*)((nint)_this + 4)), true);
+        Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 20)), 0);
+        egi((Fl_Widget*)(*(int*)((nint)_this + 24)));
     }
 
     public unsafe static void bvq(Fl_Round_Button* _this, void* __unnamed001)
@@ -1102,10 +1102,10 @@ internal partial class Module
     /// </summary>
     public unsafe static void bvr(MainFrm* _this, Fl_Round_Button* __unnamed001, void* __unnamed002)
     {
-        bui(*(Fl_Button**)((nint)_this + 20), 1);
-        bsf(*(int*)((nint)_this + 4), false);
-        bui(*(Fl_Button**)((nint)_this + 16), 0);
-        egj(*(int*)((nint)_this + 24));
+        Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 20)), 1);
+        bsf((GLWindow*)(*(int*)((nint)_this + 4)), false);
+        Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 16)), 0);
+        egj((Fl_Widget*)(*(int*)((nint)_this + 24)));
     }
 
     public unsafe static void bvs(Fl_Round_Button* _this, void* __unnamed001)
@@ -1115,7 +1115,7 @@ internal partial class Module
 
     public unsafe static void bvt(MainFrm* _this, Fl_Button* __unnamed001, void* __unnamed002)
     {
-        bsg(*(int*)((nint)_this + 4));
+        bsg((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
     public unsafe static void bvu(Fl_Button* _this, void* __unnamed001)
@@ -1125,7 +1125,7 @@ internal partial class Module
 
     public unsafe static void bvv(MainFrm* _this, Fl_Button* __unnamed001, void* __unnamed002)
     {
-        bsi(*(int*)((nint)_this + 4));
+        bsi((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
     public unsafe static void bvw(Fl_Button* _this, void* __unnamed001)
@@ -1138,9 +1138,9 @@ internal partial class Module
     /// </summary>
     public unsafe static void bvx(MainFrm* _this, Fl_Round_Button* __unnamed001, void* __unnamed002)
     {
-        bui(*(Fl_Button**)((nint)_this + 28), 1);
-        bsh(*(int*)((nint)_this + 4), true);
-        bui(*(Fl_Button**)((nint)_this + 32), 0);
+        Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 28)), 1);
+        bsh((GLWindow*)(*(int*)((nint)_this + 4)), true);
+        Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 32)), 0);
     }
 
     public unsafe static void bvy(Fl_Round_Button* _this, void* __unnamed001)
@@ -1150,8 +1150,8 @@ internal partial class Module
 
     public unsafe static void bvz(MainFrm* _this, Fl_Round_Button* __unnamed001, void* __unnamed002)
     {
-        bui(*(Fl_Button**)((nint)_this + 32), 1);
-        bsh(*(int*)((nint)_this + 4), false);
-        bui(*(Fl_Button**)((nint)_this + 28), 0);
+        Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 32)), 1);
+        bsh((GLWindow*)(*(int*)((nint)_this + 4)), false);
+        Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 28)), 0);
     }
 }

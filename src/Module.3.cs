@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-internal partial class Module
+internal static unsafe partial class Module
 {
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool FloatConstIteratorNotEqual(std.cg.const_iterator* iterator, std.cg.const_iterator* _Right) => !FloatConstIteratorEqual(iterator, _Right);
@@ -9,14 +9,14 @@ internal partial class Module
     [SpecialName]
     public static unsafe std.aj.const_iterator* IntConstIteratorConstruct(std.aj.const_iterator* iterator, int* _Ptr)
     {
-        *(int**)iterator = _Ptr;
+        *(int*)iterator = (int)(_Ptr);
         return iterator;
     }
     
     /// <summary>
     /// The result counts ints, not bytes.
     /// </summary>
-    public static unsafe int IntConstIteratorDifference(std.aj.const_iterator* iterator, std.aj.const_iterator* _Right) => (int)(*(int**)iterator - *(int**)_Right);
+    public static unsafe int IntConstIteratorDifference(std.aj.const_iterator* iterator, std.aj.const_iterator* _Right) => (int)(((int*)*(int*)iterator) - ((int*)*(int*)_Right));
     
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool IntConstIteratorNotEqual(std.aj.const_iterator* iterator, std.aj.const_iterator* _Right) => !IntConstIteratorEqual(iterator, _Right);
@@ -24,14 +24,14 @@ internal partial class Module
     [SpecialName]
     public static unsafe std.ak.const_iterator* IntVectorConstIteratorConstruct(std.ak.const_iterator* iterator, std.aj* _Ptr)
     {
-        *(std.aj**)iterator = _Ptr;
+        *(int*)iterator = (int)(_Ptr);
         return iterator;
     }
     
     /// <summary>
     /// The result counts 16-byte elements, not bytes.
     /// </summary>
-    public static unsafe int IntVectorConstIteratorDifference(std.ak.const_iterator* iterator, std.ak.const_iterator* _Right) => (int)(*(std.aj**)iterator - *(std.aj**)_Right);
+    public static unsafe int IntVectorConstIteratorDifference(std.ak.const_iterator* iterator, std.ak.const_iterator* _Right) => (int)(((std.aj*)*(int*)iterator) - ((std.aj*)*(int*)_Right));
     
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool IntVectorConstIteratorNotEqual(std.ak.const_iterator* iterator, std.ak.const_iterator* _Right) => !IntVectorConstIteratorEqual(iterator, _Right);
@@ -44,9 +44,9 @@ internal partial class Module
     [SpecialName]
     public static unsafe std.cn._Node* TreeNodeConstruct(std.cn._Node* node, std.cn._Node* _Larg, std.cn._Node* _Parg, std.cn._Node* _Rarg, int* _Val, sbyte _Carg)
     {
-        *(std.cn._Node**)node = _Larg;
-        *(std.cn._Node**)((byte*)node + 4) = _Parg;
-        *(std.cn._Node**)((byte*)node + 8) = _Rarg;
+        *(int*)node = (int)(_Larg);
+        *(int*)((byte*)node + 4) = (int)(_Parg);
+        *(int*)((byte*)node + 8) = (int)(_Rarg);
         *(int*)((byte*)node + 12) = *_Val;
         *(sbyte*)((byte*)node + 16) = _Carg;
         *(sbyte*)((byte*)node + 17) = 0;
@@ -60,13 +60,13 @@ internal partial class Module
     
     public static unsafe std.aj.const_iterator* IntVectorBegin(std.aj* vector, std.aj.const_iterator* result)
     {
-        IntConstIteratorConstruct(result, *(int**)((byte*)vector + 4));
+        IntConstIteratorConstruct(result, ((int*)*(int*)((byte*)vector + 4)));
         return result;
     }
     
     public static unsafe std.aj.const_iterator* IntVectorEnd(std.aj* vector, std.aj.const_iterator* result)
     {
-        IntConstIteratorConstruct(result, *(int**)((byte*)vector + 8));
+        IntConstIteratorConstruct(result, ((int*)*(int*)((byte*)vector + 8)));
         return result;
     }
     
@@ -116,13 +116,13 @@ internal partial class Module
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool FloatConstIteratorEqual(std.cg.const_iterator* iterator, std.cg.const_iterator* _Right) => *(float**)iterator == *(float**)_Right;
+    public static unsafe bool FloatConstIteratorEqual(std.cg.const_iterator* iterator, std.cg.const_iterator* _Right) => ((float*)*(int*)iterator) == ((float*)*(int*)_Right);
     
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool IntConstIteratorEqual(std.aj.const_iterator* iterator, std.aj.const_iterator* _Right) => *(int**)iterator == *(int**)_Right;
+    public static unsafe bool IntConstIteratorEqual(std.aj.const_iterator* iterator, std.aj.const_iterator* _Right) => ((int*)*(int*)iterator) == ((int*)*(int*)_Right);
     
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool IntVectorConstIteratorEqual(std.ak.const_iterator* iterator, std.ak.const_iterator* _Right) => *(std.aj**)iterator == *(std.aj**)_Right;
+    public static unsafe bool IntVectorConstIteratorEqual(std.ak.const_iterator* iterator, std.ak.const_iterator* _Right) => ((std.aj*)*(int*)iterator) == ((std.aj*)*(int*)_Right);
     
     [SpecialName]
     public static unsafe std.cv* TreeBaseConstruct(std.cv* tree, std.cm _Parg) => tree;
@@ -227,7 +227,7 @@ internal partial class Module
         std.cn._Node** slot = (std.cn._Node**)@new(4u, (void*)_Ptr);
         if (slot != null)
         {
-            *slot = *_Val;
+            *(int*)slot = *(int*)_Val;
         }
     }
     
@@ -414,7 +414,7 @@ internal partial class Module
     
     public static unsafe std.aj.const_iterator* IntConstIteratorIncrement(std.aj.const_iterator* iterator)
     {
-        *(int**)iterator = *(int**)iterator + 1;
+        *(int*)iterator = (int)(((int*)*(int*)iterator) + 1);
         return iterator;
     }
     
@@ -489,13 +489,13 @@ internal partial class Module
     {
         // Layout shared by every vector here: offset 0 holds the allocator, 4 the first element, 8
         // one past the last element, and 12 one past the capacity.
-        std.aj** first = (std.aj**)((byte*)vector + 4);
-        std.aj** last = (std.aj**)((byte*)vector + 8);
-        std.aj** end = (std.aj**)((byte*)vector + 12);
+        int* first = (int*)((byte*)vector + 4);
+        int* last = (int*)((byte*)vector + 8);
+        int* end = (int*)((byte*)vector + 12);
         
-        *first = null;
-        *last = null;
-        *end = null;
+        *first = 0;
+        *last = 0;
+        *end = 0;
         if (_Capacity == 0u)
         {
             return false;
@@ -506,9 +506,9 @@ internal partial class Module
         }
         else
         {
-            *first = ccj((std.ct*)vector, _Capacity);
-            *last = *first;
-            *end = *first + _Capacity;
+            *first = (int)(ccj((std.ct*)vector, _Capacity));
+            *last = (int)(((std.aj*)*first));
+            *end = (int)(((std.aj*)*first) + _Capacity);
         }
         return true;
     }
@@ -520,18 +520,18 @@ internal partial class Module
     /// </summary>
     public static unsafe void IntVectorVectorTidy(std.ak* vector)
     {
-        std.aj** first = (std.aj**)((byte*)vector + 4);
-        std.aj** last = (std.aj**)((byte*)vector + 8);
-        std.aj** end = (std.aj**)((byte*)vector + 12);
+        int* first = (int*)((byte*)vector + 4);
+        int* last = (int*)((byte*)vector + 8);
+        int* end = (int*)((byte*)vector + 12);
         
-        if (*first != null)
+        if (((std.aj*)*first) != null)
         {
-            ccg(vector, *first, *last);
-            cci((std.ct*)vector, *first, (uint)(*end - *first));
+            ccg(vector, ((std.aj*)*first), ((std.aj*)*last));
+            cci((std.ct*)vector, ((std.aj*)*first), (uint)(((std.aj*)*end) - ((std.aj*)*first)));
         }
-        *first = null;
-        *last = null;
-        *end = null;
+        *first = 0;
+        *last = 0;
+        *end = 0;
     }
     
     [SpecialName]
@@ -550,17 +550,17 @@ internal partial class Module
     public static unsafe uint RecordVectorSize(std.de* vector)
     {
         // A vector that never allocated has a null first pointer and reports size 0.
-        std.cj* first = *(std.cj**)((byte*)vector + 4);
+        std.cj* first = ((std.cj*)*(int*)((byte*)vector + 4));
         if (first == null)
         {
             return 0u;
         }
-        return (uint)(*(std.cj**)((byte*)vector + 8) - first);
+        return (uint)(((std.cj*)*(int*)((byte*)vector + 8)) - first);
     }
     
     public static unsafe std.de.iterator* RecordVectorBegin(std.de* vector, std.de.iterator* result)
     {
-        RecordIteratorConstruct(result, *(std.cj**)((byte*)vector + 4));
+        RecordIteratorConstruct(result, ((std.cj*)*(int*)((byte*)vector + 4)));
         return result;
     }
     
@@ -581,7 +581,7 @@ internal partial class Module
     public static unsafe std.cn._Node* IntSetLowerBoundNode(std.ci* set, int* _Keyval)
     {
         std.cn._Node* node = *IntSetRoot(set);
-        std.cn._Node* result = *(std.cn._Node**)((byte*)set + 4);
+        std.cn._Node* result = ((std.cn._Node*)*(int*)((byte*)set + 4));
         while (*bzo(node) == 0)
         {
             if (caa((std.cm*)set, bzp(node), _Keyval))
@@ -609,21 +609,21 @@ internal partial class Module
     /// </summary>
     public static unsafe std.de.iterator* RecordIteratorAdvance(std.de.iterator* iterator, int _Off)
     {
-        *(std.cj**)iterator = *(std.cj**)iterator + _Off;
+        *(int*)iterator = (int)(((std.cj*)*(int*)iterator) + _Off);
         return iterator;
     }
     
     public static unsafe std.cj* RecordConstIteratorDereference(std.de.const_iterator* iterator)
     {
-        return *(std.cj**)iterator;
+        return ((std.cj*)*(int*)iterator);
     }
     
-    public static unsafe std.cn._Node** IntSetRoot(std.ci* set) => cax(*(std.cn._Node**)((byte*)set + 4));
+    public static unsafe Ptr32<std.cn._Node>* IntSetRoot(std.ci* set) => cax(((std.cn._Node*)*(int*)((byte*)set + 4)));
     
     [SpecialName]
     public static unsafe std.de.const_iterator* RecordConstIteratorConstruct(std.de.const_iterator* iterator, std.cj* _Ptr)
     {
-        *(std.cj**)iterator = _Ptr;
+        *(int*)iterator = (int)(_Ptr);
         return iterator;
     }
     
@@ -639,16 +639,16 @@ internal partial class Module
     
     public static unsafe void Ctr2SufManagerDestruct(Ctr2SufManager* manager)
     {
-        // Byte 114 gates the call to ciz. The pointer at offset 16 is passed to ees only when it
-        // is non-null.
+        // Byte 114 gates the call to ciz. The mesh at offset 16 is deleted only when it is
+        // non-null.
         if (*((byte*)manager + 114) != 0)
         {
             ciz(manager);
         }
-        int* weights = *(int**)((byte*)manager + 16);
-        if (weights != null)
+        Mesh* mesh = ((Mesh*)*(int*)((byte*)manager + 16));
+        if (mesh != null)
         {
-            ees(weights);
+            MeshScalarDeletingDestructor(mesh, 1u);
         }
     }
     
@@ -670,13 +670,13 @@ internal partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool RecordVectorBuy(std.de* vector, uint _Capacity)
     {
-        std.cj** first = (std.cj**)((byte*)vector + 4);
-        std.cj** last = (std.cj**)((byte*)vector + 8);
-        std.cj** end = (std.cj**)((byte*)vector + 12);
+        int* first = (int*)((byte*)vector + 4);
+        int* last = (int*)((byte*)vector + 8);
+        int* end = (int*)((byte*)vector + 12);
         
-        *first = null;
-        *last = null;
-        *end = null;
+        *first = 0;
+        *last = 0;
+        *end = 0;
         if (_Capacity == 0u)
         {
             return false;
@@ -687,27 +687,27 @@ internal partial class Module
         }
         else
         {
-            *first = RecordAllocatorAllocate((std.dj*)vector, _Capacity);
-            *last = *first;
-            *end = *first + _Capacity;
+            *first = (int)(RecordAllocatorAllocate((std.dj*)vector, _Capacity));
+            *last = (int)(((std.cj*)*first));
+            *end = (int)(((std.cj*)*first) + _Capacity);
         }
         return true;
     }
     
     public static unsafe void RecordVectorTidy(std.de* vector)
     {
-        std.cj** first = (std.cj**)((byte*)vector + 4);
-        std.cj** last = (std.cj**)((byte*)vector + 8);
-        std.cj** end = (std.cj**)((byte*)vector + 12);
+        int* first = (int*)((byte*)vector + 4);
+        int* last = (int*)((byte*)vector + 8);
+        int* end = (int*)((byte*)vector + 12);
         
-        if (*first != null)
+        if (((std.cj*)*first) != null)
         {
-            RecordVectorDestroyRange(vector, *first, *last);
-            RecordAllocatorDeallocate((std.dj*)vector, *first, (uint)(*end - *first));
+            RecordVectorDestroyRange(vector, ((std.cj*)*first), ((std.cj*)*last));
+            RecordAllocatorDeallocate((std.dj*)vector, ((std.cj*)*first), (uint)(((std.cj*)*end) - ((std.cj*)*first)));
         }
-        *first = null;
-        *last = null;
-        *end = null;
+        *first = 0;
+        *last = 0;
+        *end = 0;
     }
     
     [SpecialName]
@@ -723,13 +723,13 @@ internal partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool FloatVectorBuy(std.cg* vector, uint _Capacity)
     {
-        float** first = (float**)((byte*)vector + 4);
-        float** last = (float**)((byte*)vector + 8);
-        float** end = (float**)((byte*)vector + 12);
+        int* first = (int*)((byte*)vector + 4);
+        int* last = (int*)((byte*)vector + 8);
+        int* end = (int*)((byte*)vector + 12);
         
-        *first = null;
-        *last = null;
-        *end = null;
+        *first = 0;
+        *last = 0;
+        *end = 0;
         if (_Capacity == 0u)
         {
             return false;
@@ -740,27 +740,27 @@ internal partial class Module
         }
         else
         {
-            *first = ccd((std.cs*)vector, _Capacity);
-            *last = *first;
-            *end = *first + _Capacity;
+            *first = (int)(ccd((std.cs*)vector, _Capacity));
+            *last = (int)(((float*)*first));
+            *end = (int)(((float*)*first) + _Capacity);
         }
         return true;
     }
     
     public static unsafe void FloatVectorTidy(std.cg* vector)
     {
-        float** first = (float**)((byte*)vector + 4);
-        float** last = (float**)((byte*)vector + 8);
-        float** end = (float**)((byte*)vector + 12);
+        int* first = (int*)((byte*)vector + 4);
+        int* last = (int*)((byte*)vector + 8);
+        int* end = (int*)((byte*)vector + 12);
         
-        if (*first != null)
+        if (((float*)*first) != null)
         {
-            cca(vector, *first, *last);
-            ccc((std.cs*)vector, *first, (uint)(*end - *first));
+            cca(vector, ((float*)*first), ((float*)*last));
+            ccc((std.cs*)vector, ((float*)*first), (uint)(((float*)*end) - ((float*)*first)));
         }
-        *first = null;
-        *last = null;
-        *end = null;
+        *first = 0;
+        *last = 0;
+        *end = 0;
     }
     
     [SpecialName]
@@ -776,13 +776,13 @@ internal partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool FloatVectorVectorBuy(std.dl* vector, uint _Capacity)
     {
-        std.cg** first = (std.cg**)((byte*)vector + 4);
-        std.cg** last = (std.cg**)((byte*)vector + 8);
-        std.cg** end = (std.cg**)((byte*)vector + 12);
+        int* first = (int*)((byte*)vector + 4);
+        int* last = (int*)((byte*)vector + 8);
+        int* end = (int*)((byte*)vector + 12);
         
-        *first = null;
-        *last = null;
-        *end = null;
+        *first = 0;
+        *last = 0;
+        *end = 0;
         if (_Capacity == 0u)
         {
             return false;
@@ -793,27 +793,27 @@ internal partial class Module
         }
         else
         {
-            *first = FloatVectorAllocatorAllocate((std.dk*)vector, _Capacity);
-            *last = *first;
-            *end = *first + _Capacity;
+            *first = (int)(FloatVectorAllocatorAllocate((std.dk*)vector, _Capacity));
+            *last = (int)(((std.cg*)*first));
+            *end = (int)(((std.cg*)*first) + _Capacity);
         }
         return true;
     }
     
     public static unsafe void FloatVectorVectorTidy(std.dl* vector)
     {
-        std.cg** first = (std.cg**)((byte*)vector + 4);
-        std.cg** last = (std.cg**)((byte*)vector + 8);
-        std.cg** end = (std.cg**)((byte*)vector + 12);
+        int* first = (int*)((byte*)vector + 4);
+        int* last = (int*)((byte*)vector + 8);
+        int* end = (int*)((byte*)vector + 12);
         
-        if (*first != null)
+        if (((std.cg*)*first) != null)
         {
-            FloatVectorVectorDestroyRange(vector, *first, *last);
-            FloatVectorAllocatorDeallocate((std.dk*)vector, *first, (uint)(*end - *first));
+            FloatVectorVectorDestroyRange(vector, ((std.cg*)*first), ((std.cg*)*last));
+            FloatVectorAllocatorDeallocate((std.dk*)vector, ((std.cg*)*first), (uint)(((std.cg*)*end) - ((std.cg*)*first)));
         }
-        *first = null;
-        *last = null;
-        *end = null;
+        *first = 0;
+        *last = 0;
+        *end = 0;
     }
     
     [SpecialName]
@@ -830,7 +830,7 @@ internal partial class Module
     
     public static unsafe void RecordVectorDestroyRange(std.de* vector, std.cj* _First, std.cj* _Last)
     {
-        cig(_First, _Last, (std.dj*)vector);
+        DestroyRecordsImpl(_First, _Last, (std.dj*)vector, RecordPointerCategory(&_First, &_Last));
     }
     
     [SpecialName]
@@ -853,7 +853,7 @@ internal partial class Module
     
     public static unsafe void FloatVectorVectorDestroyRange(std.dl* vector, std.cg* _First, std.cg* _Last)
     {
-        cii(_First, _Last, (std.dk*)vector);
+        cii(_First, _Last, (std.dk*)vector, FloatVectorPointerCategory(&_First, &_Last));
     }
     
     [SpecialName]

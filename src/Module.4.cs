@@ -53,7 +53,7 @@ internal static unsafe partial class Module
 
 	public static void* cir(global::std.cg* a, uint b)
 	{
-		chf(a);
+		FloatVectorDestruct(a);
 		if ((b & 1) != 0)
 		{
 			delete(a);
@@ -69,7 +69,7 @@ internal static unsafe partial class Module
 	{
 		if (*(int*)((nint)a + 20) != 0)
 		{
-			efk(*(int*)((nint)a + 20));
+			DeleteArray((void*)*(int*)((nint)a + 20));
 		}
 		*(int*)((nint)a + 20) = 0;
 	}
@@ -105,7 +105,7 @@ internal static unsafe partial class Module
 		global::Mesh* mesh = (global::Mesh*)*(int*)((nint)a + 16);
 		if (mesh != null)
 		{
-			cgz(mesh, 1u);
+			MeshScalarDeletingDestructor(mesh, 1u);
 		}
 		*(int*)((nint)a + 16) = 0;
 		*(sbyte*)((nint)a + 113) = 0;
@@ -113,12 +113,12 @@ internal static unsafe partial class Module
 	}
 
 	/// <summary>
-	/// dhl fills the lists at 40, 56 and 72, the float at 88 and the flag at 112. crl runs only
+	/// LoadContourFiles fills the lists at 40, 56 and 72, the float at 88 and the flag at 112. crl runs only
 	/// after that, on the new data.
 	/// </summary>
 	public static void civ(global::Ctr2SufManager* a, int filenum, sbyte** fnames)
 	{
-		dhl(filenum, fnames, (std.cg*)((nint)a + 40), (std.dl*)((nint)a + 56), (std.ak*)((nint)a + 72), (float*)((nint)a + 88), (bool*)((nint)a + 112));
+		LoadContourFiles(filenum, fnames, (std.cg*)((nint)a + 40), (std.dl*)((nint)a + 56), (std.ak*)((nint)a + 72), (float*)((nint)a + 88), (bool*)((nint)a + 112));
 		crl(a);
 	}
 
@@ -200,7 +200,7 @@ internal static unsafe partial class Module
 	{
 		if (*(int*)a != 0)
 		{
-			cpf(cjr(*(int*)a));
+			cpf(cjr((std.locale.facet*)*(int*)a));
 		}
 	}
 
@@ -211,7 +211,7 @@ internal static unsafe partial class Module
 
 	public static global::std.locale* cjx(global::std.ios_base* a, global::std.locale* b)
 	{
-		bok(b, ((int*)a)[9]);
+		bok(b, (std.locale*)((int*)a)[9]);
 		return b;
 	}
 
@@ -231,7 +231,7 @@ internal static unsafe partial class Module
 
 	public static void ckm(global::std.de* a)
 	{
-		chj(a);
+		RecordVectorTidy(a);
 	}
 
 	public static void ckn(global::std.ed* a)
@@ -591,7 +591,7 @@ internal static unsafe partial class Module
 
 	public static void cmr(global::std.ed* a, global::correspnCtrEdge* _First, global::correspnCtrEdge* _Last)
 	{
-		cpj(_First, _Last, (std.er*)a);
+		cpj(_First, _Last, (std.er*)a, cqc(&_First, &_Last));
 	}
 
 	public static void cms(global::std.er* a, global::correspnCtrEdge* _Ptr, uint count)
@@ -606,7 +606,7 @@ internal static unsafe partial class Module
 
 	public static void cmu(global::std.dy* a, global::std.eh* _First, global::std.eh* _Last)
 	{
-		cpk(_First, _Last, (std.ee*)a);
+		cpk(_First, _Last, (std.ee*)a, cqd(&_First, &_Last));
 	}
 
 	public static global::std.ee* clp(global::std.ee* a, global::std.ee* other)
@@ -631,7 +631,7 @@ internal static unsafe partial class Module
 
 	public static void cmz(global::std.dz* a, global::std.ei* _First, global::std.ei* _Last)
 	{
-		cpm(_First, _Last, (std.ef*)a);
+		cpm(_First, _Last, (std.ef*)a, cqe(&_First, &_Last));
 	}
 
 	public static global::std.ef* clu(global::std.ef* a, global::std.ef* other)
@@ -656,7 +656,7 @@ internal static unsafe partial class Module
 
 	public static void cne(global::std.dr* a, global::EdgeRegItem* _First, global::EdgeRegItem* _Last)
 	{
-		cpo(_First, _Last, (std.eg*)a);
+		cpo(_First, _Last, (std.eg*)a, cqf(&_First, &_Last));
 	}
 
 	public static global::std.eg* clz(global::std.eg* a, global::std.eg* other)
@@ -676,7 +676,7 @@ internal static unsafe partial class Module
 
 	public static void cni(global::std.eh* a, global::SUBSPACECTRVER* _First, global::SUBSPACECTRVER* _Last)
 	{
-		cpq(_First, _Last, (std.es*)a);
+		cpq(_First, _Last, (std.es*)a, cqg(&_First, &_Last));
 	}
 
 	public static void cnj(global::std.es* a, global::SUBSPACECTRVER* _Ptr, uint count)
@@ -686,7 +686,7 @@ internal static unsafe partial class Module
 
 	public static void cnk(global::std.ei* a, global::SUBSPACECTREDGE* _First, global::SUBSPACECTREDGE* _Last)
 	{
-		cpr(_First, _Last, (std.et*)a);
+		cpr(_First, _Last, (std.et*)a, cqh(&_First, &_Last));
 	}
 
 	public static void cnl(global::std.et* a, global::SUBSPACECTREDGE* _Ptr, uint count)
@@ -864,19 +864,19 @@ internal static unsafe partial class Module
 
 	public static global::std.e* coj(global::std.em* a, global::std.e* b)
 	{
-		bpg(b, ((int*)a)[2]);
+		bpg(b, (sbyte*)((int*)a)[2]);
 		return b;
 	}
 
 	public static global::std.e* cok(global::std.em* a, global::std.e* b)
 	{
-		bpg(b, ((int*)a)[4]);
+		bpg(b, (sbyte*)((int*)a)[4]);
 		return b;
 	}
 
 	public static global::std.e* col(global::std.em* a, global::std.e* b)
 	{
-		bpg(b, ((int*)a)[5]);
+		bpg(b, (sbyte*)((int*)a)[5]);
 		return b;
 	}
 
@@ -995,9 +995,9 @@ internal static unsafe partial class Module
 	/// </summary>
 	public static void cpe(global::std.em* a)
 	{
-		bqp(((int*)a)[2]);
-		bqp(((int*)a)[4]);
-		bqp(((int*)a)[5]);
+		bqp((void*)((int*)a)[2]);
+		bqp((void*)((int*)a)[4]);
+		bqp((void*)((int*)a)[5]);
 	}
 
 	public static global::std.e* con(global::std.e* a, global::std.e* _Right, uint _Roff, uint _Count)

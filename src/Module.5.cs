@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-internal unsafe partial class Module
+internal static unsafe partial class Module
 {
     /// <summary>
     /// This returns an empty tag that only selects an overload, and its arguments are never read.
@@ -160,7 +160,7 @@ internal unsafe partial class Module
 
     public static std.cg.const_iterator* cre(std.cg.const_iterator* iterator)
     {
-        *(byte**)iterator += 4;
+        *(int*)iterator += 4;
         return iterator;
     }
 
@@ -194,7 +194,7 @@ internal unsafe partial class Module
     public static std.eh.iterator* crz(std.eh* vector, std.eh.iterator* result)
     {
         // This returns an iterator at the first element, read from offset 4.
-        return csv(result, *(SUBSPACECTRVER**)((byte*)vector + 4));
+        return csv(result, ((SUBSPACECTRVER*)*(int*)((byte*)vector + 4)));
     }
 
     public static SUBSPACECTRVER* csb(std.eh.iterator* iterator)
@@ -207,19 +207,19 @@ internal unsafe partial class Module
     {
         // This returns an iterator at the last pointer, read from offset 8, which is one past the
         // final element.
-        cns(result, *(std.eh**)((byte*)vector + 8));
+        cns(result, ((std.eh*)*(int*)((byte*)vector + 8)));
         return result;
     }
 
     public static std.dz.iterator* csg(std.dz* vector, std.dz.iterator* result)
     {
-        cnv(result, *(std.ei**)((byte*)vector + 8));
+        cnv(result, ((std.ei*)*(int*)((byte*)vector + 8)));
         return result;
     }
 
     public static std.eh.iterator* csj(std.eh* vector, std.eh.iterator* result)
     {
-        return csv(result, *(SUBSPACECTRVER**)((byte*)vector + 8));
+        return csv(result, ((SUBSPACECTRVER*)*(int*)((byte*)vector + 8)));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -227,12 +227,12 @@ internal unsafe partial class Module
     {
         // The vector keeps its first, last and end pointers at byte offsets 4, 8 and 12. Offset 0
         // is not read here.
-        SUBSPACECTRVER** myFirst = (SUBSPACECTRVER**)((byte*)vector + 4);
-        SUBSPACECTRVER** myLast = (SUBSPACECTRVER**)((byte*)vector + 8);
-        SUBSPACECTRVER** myEnd = (SUBSPACECTRVER**)((byte*)vector + 12);
-        *myFirst = null;
-        *myLast = null;
-        *myEnd = null;
+        int* myFirst = (int*)((byte*)vector + 4);
+        int* myLast = (int*)((byte*)vector + 8);
+        int* myEnd = (int*)((byte*)vector + 12);
+        *myFirst = 0;
+        *myLast = 0;
+        *myEnd = 0;
         if (_Capacity == 0)
         {
             return false;
@@ -246,9 +246,9 @@ internal unsafe partial class Module
         }
         else
         {
-            *myFirst = ctg((std.es*)vector, _Capacity);
-            *myLast = *myFirst;
-            *myEnd = (SUBSPACECTRVER*)((byte*)*myFirst + _Capacity * 20);
+            *myFirst = (int)(ctg((std.es*)vector, _Capacity));
+            *myLast = (int)(((SUBSPACECTRVER*)*myFirst));
+            *myEnd = (int)((SUBSPACECTRVER*)((byte*)*myFirst + _Capacity * 20));
         }
 
         return true;
@@ -266,19 +266,19 @@ internal unsafe partial class Module
 
     public static std.ei.iterator* csp(std.ei* vector, std.ei.iterator* result)
     {
-        cob(result, *(SUBSPACECTREDGE**)((byte*)vector + 8));
+        cob(result, ((SUBSPACECTREDGE*)*(int*)((byte*)vector + 8)));
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool csr(std.ei* vector, uint _Capacity)
     {
-        SUBSPACECTREDGE** myFirst = (SUBSPACECTREDGE**)((byte*)vector + 4);
-        SUBSPACECTREDGE** myLast = (SUBSPACECTREDGE**)((byte*)vector + 8);
-        SUBSPACECTREDGE** myEnd = (SUBSPACECTREDGE**)((byte*)vector + 12);
-        *myFirst = null;
-        *myLast = null;
-        *myEnd = null;
+        int* myFirst = (int*)((byte*)vector + 4);
+        int* myLast = (int*)((byte*)vector + 8);
+        int* myEnd = (int*)((byte*)vector + 12);
+        *myFirst = 0;
+        *myLast = 0;
+        *myEnd = 0;
         if (_Capacity == 0)
         {
             return false;
@@ -290,9 +290,9 @@ internal unsafe partial class Module
         }
         else
         {
-            *myFirst = ctl((std.et*)vector, _Capacity);
-            *myLast = *myFirst;
-            *myEnd = (SUBSPACECTREDGE*)((byte*)*myFirst + _Capacity * 28);
+            *myFirst = (int)(ctl((std.et*)vector, _Capacity));
+            *myLast = (int)(((SUBSPACECTREDGE*)*myFirst));
+            *myEnd = (int)((SUBSPACECTREDGE*)((byte*)*myFirst + _Capacity * 28));
         }
 
         return true;
@@ -317,19 +317,19 @@ internal unsafe partial class Module
 
     public static std.eh.iterator* csw(std.eh.iterator* iterator, int _Off)
     {
-        *(byte**)iterator += _Off * 20;
+        *(int*)iterator += _Off * 20;
         return iterator;
     }
 
     public static SUBSPACECTRVER* csx(std.eh.const_iterator* iterator)
     {
-        SUBSPACECTRVER* element = *(SUBSPACECTRVER**)iterator;
+        SUBSPACECTRVER* element = ((SUBSPACECTRVER*)*(int*)iterator);
         return element;
     }
 
     public static uint csy(std.dy* vector)
     {
-        byte* myFirst = *(byte**)((byte*)vector + 4);
+        byte* myFirst = ((byte*)*(int*)((byte*)vector + 4));
         if (myFirst == null)
         {
             return 0;
@@ -337,7 +337,7 @@ internal unsafe partial class Module
 
         // The difference from first to end counts capacity in 16-byte elements, so 64 bytes gives
         // 4. A null first means nothing was ever allocated, and the result is 0.
-        return (uint)((*(byte**)((byte*)vector + 12) - myFirst) >> 4);
+        return (uint)((((byte*)*(int*)((byte*)vector + 12)) - myFirst) >> 4);
     }
 
     public static std.eh* csz(std.dy* vector, std.eh* _Ptr, uint _Count, std.eh* _Val)
@@ -349,13 +349,13 @@ internal unsafe partial class Module
 
     public static uint cta(std.dz* vector)
     {
-        byte* myFirst = *(byte**)((byte*)vector + 4);
+        byte* myFirst = ((byte*)*(int*)((byte*)vector + 4));
         if (myFirst == null)
         {
             return 0;
         }
 
-        return (uint)((*(byte**)((byte*)vector + 12) - myFirst) >> 4);
+        return (uint)((((byte*)*(int*)((byte*)vector + 12)) - myFirst) >> 4);
     }
 
     public static std.ei* ctb(std.dz* vector, std.ei* _Ptr, uint _Count, std.ei* _Val)
@@ -366,14 +366,14 @@ internal unsafe partial class Module
 
     public static uint ctc(std.eh* vector)
     {
-        byte* myFirst = *(byte**)((byte*)vector + 4);
+        byte* myFirst = ((byte*)*(int*)((byte*)vector + 4));
         if (myFirst == null)
         {
             return 0;
         }
 
         // Capacity is counted in 20-byte vertex elements, so 100 bytes gives 5.
-        return (uint)((*(byte**)((byte*)vector + 12) - myFirst) / 20);
+        return (uint)((((byte*)*(int*)((byte*)vector + 12)) - myFirst) / 20);
     }
 
     public static uint ctd(std.eh* vector)
@@ -401,14 +401,14 @@ internal unsafe partial class Module
 
     public static uint cth(std.ei* vector)
     {
-        byte* myFirst = *(byte**)((byte*)vector + 4);
+        byte* myFirst = ((byte*)*(int*)((byte*)vector + 4));
         if (myFirst == null)
         {
             return 0;
         }
 
         // Capacity is counted in 28-byte edge elements, so 84 bytes gives 3.
-        return (uint)((*(byte**)((byte*)vector + 12) - myFirst) / 28);
+        return (uint)((((byte*)*(int*)((byte*)vector + 12)) - myFirst) / 28);
     }
 
     public static uint cti(std.ei* vector)
@@ -443,7 +443,7 @@ internal unsafe partial class Module
     [SpecialName]
     public static std.eh.const_iterator* cto(std.eh.const_iterator* iterator, SUBSPACECTRVER* _Ptr)
     {
-        *(SUBSPACECTRVER**)iterator = _Ptr;
+        *(int*)iterator = (int)(_Ptr);
         return iterator;
     }
 
@@ -455,12 +455,12 @@ internal unsafe partial class Module
 
     public static std.eh.const_iterator* crz(std.eh* vector, std.eh.const_iterator* result)
     {
-        return cto(result, *(SUBSPACECTRVER**)((byte*)vector + 4));
+        return cto(result, ((SUBSPACECTRVER*)*(int*)((byte*)vector + 4)));
     }
 
     public static std.eh.const_iterator* csj(std.eh* vector, std.eh.const_iterator* result)
     {
-        return cto(result, *(SUBSPACECTRVER**)((byte*)vector + 8));
+        return cto(result, ((SUBSPACECTRVER*)*(int*)((byte*)vector + 8)));
     }
 
     public static uint ctr(std.es* allocator)
@@ -473,13 +473,13 @@ internal unsafe partial class Module
 
     public static std.ei.const_iterator* cmb(std.ei* vector, std.ei.const_iterator* result)
     {
-        cpa(result, *(SUBSPACECTREDGE**)((byte*)vector + 4));
+        cpa(result, ((SUBSPACECTREDGE*)*(int*)((byte*)vector + 4)));
         return result;
     }
 
     public static std.ei.const_iterator* csp(std.ei* vector, std.ei.const_iterator* result)
     {
-        cpa(result, *(SUBSPACECTREDGE**)((byte*)vector + 8));
+        cpa(result, ((SUBSPACECTREDGE*)*(int*)((byte*)vector + 8)));
         return result;
     }
 
@@ -492,16 +492,16 @@ internal unsafe partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ctt(std.dy.const_iterator* iterator, std.dy.const_iterator* _Right) => *(void**)iterator == *(void**)_Right;
+    public static bool ctt(std.dy.const_iterator* iterator, std.dy.const_iterator* _Right) => ((void*)*(int*)iterator) == ((void*)*(int*)_Right);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ctu(std.dz.const_iterator* iterator, std.dz.const_iterator* _Right) => *(void**)iterator == *(void**)_Right;
+    public static bool ctu(std.dz.const_iterator* iterator, std.dz.const_iterator* _Right) => ((void*)*(int*)iterator) == ((void*)*(int*)_Right);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ctv(std.eh.const_iterator* iterator, std.eh.const_iterator* _Right) => *(void**)iterator == *(void**)_Right;
+    public static bool ctv(std.eh.const_iterator* iterator, std.eh.const_iterator* _Right) => ((void*)*(int*)iterator) == ((void*)*(int*)_Right);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ctw(std.ei.const_iterator* iterator, std.ei.const_iterator* _Right) => *(void**)iterator == *(void**)_Right;
+    public static bool ctw(std.ei.const_iterator* iterator, std.ei.const_iterator* _Right) => ((void*)*(int*)iterator) == ((void*)*(int*)_Right);
 
     public static std.eh* cty(std.dy* vector, std.eh* _First, std.eh* _Last, std.eh* _Ptr)
     {
@@ -581,11 +581,11 @@ internal unsafe partial class Module
         // would destroy the very elements being read.
         if (vector != _Right)
         {
-            SUBSPACECTRVER** myFirst = (SUBSPACECTRVER**)((byte*)vector + 4);
-            SUBSPACECTRVER** myLast = (SUBSPACECTRVER**)((byte*)vector + 8);
-            SUBSPACECTRVER** myEnd = (SUBSPACECTRVER**)((byte*)vector + 12);
-            SUBSPACECTRVER* rightFirst = *(SUBSPACECTRVER**)((byte*)_Right + 4);
-            SUBSPACECTRVER* rightLast = *(SUBSPACECTRVER**)((byte*)_Right + 8);
+            int* myFirst = (int*)((byte*)vector + 4);
+            int* myLast = (int*)((byte*)vector + 8);
+            int* myEnd = (int*)((byte*)vector + 12);
+            SUBSPACECTRVER* rightFirst = ((SUBSPACECTRVER*)*(int*)((byte*)_Right + 4));
+            SUBSPACECTRVER* rightLast = ((SUBSPACECTRVER*)*(int*)((byte*)_Right + 8));
             if (clf(_Right) == 0)
             {
                 clg(vector);
@@ -597,9 +597,9 @@ internal unsafe partial class Module
                 // back, so no stale element stays counted.
                 if (clf(_Right) <= clf(vector))
                 {
-                    SUBSPACECTRVER* copyEnd = cuf(rightFirst, rightLast, *myFirst);
-                    cni(vector, copyEnd, *myLast);
-                    *myLast = (SUBSPACECTRVER*)((byte*)*myFirst + clf(_Right) * 20);
+                    SUBSPACECTRVER* copyEnd = cuf(rightFirst, rightLast, ((SUBSPACECTRVER*)*myFirst));
+                    cni(vector, copyEnd, ((SUBSPACECTRVER*)*myLast));
+                    *myLast = (int)((SUBSPACECTRVER*)((byte*)*myFirst + clf(_Right) * 20));
                 }
                 else if (clf(_Right) <= ctc(vector))
                 {
@@ -609,22 +609,22 @@ internal unsafe partial class Module
                     // with size 3, capacity 8 and a source of 5, three elements are assigned and
                     // two are constructed.
                     SUBSPACECTRVER* middle = (SUBSPACECTRVER*)((byte*)rightFirst + clf(vector) * 20);
-                    cuf(rightFirst, middle, *myFirst);
-                    *myLast = cug(vector, middle, rightLast, *myLast);
+                    cuf(rightFirst, middle, ((SUBSPACECTRVER*)*myFirst));
+                    *myLast = (int)(cug(vector, middle, rightLast, ((SUBSPACECTRVER*)*myLast)));
                 }
                 else
                 {
                     // Here the source exceeds the capacity. The old elements are destroyed and the
                     // whole block is freed before reallocating, so nothing leaks. If csl returns
                     // false, all three pointers stay null and the vector is left empty.
-                    if (*myFirst != null)
+                    if (((SUBSPACECTRVER*)*myFirst) != null)
                     {
-                        cni(vector, *myFirst, *myLast);
-                        cnj((std.es*)vector, *myFirst, (uint)(((byte*)*myEnd - (byte*)*myFirst) / 20));
+                        cni(vector, ((SUBSPACECTRVER*)*myFirst), ((SUBSPACECTRVER*)*myLast));
+                        cnj((std.es*)vector, ((SUBSPACECTRVER*)*myFirst), (uint)(((byte*)*myEnd - (byte*)*myFirst) / 20));
                     }
                     if (csl(vector, clf(_Right)))
                     {
-                        *myLast = cug(vector, rightFirst, rightLast, *myFirst);
+                        *myLast = (int)(cug(vector, rightFirst, rightLast, ((SUBSPACECTRVER*)*myFirst)));
                     }
                 }
             }
@@ -636,11 +636,11 @@ internal unsafe partial class Module
     {
         if (vector != _Right)
         {
-            SUBSPACECTREDGE** myFirst = (SUBSPACECTREDGE**)((byte*)vector + 4);
-            SUBSPACECTREDGE** myLast = (SUBSPACECTREDGE**)((byte*)vector + 8);
-            SUBSPACECTREDGE** myEnd = (SUBSPACECTREDGE**)((byte*)vector + 12);
-            SUBSPACECTREDGE* rightFirst = *(SUBSPACECTREDGE**)((byte*)_Right + 4);
-            SUBSPACECTREDGE* rightLast = *(SUBSPACECTREDGE**)((byte*)_Right + 8);
+            int* myFirst = (int*)((byte*)vector + 4);
+            int* myLast = (int*)((byte*)vector + 8);
+            int* myEnd = (int*)((byte*)vector + 12);
+            SUBSPACECTREDGE* rightFirst = ((SUBSPACECTREDGE*)*(int*)((byte*)_Right + 4));
+            SUBSPACECTREDGE* rightLast = ((SUBSPACECTREDGE*)*(int*)((byte*)_Right + 8));
             if (clh(_Right) == 0)
             {
                 clj(vector);
@@ -652,26 +652,26 @@ internal unsafe partial class Module
                 // the 28-byte edge stride.
                 if (clh(_Right) <= clh(vector))
                 {
-                    SUBSPACECTREDGE* copyEnd = cuj(rightFirst, rightLast, *myFirst);
-                    cnk(vector, copyEnd, *myLast);
-                    *myLast = (SUBSPACECTREDGE*)((byte*)*myFirst + clh(_Right) * 28);
+                    SUBSPACECTREDGE* copyEnd = cuj(rightFirst, rightLast, ((SUBSPACECTREDGE*)*myFirst));
+                    cnk(vector, copyEnd, ((SUBSPACECTREDGE*)*myLast));
+                    *myLast = (int)((SUBSPACECTREDGE*)((byte*)*myFirst + clh(_Right) * 28));
                 }
                 else if (clh(_Right) <= cth(vector))
                 {
                     SUBSPACECTREDGE* middle = (SUBSPACECTREDGE*)((byte*)rightFirst + clh(vector) * 28);
-                    cuj(rightFirst, middle, *myFirst);
-                    *myLast = cuk(vector, middle, rightLast, *myLast);
+                    cuj(rightFirst, middle, ((SUBSPACECTREDGE*)*myFirst));
+                    *myLast = (int)(cuk(vector, middle, rightLast, ((SUBSPACECTREDGE*)*myLast)));
                 }
                 else
                 {
-                    if (*myFirst != null)
+                    if (((SUBSPACECTREDGE*)*myFirst) != null)
                     {
-                        cnk(vector, *myFirst, *myLast);
-                        cnl((std.et*)vector, *myFirst, (uint)(((byte*)*myEnd - (byte*)*myFirst) / 28));
+                        cnk(vector, ((SUBSPACECTREDGE*)*myFirst), ((SUBSPACECTREDGE*)*myLast));
+                        cnl((std.et*)vector, ((SUBSPACECTREDGE*)*myFirst), (uint)(((byte*)*myEnd - (byte*)*myFirst) / 28));
                     }
                     if (csr(vector, clh(_Right)))
                     {
-                        *myLast = cuk(vector, rightFirst, rightLast, *myFirst);
+                        *myLast = (int)(cuk(vector, rightFirst, rightLast, ((SUBSPACECTREDGE*)*myFirst)));
                     }
                 }
             }
@@ -744,13 +744,13 @@ internal unsafe partial class Module
 
     public static std.eh.const_iterator* cwf(std.eh.const_iterator* iterator)
     {
-        *(byte**)iterator += 20;
+        *(int*)iterator += 20;
         return iterator;
     }
 
     public static std.ei.const_iterator* cwg(std.ei.const_iterator* iterator)
     {
-        *(byte**)iterator += 28;
+        *(int*)iterator += 28;
         return iterator;
     }
 
@@ -794,13 +794,13 @@ internal unsafe partial class Module
     public static void cxd(std.g* ctype)
     {
         // The sign of the field at offset 20 decides how the table is released: positive goes
-        // through free, negative through efk, and zero releases nothing.
+        // through free, negative through DeleteArray, and zero releases nothing.
         int ownership = *(int*)((byte*)ctype + 20);
-        void* table = *(void**)((byte*)ctype + 16);
+        void* table = ((void*)*(int*)((byte*)ctype + 16));
         if (0 < ownership)
             free(table);
         else if (ownership < 0)
-            efk(table);
+            DeleteArray(table);
     }
 
     /// <summary>

@@ -1,4 +1,4 @@
-internal partial class Module 
+internal static unsafe partial class Module 
 {
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	public unsafe static bool cxk(std.ios_base* stream)
@@ -215,7 +215,7 @@ internal partial class Module
 			{
 				mode = 0;
 			}
-			if (Module.setvbuf(*(int*)((byte*)self + 88), _Buffer, mode, (uint)_Count) == 0)
+			if (Module.setvbuf(((_iobuf*)*(int*)((byte*)self + 88)), _Buffer, mode, (uint)_Count) == 0)
 			{
 				result = self;
 			}
@@ -298,7 +298,7 @@ internal partial class Module
 	
 	public unsafe static std.de.iterator* dam(std.de* self, std.de.iterator* result)
 	{
-		Module.cgq(result, *(int*)((byte*)self + 8));
+		Module.RecordIteratorConstruct(result, ((std.cj*)*(int*)((byte*)self + 8)));
 		return result;
 	}
 	
@@ -437,7 +437,7 @@ internal partial class Module
 	
 	public unsafe static void dbp(std.ag* self, std.ah* _Strbuf, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Isstd)
 	{
-		Module.ehf((std.ios_base*)self);
+		Module.Ios_Base_Init((std.ios_base*)self);
 		*(int*)((byte*)self + 40) = (int)_Strbuf;
 		*(int*)((byte*)self + 44) = 0;
 		*(sbyte*)((byte*)self + 48) = Module.dcg(self, 32);
@@ -448,7 +448,7 @@ internal partial class Module
 		}
 		if (_Isstd)
 		{
-			Module.ehe((std.ios_base*)self);
+			Module.Ios_Base_AddStd((std.ios_base*)self);
 		}
 		else
 		{
@@ -458,7 +458,7 @@ internal partial class Module
 	
 	public unsafe static std.locale* dbr(std.ah* self, std.locale* result)
 	{
-		Module.bok(result, *(int*)((byte*)self + 56));
+		Module.bok(result, ((std.locale*)*(int*)((byte*)self + 56)));
 		return result;
 	}
 	
@@ -501,7 +501,7 @@ internal partial class Module
 	
 	public unsafe static std.dl.iterator* dbv(std.dl* self, std.dl.iterator* result)
 	{
-		Module.cjh(result, *(int*)((byte*)self + 8));
+		Module.cjh(result, ((std.cg*)*(int*)((byte*)self + 8)));
 		return result;
 	}
 	
@@ -640,12 +640,12 @@ internal partial class Module
 	
 	public unsafe static void dcs(std.ci* self, std.ci* _Right)
 	{
-		*(int*)Module.bzx(self) = Module.dcs(self, *(int*)Module.ehs(_Right), *(int*)((byte*)self + 4));
+		*(int*)Module.IntSetRoot(self) = Module.dcs(self, *(int*)Module.IntSetRoot(_Right), *(int*)((byte*)self + 4));
 		*(int*)((byte*)self + 8) = (int)Module.byo(_Right);
-		if (*Module.bzo(*(int*)Module.bzx(self)) == 0)
+		if (*Module.bzo(*Module.IntSetRoot(self)) == 0)
 		{
-			*(int*)Module.bzv(self) = Module.cdb(*(int*)Module.bzx(self));
-			*(int*)Module.bzw(self) = Module.cda(*(int*)Module.bzx(self));
+			*(int*)Module.bzv(self) = (int)Module.TreeMin(*Module.IntSetRoot(self));
+			*(int*)Module.bzw(self) = (int)Module.TreeMax(*Module.IntSetRoot(self));
 		}
 		else
 		{
@@ -802,31 +802,31 @@ internal partial class Module
 			else
 			{
 				// Branches on the source size against this vector's size and against byu(self).
-				// Only the last branch calls ccc and chm, so the first two keep the existing
+				// Only the last branch calls ccc and FloatVectorBuy, so the first two keep the existing
 				// block.
 				if (Module.bxu(_Right) <= Module.bxu(self))
 				{
-					float* copyEnd = Module.cdo(((float**)_Right)[1], ((float**)_Right)[2], ((float**)self)[1]);
-					Module.cca(self, copyEnd, ((float**)self)[2]);
-					((float**)self)[2] = ((float**)self)[1] + Module.bxu(_Right);
+					float* copyEnd = Module.CopyFloats(((float*)((int*)_Right)[1]), ((float*)((int*)_Right)[2]), ((float*)((int*)self)[1]));
+					Module.cca(self, copyEnd, ((float*)((int*)self)[2]));
+					((int*)self)[2] = (int)(((float*)((int*)self)[1]) + Module.bxu(_Right));
 				}
 				else if (Module.bxu(_Right) <= Module.byu(self))
 				{
-					float* middle = ((float**)_Right)[1] + Module.bxu(self);
-					Module.cdo(((float**)_Right)[1], middle, ((float**)self)[1]);
-					((float**)self)[2] = Module.cdp(self, middle, ((float**)_Right)[2], ((float**)self)[2]);
+					float* middle = ((float*)((int*)_Right)[1]) + Module.bxu(self);
+					Module.CopyFloats(((float*)((int*)_Right)[1]), middle, ((float*)((int*)self)[1]));
+					((int*)self)[2] = (int)(Module.FloatVectorUninitializedMove(self, middle, ((float*)((int*)_Right)[2]), ((float*)((int*)self)[2])));
 				}
 				else
 				{
-					if (((float**)self)[1] != null)
+					if (((float*)((int*)self)[1]) != null)
 					{
-						Module.cca(self, ((float**)self)[1], ((float**)self)[2]);
-						Module.ccc((std.cs*)self, ((float**)self)[1], (uint)(((float**)self)[3] - ((float**)self)[1]));
+						Module.cca(self, ((float*)((int*)self)[1]), ((float*)((int*)self)[2]));
+						Module.ccc((std.cs*)self, ((float*)((int*)self)[1]), (uint)(((float*)((int*)self)[3]) - ((float*)((int*)self)[1])));
 					}
-					// When chm fails, the end pointer at index 2 is left as it was.
-					if (Module.chm(self, Module.bxu(_Right)))
+					// When FloatVectorBuy fails, the end pointer at index 2 is left as it was.
+					if (Module.FloatVectorBuy(self, Module.bxu(_Right)))
 					{
-						((float**)self)[2] = Module.cdp(self, ((float**)_Right)[1], ((float**)_Right)[2], ((float**)self)[1]);
+						((int*)self)[2] = (int)(Module.FloatVectorUninitializedMove(self, ((float*)((int*)_Right)[1]), ((float*)((int*)_Right)[2]), ((float*)((int*)self)[1])));
 					}
 				}
 			}
@@ -1047,8 +1047,8 @@ internal partial class Module
 		// Removing from an empty vector does nothing.
 		if (!Module.dgl(self))
 		{
-			Module.cca(self, ((float**)self)[2] - 1, ((float**)self)[2]);
-			((float**)self)[2] = ((float**)self)[2] - 1;
+			Module.cca(self, ((float*)((int*)self)[2]) - 1, ((float*)((int*)self)[2]));
+			((int*)self)[2] = (int)(((float*)((int*)self)[2]) - 1);
 		}
 	}
 	

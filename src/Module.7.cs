@@ -1,4 +1,4 @@
-internal partial class Module {
+internal static unsafe partial class Module {
     /// <summary>
     /// Puts the points that several contours share on a common line into the same order along that
     /// line, then gives every later contour the base contour's coordinates. After it runs, the k-th
@@ -17,8 +17,8 @@ internal partial class Module {
         pointCount = (int)byb(byi(interptpos, (uint)(*reservelist)));
         // Each scratch buffer holds one float parameter per shared point, which is pointCount * 4
         // bytes.
-        firstParams = (float*)efr((uint)(pointCount * 4));
-        rayParams = (float*)efr((uint)(pointCount * 4));
+        firstParams = (float*)NewArray((uint)(pointCount * 4));
+        rayParams = (float*)NewArray((uint)(pointCount * 4));
         baseContour = *reservelist;
         for (index = 0; index < reservenum; index++) {
             contour = reservelist[index];
@@ -70,8 +70,8 @@ internal partial class Module {
                 memcpy((void*)bxv(cjc(ctrvers, (uint)contour), (uint)targetOffset), (void*)bxv(cjc(ctrvers, (uint)baseContour), (uint)sourceOffset), 12u);
             }
         }
-        efk((void*)firstParams);
-        efk((void*)rayParams);
+        DeleteArray((void*)firstParams);
+        DeleteArray((void*)rayParams);
         // success is never changed here, so this always returns true.
         return success;
     }
@@ -80,11 +80,11 @@ internal partial class Module {
     /// pointer.
     /// </summary>
     public static unsafe std.ak.const_iterator* IntListsBegin(std.ak* vector, std.ak.const_iterator* result) {
-        ccu(result, *(int*)((nint)vector + 4));
+        IntVectorConstIteratorConstruct(result, ((std.aj*)*(int*)((nint)vector + 4)));
         return result;
     }
     public static unsafe std.ak.const_iterator* IntListsEnd(std.ak* vector, std.ak.const_iterator* result) {
-        ccu(result, *(int*)((nint)vector + 8));
+        IntVectorConstIteratorConstruct(result, ((std.aj*)*(int*)((nint)vector + 8)));
         return result;
     }
     public static unsafe std.aj* IntListsUninitializedCopy(std.ak* vector, std.ak.const_iterator _First, std.ak.const_iterator _Last, std.aj* _Ptr) {
@@ -199,7 +199,7 @@ internal partial class Module {
     /// </summary>
     public static unsafe void IntVectorPopBack(std.aj* vector) {
         if (!byc(vector)) {
-            bze(vector, *(int*)((nint)vector + 8) - 4, *(int*)((nint)vector + 8));
+            bze(vector, ((int*)*(int*)((nint)vector + 8)) - 1, ((int*)*(int*)((nint)vector + 8)));
             *(int*)((nint)vector + 8) = *(int*)((nint)vector + 8) - 4;
         }
     }

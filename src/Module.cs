@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 
-internal partial class Module
+internal static unsafe partial class Module
 {
 	/// <summary>
 	/// Every declaration here has a native body: MethodImplOptions.Unmanaged marks the
@@ -11,7 +11,7 @@ internal partial class Module
 	/// matching a 32-bit size_t, so these signatures fit only a 32-bit process.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Lockit_Destruct(
 		std._Lockit* p0);
 
@@ -21,23 +21,23 @@ internal partial class Module
 	/// </summary>
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern std._Lockit* Lockit_Construct(
 		std._Lockit* p0,
 		int p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "operator_new")]
 	public unsafe static extern void* @new(
 		uint p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "operator_delete")]
 	public unsafe static extern void delete(
 		void* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Gl_Window_Destruct(
 		Fl_Gl_Window* p0);
 
@@ -48,7 +48,7 @@ internal partial class Module
 	/// </summary>
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern Fl_Window* Fl_Window_Construct(
 		Fl_Window* p0,
 		int p1,
@@ -58,12 +58,12 @@ internal partial class Module
 		sbyte* p5);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Gl_Window_Show(
 		Fl_Gl_Window* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void DeleteArray(
 		void* p0);
 
@@ -72,7 +72,7 @@ internal partial class Module
 	/// follow glColor.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glColorMaterial(
 		uint p0,
 		uint p1);
@@ -81,14 +81,14 @@ internal partial class Module
 	/// Shininess accepts 0 to 128. Values outside that range are rejected.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glMaterialf(
 		uint p0,
 		uint p1,
 		float p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glMaterialfv(
 		uint p0,
 		uint p1,
@@ -100,14 +100,14 @@ internal partial class Module
 	/// setting it before or after gluLookAt decides whether the light moves with the camera.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glLightfv(
 		uint p0,
 		uint p1,
 		float* p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glLightModeli(
 		uint p0,
 		int p1);
@@ -117,7 +117,7 @@ internal partial class Module
 	/// 0.502).
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glClearColor(
 		float p0,
 		float p1,
@@ -125,12 +125,12 @@ internal partial class Module
 		float p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glLineWidth(
 		float p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glShadeModel(
 		uint p0);
 
@@ -139,7 +139,7 @@ internal partial class Module
 	/// faces.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glFrontFace(
 		uint p0);
 
@@ -147,12 +147,12 @@ internal partial class Module
 	/// Has no effect until GL_CULL_FACE is enabled.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glCullFace(
 		uint p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glEnable(
 		uint p0);
 
@@ -160,7 +160,7 @@ internal partial class Module
 	/// Compares depths only while GL_DEPTH_TEST is enabled and the window has a depth buffer.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glDepthFunc(
 		uint p0);
 
@@ -170,7 +170,7 @@ internal partial class Module
 	/// far / near grows: with near 0.1 and far 1000, most depth values go to the first few units.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGLU)]
 	public unsafe static extern void gluPerspective(
 		double p0,
 		double p1,
@@ -178,7 +178,7 @@ internal partial class Module
 		double p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glLoadIdentity();
 
 	/// <summary>
@@ -186,7 +186,7 @@ internal partial class Module
 	/// projection keeps model transforms off the projection.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glMatrixMode(
 		uint p0);
 
@@ -195,7 +195,7 @@ internal partial class Module
 	/// height.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glViewport(
 		int p0,
 		int p1,
@@ -203,14 +203,14 @@ internal partial class Module
 		int p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glPopMatrix();
 
 	/// <summary>
 	/// Submits commands only. It neither swaps buffers nor waits for completion.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glFlush();
 
 	/// <summary>
@@ -218,7 +218,7 @@ internal partial class Module
 	/// p0[14]. A row-major array produces the transpose.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glMultMatrixf(
 		float* p0);
 
@@ -227,14 +227,14 @@ internal partial class Module
 	/// first.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glTranslatef(
 		float p0,
 		float p1,
 		float p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glPolygonMode(
 		uint p0,
 		uint p1);
@@ -244,7 +244,7 @@ internal partial class Module
 	/// eye (0,0,5), centre (0,0,0) and up (0,0,1) give a degenerate matrix.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGLU)]
 	public unsafe static extern void gluLookAt(
 		double p0,
 		double p1,
@@ -261,14 +261,14 @@ internal partial class Module
 	/// entries and the projection stack at least 2. An overflowing push is ignored.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glPushMatrix();
 
 	/// <summary>
 	/// Leaving out the depth bit keeps the previous frame's depths.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glClear(
 		uint p0);
 
@@ -277,13 +277,13 @@ internal partial class Module
 	/// the base result so FLTK can pass them on.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int Fl_Window_Handle(
 		Fl_Window* p0,
 		int p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int Fl_EventKey(
 		int p0);
 
@@ -291,13 +291,13 @@ internal partial class Module
 	/// p1 must hold every value the query returns, such as 16 floats for a matrix.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glGetFloatv(
 		uint p0,
 		float* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glRotatef(
 		float p0,
 		float p1,
@@ -308,12 +308,12 @@ internal partial class Module
 	/// A negative argument returns NaN.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibM)]
 	public unsafe static extern double sqrt(
 		double p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void String_Construct(
 		std._String_base* p0);
 
@@ -321,38 +321,38 @@ internal partial class Module
 	/// The regions must not overlap. Use memmove when they might.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibC)]
 	public unsafe static extern void* memcpy(
 		void* p0,
 		void* p1,
 		uint p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibC)]
 	public unsafe static extern void* memmove(
 		void* p0,
 		void* p1,
 		uint p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void String_Destruct(
 		std._String_base* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Exception_Destruct(
 		exception* p0);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "Exception_Copy")]
 	public unsafe static extern exception* Exception_Construct(
 		exception* p0,
 		exception* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void __CxxUnregisterExceptionObject(
 		void* p0,
 		int p1);
@@ -361,28 +361,28 @@ internal partial class Module
 	/// Does not return. p1 describes the thrown type so a catch can match it.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void _CxxThrowException(
 		void* p0,
 		_s__ThrowInfo* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int __CxxRegisterExceptionObject(
 		void* p0,
 		void* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int __CxxQueryExceptionSize();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int __CxxDetectRethrow(
 		void* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int __CxxExceptionFilter(
 		void* p0,
 		void* p1,
@@ -394,7 +394,7 @@ internal partial class Module
 	/// memory only with DeleteArray.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "NewArray_debug")]
 	public unsafe static extern void* NewArray(
 		uint p0,
 		std._DebugHeapTag_t* p1,
@@ -402,7 +402,7 @@ internal partial class Module
 		int p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_free")]
 	public unsafe static extern void free(
 		void* p0);
 
@@ -410,7 +410,7 @@ internal partial class Module
 	/// The stream pointer is invalid afterwards, even when EOF reports a failure.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_fclose")]
 	public unsafe static extern int fclose(
 		_iobuf* p0);
 
@@ -419,13 +419,13 @@ internal partial class Module
 	/// fseek offsets, so binary data needs "b" in the mode.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_fopen")]
 	public unsafe static extern _iobuf* fopen(
 		sbyte* p0,
 		sbyte* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Ios_Base_Clear(
 		std.ios_base* p0,
 		int p1,
@@ -435,7 +435,7 @@ internal partial class Module
 	/// True from a throw until the matching catch. It is marshalled as one byte.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe static extern bool UncaughtException();
 
@@ -444,17 +444,17 @@ internal partial class Module
 	/// leaves early.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Mutex_Lock(
 		std._Mutex* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Mutex_Unlock(
 		std._Mutex* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibC)]
 	public unsafe static extern uint strlen(
 		sbyte* p0);
 
@@ -463,12 +463,12 @@ internal partial class Module
 	/// above 127 are negative and must be widened through byte first, so -23 is passed as 233.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibC)]
 	public unsafe static extern int toupper(
 		int p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibC)]
 	public unsafe static extern int tolower(
 		int p0);
 
@@ -476,19 +476,19 @@ internal partial class Module
 	/// Only marks the widget. Drawing happens the next time the event loop flushes.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Widget_Redraw(
 		Fl_Widget* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int Fl_Run();
 
 	/// <summary>
 	/// The destination needs strlen(p1) + 1 bytes, so "mesh" needs 5.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibC)]
 	public unsafe static extern sbyte* strcpy(
 		sbyte* p0,
 		sbyte* p1);
@@ -498,14 +498,14 @@ internal partial class Module
 	/// (16843009) in each element, not 1.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibC)]
 	public unsafe static extern void* memset(
 		void* p0,
 		int p1,
 		uint p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void* NewArray(
 		uint p0);
 
@@ -513,12 +513,12 @@ internal partial class Module
 	/// Returns 0 when the dialog was cancelled.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int File_Chooser_Count(
 		Fl_File_Chooser* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void File_Chooser_Show(
 		Fl_File_Chooser* p0);
 
@@ -527,7 +527,7 @@ internal partial class Module
 	/// before the chooser is reused or destructed.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern sbyte* File_Chooser_Value(
 		Fl_File_Chooser* p0,
 		int p1);
@@ -537,22 +537,22 @@ internal partial class Module
 	/// nonzero.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int Fl_Wait();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int File_Chooser_Shown(
 		Fl_File_Chooser* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void File_Chooser_Destruct(
 		Fl_File_Chooser* p0);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern Fl_File_Chooser* File_Chooser_Construct(
 		Fl_File_Chooser* p0,
 		sbyte* p1,
@@ -564,7 +564,7 @@ internal partial class Module
 	/// Handles pending events without blocking.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int Fl_Check();
 
 	/// <summary>
@@ -572,7 +572,7 @@ internal partial class Module
 	/// cancel. The result sits in a buffer reused by the next call, so copy it first.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern sbyte* fl_file_chooser(
 		sbyte* p0,
 		sbyte* p1,
@@ -580,7 +580,7 @@ internal partial class Module
 		int p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Widget_Hide(
 		Fl_Widget* p0);
 
@@ -589,24 +589,24 @@ internal partial class Module
 	/// clear the siblings.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int Fl_Button_Value(
 		Fl_Button* p0,
 		int p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Widget_Show(
 		Fl_Widget* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int Fl_Valuator_Value(
 		Fl_Valuator* p0,
 		double p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	[SpecialName]
 	public unsafe static extern Fl_Value_Input* Fl_Value_Input_Construct(
 		Fl_Value_Input* p0,
@@ -617,7 +617,7 @@ internal partial class Module
 		sbyte* p5);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	[SpecialName]
 	public unsafe static extern Fl_Button* Fl_Button_Construct(
 		Fl_Button* p0,
@@ -632,11 +632,11 @@ internal partial class Module
 	/// computation.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int Fl_Ready();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	[SpecialName]
 	public unsafe static extern Fl_Round_Button* Fl_Round_Button_Construct(
 		Fl_Round_Button* p0,
@@ -651,13 +651,13 @@ internal partial class Module
 	/// inside the group.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Group_End(
 		Fl_Group* p0);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern Fl_Check_Button* Fl_Check_Button_Construct(
 		Fl_Check_Button* p0,
 		int p1,
@@ -667,7 +667,7 @@ internal partial class Module
 		sbyte* p5);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	[SpecialName]
 	public unsafe static extern Fl_Group* Fl_Group_Construct(
 		Fl_Group* p0,
@@ -678,14 +678,14 @@ internal partial class Module
 		sbyte* p5);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern Fl_Group* Fl_Group_Current();
 
 	/// <summary>
 	/// The item array must end with an item whose text is null, or the copy reads past the end.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Menu_Copy(
 		Fl_Menu_* p0,
 		Fl_Menu_Item* p1);
@@ -694,7 +694,7 @@ internal partial class Module
 	/// This form leaves the window position to the window manager.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "Fl_Window_Construct_Size")]
 	[SpecialName]
 	public unsafe static extern Fl_Window* Fl_Window_Construct(
 		Fl_Window* p0,
@@ -703,12 +703,12 @@ internal partial class Module
 		sbyte* p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Double_Window_Show(
 		Fl_Double_Window* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	[SpecialName]
 	public unsafe static extern Fl_Menu_* Fl_Menu_Construct(
 		Fl_Menu_* p0,
@@ -719,7 +719,7 @@ internal partial class Module
 		sbyte* p5);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Menu_Destruct(
 		Fl_Menu_* p0);
 
@@ -728,7 +728,7 @@ internal partial class Module
 	/// p2 = 4 leaves "surf" unterminated. A shorter source is padded with zeros up to p2.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibC)]
 	public unsafe static extern sbyte* strncpy(
 		sbyte* p0,
 		sbyte* p1,
@@ -738,14 +738,14 @@ internal partial class Module
 	/// Searching for 0 returns the terminator's address. Returns null when the character is absent.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibC)]
 	public unsafe static extern sbyte* strchr(
 		sbyte* p0,
 		int p1);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern exception* Exception_Construct(
 		exception* p0);
 
@@ -753,7 +753,7 @@ internal partial class Module
 	/// The destination must hold strlen(p0) + strlen(p1) + 1 bytes.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibC)]
 	public unsafe static extern sbyte* strcat(
 		sbyte* p0,
 		sbyte* p1);
@@ -764,19 +764,19 @@ internal partial class Module
 	/// written only in base 10.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern sbyte* itoa(
 		int p0,
 		sbyte* p1,
 		int p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glPointSize(
 		float p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glEnd();
 
 	/// <summary>
@@ -784,7 +784,7 @@ internal partial class Module
 	/// the vertex they describe.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glVertex3fv(
 		float* p0);
 
@@ -793,17 +793,17 @@ internal partial class Module
 	/// glEnable, matrix calls and glLoadName there are errors.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glBegin(
 		uint p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glDisable(
 		uint p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glColor3f(
 		float p0,
 		float p1,
@@ -814,12 +814,12 @@ internal partial class Module
 	/// copy the text first. Returns null for negative or out-of-range times.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern sbyte* _ctime64(
 		long* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void _ftime64(
 		__timeb64* p0);
 
@@ -829,29 +829,29 @@ internal partial class Module
 	/// unavailable.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_clock")]
 	public unsafe static extern int clock();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Facet_Destruct(
 		std.locale.facet* p0);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern bad_cast* Bad_Cast_Construct(
 		bad_cast* p0,
 		sbyte* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern std.locale.facet* Locale_GetFacet(
 		std.locale* p0,
 		uint p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "operator_new_debug")]
 	public unsafe static extern void* @new(
 		uint p0,
 		std._DebugHeapTag_t* p1,
@@ -859,7 +859,7 @@ internal partial class Module
 		int p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "operator_delete_debug")]
 	public unsafe static extern void delete(
 		void* p0,
 		std._DebugHeapTag_t* p1,
@@ -867,45 +867,45 @@ internal partial class Module
 		int p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Locinfo_Destruct(
 		std._Locinfo* p0);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern std._Locinfo* Locinfo_Construct(
 		std._Locinfo* p0,
 		sbyte* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibC)]
 	public unsafe static extern uint strcspn(
 		sbyte* p0,
 		sbyte* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibC)]
 	public unsafe static extern void* memchr(
 		void* p0,
 		int p1,
 		uint p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_localeconv")]
 	public unsafe static extern lconv* localeconv();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern _Cvtvec _Getcvt();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Ios_Base_Destruct(
 		std.ios_base* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Mutex_Destruct(
 		std._Mutex* p0);
 
@@ -913,7 +913,7 @@ internal partial class Module
 	/// Returns the number of items written. Fewer than p2 means a write error.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_fwrite")]
 	public unsafe static extern uint fwrite(
 		void* p0,
 		uint p1,
@@ -921,7 +921,7 @@ internal partial class Module
 		_iobuf* p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_fputc")]
 	public unsafe static extern int fputc(
 		int p0,
 		_iobuf* p1);
@@ -930,7 +930,7 @@ internal partial class Module
 	/// Only one pushed-back character is guaranteed, pushing EOF fails, and a seek discards it.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_ungetc")]
 	public unsafe static extern int ungetc(
 		int p0,
 		_iobuf* p1);
@@ -939,7 +939,7 @@ internal partial class Module
 	/// Returns int so that EOF (-1) stays distinct from byte 255.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_fgetc")]
 	public unsafe static extern int fgetc(
 		_iobuf* p0);
 
@@ -947,20 +947,20 @@ internal partial class Module
 	/// The position is opaque, so pass to fsetpos only values obtained from this call.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_fgetpos")]
 	public unsafe static extern int fgetpos(
 		_iobuf* p0,
 		long* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_fseek")]
 	public unsafe static extern int fseek(
 		_iobuf* p0,
 		int p1,
 		int p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_fsetpos")]
 	public unsafe static extern int fsetpos(
 		_iobuf* p0,
 		long* p1);
@@ -970,7 +970,7 @@ internal partial class Module
 	/// stream.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_setvbuf")]
 	public unsafe static extern int setvbuf(
 		_iobuf* p0,
 		sbyte* p1,
@@ -978,51 +978,51 @@ internal partial class Module
 		uint p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_fflush")]
 	public unsafe static extern int fflush(
 		_iobuf* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern _iobuf* File_Open(
 		sbyte* p0,
 		int p1,
 		int p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Ios_Base_Init(
 		std.ios_base* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Ios_Base_AddStd(
 		std.ios_base* p0);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern std.locale* Locale_Construct(
 		std.locale* p0);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern std._Mutex* Mutex_Construct(
 		std._Mutex* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern _Ctypevec _Getctype();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int _Tolower(
 		int p0,
 		_Ctypevec* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int _Toupper(
 		int p0,
 		_Ctypevec* p1);
@@ -1032,7 +1032,7 @@ internal partial class Module
 	/// an error.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_strtoul")]
 	public unsafe static extern uint strtoul(
 		sbyte* p0,
 		sbyte** p1,
@@ -1042,7 +1042,7 @@ internal partial class Module
 	/// Points at the calling thread's errno, so read it on the same thread that made the call.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern int* _errno();
 
 	/// <summary>
@@ -1051,81 +1051,81 @@ internal partial class Module
 	/// so set *_errno() to 0 before calling. If *p1 equals p0, no digits were converted.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_strtol")]
 	public unsafe static extern int strtol(
 		sbyte* p0,
 		sbyte** p1,
 		int p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern long _strtoi64(
 		sbyte* p0,
 		sbyte** p1,
 		int p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern ulong _strtoui64(
 		sbyte* p0,
 		sbyte** p1,
 		int p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern float _Stof(
 		sbyte* p0,
 		sbyte** p1,
 		int p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern double _Stod(
 		sbyte* p0,
 		sbyte** p1,
 		int p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern double _Stold(
 		sbyte* p0,
 		sbyte** p1,
 		int p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Native_Initializer1();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Native_Initializer2();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Native_Initializer3();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Native_Initializer4();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Native_Initializer5();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Native_Initializer6();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Native_Initializer7();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Native_Initializer8();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibM)]
 	public unsafe static extern double fabs(
 		double p0);
 
@@ -1133,7 +1133,7 @@ internal partial class Module
 	/// abs(int.MinValue) returns int.MinValue, because +2147483648 does not fit in an int.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibC)]
 	public unsafe static extern int abs(
 		int p0);
 
@@ -1142,17 +1142,17 @@ internal partial class Module
 	/// their length.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glNormal3fv(
 		float* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glColor3fv(
 		float* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glVertex3f(
 		float p0,
 		float p1,
@@ -1162,12 +1162,12 @@ internal partial class Module
 	/// Has an effect only in GL_SELECT render mode, and it is an error inside glBegin/glEnd.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(LibGL)]
 	public unsafe static extern void glLoadName(
 		uint p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern void Native_Initializer9();
 
 	/// <summary>
@@ -1175,6 +1175,6 @@ internal partial class Module
 	/// code.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport(NativeStandIn)]
 	public unsafe static extern uint _mainCRTStartup();
 }

@@ -1,8 +1,6 @@
 using System;
 
-namespace Ctr2Suf
-{
-    unsafe internal partial class Module
+    internal static unsafe partial class Module
     {
         /// <summary>
         /// The loop descends until dzu is nonzero, going through dzx when caa holds and otherwise
@@ -12,7 +10,7 @@ namespace Ctr2Suf
         public static std.hi._Node* eae(std.he* a, Int32* _Keyval)
         {
             std.hi._Node* _Result = *ehx(a);
-            std.hi._Node* _Tnext = *(std.hi._Node**)((nint)a + 4);
+            std.hi._Node* _Tnext = ((std.hi._Node*)*(int*)((nint)a + 4));
             while (*dzu(_Result) == 0)
             {
                 if (caa((std.cm*)a, dzg(_Result), _Keyval))
@@ -82,14 +80,14 @@ namespace Ctr2Suf
         [System.Runtime.CompilerServices.SpecialName]
         public static std.he.const_iterator* eam(std.he.const_iterator* a, std.hi._Node* _Pnode)
         {
-            *(std.hi._Node**)((nint)a + 0) = _Pnode;
+            *(int*)((nint)a + 0) = (int)(_Pnode);
             return (std.he.const_iterator*)((nint)a + 0);
         }
 
         public static std.hh* ean(std.he.const_iterator* a)
         {
             std.hh* ret_val;
-            ret_val = dzy((std.hi._Node*)(*(std.hi._Node**)((nint)a + 0)));
+            ret_val = dzy((std.hi._Node*)(((std.hi._Node*)*(int*)((nint)a + 0))));
             return ret_val;
         }
 
@@ -120,8 +118,8 @@ namespace Ctr2Suf
             if (*dzu(*dzv(_Node_al)) == 0)
                 *dzw(*dzv(_Node_al)) = _Wherenode;
             *dzw(_Node_al) = *dzw(_Wherenode);
-            if (_Wherenode == *dzn(a))
-                *dzn(a) = _Node_al;
+            if (_Wherenode == *ehx(a))
+                *ehx(a) = _Node_al;
             else if (_Wherenode == *dzv(*dzw(_Wherenode)))
                 *dzv(*dzw(_Wherenode)) = _Node_al;
             else
@@ -131,10 +129,10 @@ namespace Ctr2Suf
             return;
         }
 
-        public static std.hi._Node** ehx(std.he* a)
+        public static Ptr32<std.hi._Node>* ehx(std.he* a)
         {
-            std.hi._Node** ret_val;
-            ret_val = (std.hi._Node**)((nint)dzw((std.hi._Node*)(*(std.hi._Node**)((nint)a + 4))));
+            Ptr32<std.hi._Node>* ret_val;
+            ret_val = (Ptr32<std.hi._Node>*)((nint)dzw((std.hi._Node*)(((std.hi._Node*)*(int*)((nint)a + 4)))));
             return ret_val;
         }
 
@@ -148,8 +146,8 @@ namespace Ctr2Suf
             if (*dzu(*dzx(_Node_al)) == 0)
                 *dzw(*dzx(_Node_al)) = _Wherenode;
             *dzw(_Node_al) = *dzw(_Wherenode);
-            if (_Wherenode == *dzn(a))
-                *dzn(a) = _Node_al;
+            if (_Wherenode == *ehx(a))
+                *ehx(a) = _Node_al;
             else if (_Wherenode == *dzx(*dzw(_Wherenode)))
                 *dzx(*dzw(_Wherenode)) = _Node_al;
             else
@@ -162,7 +160,7 @@ namespace Ctr2Suf
         [System.Runtime.CompilerServices.SpecialName]
         public static std.he.const_iterator* eam(std.he.const_iterator* a)
         {
-            *(std.hi._Node**)((nint)a + 0) = (std.hi._Node*)((nint)0);
+            *(int*)((nint)a + 0) = (int)((std.hi._Node*)((nint)0));
             return (std.he.const_iterator*)((nint)a + 0);
         }
 
@@ -246,7 +244,7 @@ namespace Ctr2Suf
         /// </summary>
         public static void ebe(std.he.const_iterator* a)
         {
-            std.hi._Node** _Pptr = (std.hi._Node**)((nint)a + 0);
+            Ptr32<std.hi._Node>* _Pptr = (Ptr32<std.hi._Node>*)((nint)a + 0);
             if (*dzu(*_Pptr) != 0)
                 *_Pptr = *dzx(*_Pptr);
             else if (*dzu(*dzv(*_Pptr)) == 0)
@@ -272,7 +270,7 @@ namespace Ctr2Suf
         /// </summary>
         public static void ebf(std.he.const_iterator* a)
         {
-            std.hi._Node** _Pptr = (std.hi._Node**)((nint)a + 0);
+            Ptr32<std.hi._Node>* _Pptr = (Ptr32<std.hi._Node>*)((nint)a + 0);
             if (*dzu(*_Pptr) != 0)
             {
             }
@@ -344,7 +342,7 @@ namespace Ctr2Suf
             std.hi._Node** _Node_al = (std.hi._Node**)(ret_val);
             if (_Node_al != (std.hi._Node**)((nint)0))
             {
-                *(std.hi._Node**)((nint)_Node_al + 0) = *(std.hi._Node**)((nint)_Val + 0);
+                *(int*)((nint)_Node_al + 0) = (int)(((std.hi._Node*)*(int*)((nint)_Val + 0)));
             }
             return;
         }
@@ -358,7 +356,7 @@ namespace Ctr2Suf
 
         public static std.dz.const_iterator* ebu(std.dz.const_iterator* a)
         {
-            *(std.ei**)((nint)a + 0) = (std.ei*)((nint)(*(std.ei**)((nint)a + 0)) + 16);
+            *(int*)((nint)a + 0) = (int)((std.ei*)((nint)(((std.ei*)*(int*)((nint)a + 0))) + 16));
             return (std.dz.const_iterator*)((nint)a + 0);
         }
 
@@ -372,7 +370,7 @@ namespace Ctr2Suf
         [System.Runtime.CompilerServices.SpecialName]
         public static std.ak.const_iterator* ccu(std.ak.const_iterator* a)
         {
-            *(std.aj**)((nint)a + 0) = (std.aj*)((nint)0);
+            *(int*)((nint)a + 0) = (int)((std.aj*)((nint)0));
             return (std.ak.const_iterator*)((nint)a + 0);
         }
 
@@ -448,7 +446,7 @@ namespace Ctr2Suf
         {
             Int32 _i;
             for (_i = 0; _i < 65536; _i++)
-                *(HashElement**)((nint)a + _i * 4) = (HashElement*)((nint)0);
+                *(int*)((nint)a + _i * 4) = (int)((HashElement*)((nint)0));
             return a;
         }
 
@@ -465,11 +463,11 @@ namespace Ctr2Suf
                 k2 = _tmp;
             }
             _x = (Int32)(edb(a, k1, k2));
-            _h = *(HashElement**)((nint)a + _x * 4);
+            _h = ((HashElement*)*(int*)((nint)a + _x * 4));
             // Each element is 16 bytes: k1 at 0, k2 at 4, the stored index at 8, and the next
             // pointer at 12. If the pair is already present, the stored index is returned and the
             // passed index is ignored.
-            for (; _h != (HashElement*)((nint)0); _h = *(HashElement**)((nint)_h + 12))
+            for (; _h != (HashElement*)((nint)0); _h = ((HashElement*)*(int*)((nint)_h + 12)))
                 if (*(Int32*)((nint)_h + 0) == k1 && *(Int32*)((nint)_h + 4) == k2)
                     return (Int32)(*(Int32*)((nint)_h + 8));
             // A new pair is pushed at the head of its bucket's chain and the passed index is
@@ -478,8 +476,8 @@ namespace Ctr2Suf
             *(Int32*)((nint)_h + 0) = k1;
             *(Int32*)((nint)_h + 4) = k2;
             *(Int32*)((nint)_h + 8) = index;
-            *(HashElement**)((nint)_h + 12) = *(HashElement**)((nint)a + _x * 4);
-            *(HashElement**)((nint)a + _x * 4) = _h;
+            *(int*)((nint)_h + 12) = (int)(((HashElement*)*(int*)((nint)a + _x * 4)));
+            *(int*)((nint)a + _x * 4) = (int)(_h);
             return (Int32)(index);
         }
 
@@ -499,8 +497,8 @@ namespace Ctr2Suf
                 k2 = _tmp;
             }
             _x = (Int32)(edb(a, k1, k2));
-            _h = *(HashElement**)((nint)a + _x * 4);
-            for (; _h != (HashElement*)((nint)0); _h = *(HashElement**)((nint)_h + 12))
+            _h = ((HashElement*)*(int*)((nint)a + _x * 4));
+            for (; _h != (HashElement*)((nint)0); _h = ((HashElement*)*(int*)((nint)_h + 12)))
                 if (*(Int32*)((nint)_h + 0) == k1 && *(Int32*)((nint)_h + 4) == k2)
                 {
                     *(Int32*)((nint)_h + 8) = index;
@@ -512,8 +510,8 @@ namespace Ctr2Suf
             *(Int32*)((nint)_h + 0) = k1;
             *(Int32*)((nint)_h + 4) = k2;
             *(Int32*)((nint)_h + 8) = index;
-            *(HashElement**)((nint)_h + 12) = *(HashElement**)((nint)a + _x * 4);
-            *(HashElement**)((nint)a + _x * 4) = _h;
+            *(int*)((nint)_h + 12) = (int)(((HashElement*)*(int*)((nint)a + _x * 4)));
+            *(int*)((nint)a + _x * 4) = (int)(_h);
             Int32 ret_val2;
             ret_val2 = (Int32)(index);
             return ret_val2;
@@ -525,11 +523,11 @@ namespace Ctr2Suf
             HashElement* _tmp;
             Int32 _i;
             for (_i = 0; _i < 65536; _i++)
-                for (_h = *(HashElement**)((nint)a + _i * 4); _h != (HashElement*)((nint)0);)
+                for (_h = ((HashElement*)*(int*)((nint)a + _i * 4)); _h != (HashElement*)((nint)0);)
                 {
                     // The next pointer is read before the element is deleted, because it lives
                     // inside the freed block.
-                    _tmp = *(HashElement**)((nint)_h + 12);
+                    _tmp = ((HashElement*)*(int*)((nint)_h + 12));
                     delete((void*)(_h));
                     _h = _tmp;
                 }
@@ -608,7 +606,7 @@ namespace Ctr2Suf
             Int32 _nmesh;
             _nmesh = (Int32)(*(Int32*)((nint)a + 48));
             Int32* _neighn;
-            _neighn = (Int32*)(efr((UInt32)(_nmesh * 4)));
+            _neighn = (Int32*)(NewArray((UInt32)(_nmesh * 4)));
             // All neighbour counts are cached first because the inner loop reads the counts of
             // other vertices. Every neighbour id must be below the count stored at offset 48.
             for (_ver2ip = 0; _ver2ip < _nmesh; _ver2ip++)
@@ -687,7 +685,7 @@ namespace Ctr2Suf
             glBegin(0);
             Int32 _i;
             for (_i = 0; _i < *(Int32*)((nint)a + 388); _i++)
-                glVertex3fv((Single*)((nint)*(Int32*)((nint)a + 380) + _i * 3 * 4));
+                glVertex3fv((Single*)((nint)(*(Int32*)((nint)a + 380)) + _i * 3 * 4));
             glEnd();
             glEnable(2896);
             return;
@@ -700,7 +698,7 @@ namespace Ctr2Suf
             glBegin(0);
             glColor3f(1, 0, 0);
             for (_i = 0; _i < byb((std.aj*)((nint)a + 400)); _i++)
-                glVertex3fv((Single*)((nint)*(Int32*)((nint)a + 56) + *byd((std.aj*)((nint)a + 400), (UInt32)(_i)) * 3 * 4));
+                glVertex3fv((Single*)((nint)(*(Int32*)((nint)a + 56)) + *byd((std.aj*)((nint)a + 400), (UInt32)(_i)) * 3 * 4));
             glEnd();
             return;
         }
@@ -728,9 +726,9 @@ namespace Ctr2Suf
                 glPointSize(2);
                 glBegin(0);
                 glColor3f(0, 0, 1);
-                glVertex3fv((Single*)((nint)*(Int32*)((nint)a + 56) + *byd((std.aj*)((nint)a + 356), 0) * 3 * 4));
+                glVertex3fv((Single*)((nint)(*(Int32*)((nint)a + 56)) + *byd((std.aj*)((nint)a + 356), 0) * 3 * 4));
                 for (_i = 1; _i < byb((std.aj*)((nint)a + 356)); _i++)
-                    glVertex3fv((Single*)((nint)*(Int32*)((nint)a + 56) + *byd((std.aj*)((nint)a + 356), (UInt32)(_i)) * 3 * 4));
+                    glVertex3fv((Single*)((nint)(*(Int32*)((nint)a + 56)) + *byd((std.aj*)((nint)a + 356), (UInt32)(_i)) * 3 * 4));
                 glEnd();
             }
             glEnable(2896);
@@ -798,4 +796,3 @@ namespace Ctr2Suf
             return;
         }
     }
-}

@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Ctr2Suf
-{
-    internal partial class Module
+    internal static unsafe partial class Module
     {
         /// <summary>
         /// Moves the 4-byte slots in [_First,_Last) so they end just before _Dest and returns the
@@ -85,7 +83,7 @@ namespace Ctr2Suf
         }
 
         public static unsafe void* dny(MASeam* seam, uint flags) {
-            did(seam);
+            MASeamDestruct(seam);
             if ((flags & 1u)!=0u) {
                 delete((void*) seam);
             }
@@ -263,7 +261,7 @@ namespace Ctr2Suf
             int index;
             int subIndex;
             int setIndex;
-            int* marks = (int*) efr((uint) (len * 4));
+            int* marks = (int*) NewArray((uint) (len * 4));
             for (index = 0; index < len; index++) {
                 *(marks + index) = 0;
             }
@@ -277,17 +275,17 @@ namespace Ctr2Suf
                     }
                 }
                 if (!found) {
-                    efk((void*) marks);
+                    DeleteArray((void*) marks);
                     return false;
                 }
             }
             for (index = 0; index < len; index++) {
                 if ((*(marks + index))==0) {
-                    efk((void*) marks);
+                    DeleteArray((void*) marks);
                     return false;
                 }
             }
-            efk((void*) marks);
+            DeleteArray((void*) marks);
             return true;
         }
 
@@ -712,7 +710,7 @@ namespace Ctr2Suf
 
         public unsafe static std.ed.iterator* dqe(std.ed* vector, std.ed.iterator* iter)
         {
-            dqw(iter, *(correspnCtrEdge**) ((byte*) vector + 4));
+            dqw(iter, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)));
             std.ed.iterator* result;
             result = iter;
             return result;
@@ -720,7 +718,7 @@ namespace Ctr2Suf
 
         public unsafe static std.ed.iterator* dqf(std.ed* vector, std.ed.iterator* iter)
         {
-            dqw(iter, *(correspnCtrEdge**) ((byte*) vector + 8));
+            dqw(iter, ((correspnCtrEdge*)*(int*)((byte*) vector + 8)));
             std.ed.iterator* result;
             result = iter;
             return result;
@@ -785,7 +783,7 @@ namespace Ctr2Suf
 
         public unsafe static std.dr.iterator* dqm(std.dr* vector, std.dr.iterator* iter)
         {
-            cny(iter, *(EdgeRegItem**) ((byte*) vector + 8));
+            cny(iter, ((EdgeRegItem*)*(int*)((byte*) vector + 8)));
             std.dr.iterator* result;
             result = iter;
             return result;
@@ -846,7 +844,7 @@ namespace Ctr2Suf
 
         public unsafe static correspnCtrEdge* dqz(std.ed.const_iterator* iter)
         {
-            return *(correspnCtrEdge**) iter;
+            return ((correspnCtrEdge*)*(int*)iter);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -876,7 +874,7 @@ namespace Ctr2Suf
         [System.Runtime.CompilerServices.SpecialName]
         public unsafe static std.ed.const_iterator* drc(std.ed.const_iterator* iter, correspnCtrEdge* _Ptr)
         {
-            *(correspnCtrEdge**) iter = _Ptr;
+            *(int*)iter = (int)(_Ptr);
             return iter;
         }
 
@@ -896,7 +894,7 @@ namespace Ctr2Suf
 
         public unsafe static std.ed.const_iterator* dqe(std.ed* vector, std.ed.const_iterator* iter)
         {
-            drc(iter, *(correspnCtrEdge**) ((byte*) vector + 4));
+            drc(iter, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)));
             std.ed.const_iterator* result;
             result = iter;
             return result;
@@ -904,7 +902,7 @@ namespace Ctr2Suf
 
         public unsafe static std.ed.const_iterator* dqf(std.ed* vector, std.ed.const_iterator* iter)
         {
-            drc(iter, *(correspnCtrEdge**) ((byte*) vector + 8));
+            drc(iter, ((correspnCtrEdge*)*(int*)((byte*) vector + 8)));
             std.ed.const_iterator* result;
             result = iter;
             return result;
@@ -984,24 +982,24 @@ namespace Ctr2Suf
                     // does last move, to first + count * 12.
                     if (cko(_Right) <= cko(vector)) {
                         correspnCtrEdge* newLast;
-                        newLast = dsa(*(correspnCtrEdge**) ((byte*) _Right + 4), *(correspnCtrEdge**) ((byte*) _Right + 8), *(correspnCtrEdge**) ((byte*) vector + 4));
-                        cmr(vector, newLast, *(correspnCtrEdge**) ((byte*) vector + 8));
+                        newLast = dsa(((correspnCtrEdge*)*(int*)((byte*) _Right + 4)), ((correspnCtrEdge*)*(int*)((byte*) _Right + 8)), ((correspnCtrEdge*)*(int*)((byte*) vector + 4)));
+                        cmr(vector, newLast, ((correspnCtrEdge*)*(int*)((byte*) vector + 8)));
                         *(int*) ((byte*) vector + 8) = *(int*) ((byte*) vector + 4) + (int) cko(_Right) * 12;
                     } else if (cko(_Right) <= dqd(vector)) {
                         correspnCtrEdge* middle;
                         middle = (correspnCtrEdge*) (*(int*) ((byte*) _Right + 4) + (int) (cko(vector) * 12u));
-                        dsa(*(correspnCtrEdge**) ((byte*) _Right + 4), middle, *(correspnCtrEdge**) ((byte*) vector + 4));
-                        *(correspnCtrEdge**) ((byte*) vector + 8) = drh(vector, middle, *(correspnCtrEdge**) ((byte*) _Right + 8), *(correspnCtrEdge**) ((byte*) vector + 8));
+                        dsa(((correspnCtrEdge*)*(int*)((byte*) _Right + 4)), middle, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)));
+                        *(int*)((byte*) vector + 8) = (int)(drh(vector, middle, ((correspnCtrEdge*)*(int*)((byte*) _Right + 8)), ((correspnCtrEdge*)*(int*)((byte*) vector + 8))));
                     } else {
                         // The old elements go to cmr and the old block to cms before dqh resets
                         // the three pointers. After the reset the old block could no longer be
                         // reached.
                         if (*(int*) ((byte*) vector + 4) != 0) {
-                            cmr(vector, *(correspnCtrEdge**) ((byte*) vector + 4), *(correspnCtrEdge**) ((byte*) vector + 8));
-                            cms((std.er*) vector, *(correspnCtrEdge**) ((byte*) vector + 4), (uint) ((*(int*) ((byte*) vector + 12) - *(int*) ((byte*) vector + 4)) / 12));
+                            cmr(vector, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)), ((correspnCtrEdge*)*(int*)((byte*) vector + 8)));
+                            cms((std.er*) vector, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)), (uint) ((*(int*) ((byte*) vector + 12) - *(int*) ((byte*) vector + 4)) / 12));
                         }
                         if (dqh(vector, cko(_Right))) {
-                            *(correspnCtrEdge**) ((byte*) vector + 8) = drh(vector, *(correspnCtrEdge**) ((byte*) _Right + 4), *(correspnCtrEdge**) ((byte*) _Right + 8), *(correspnCtrEdge**) ((byte*) vector + 4));
+                            *(int*)((byte*) vector + 8) = (int)(drh(vector, ((correspnCtrEdge*)*(int*)((byte*) _Right + 4)), ((correspnCtrEdge*)*(int*)((byte*) _Right + 8)), ((correspnCtrEdge*)*(int*)((byte*) vector + 4))));
                         }
                     }
                 }
@@ -1012,4 +1010,3 @@ namespace Ctr2Suf
         }
 
     }
-}
