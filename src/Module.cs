@@ -5,10 +5,10 @@ using System.Security;
 internal static unsafe partial class Module
 {
 	/// <summary>
-	/// Every declaration here has a native body: MethodImplOptions.Unmanaged marks the
-	/// implementation as native code, PreserveSig keeps the return value exactly as declared, and
-	/// SuppressUnmanagedCodeSecurity skips the security stack walk on each call. Sizes are uint,
-	/// matching a 32-bit size_t, so these signatures fit only a 32-bit process.
+	/// Every declaration here has a native body: DllImport binds it to OpenGL, GLU, the C library or
+	/// the native stand-in (stubs/), and SuppressUnmanagedCodeSecurity skips the security stack
+	/// walk on each call. Sizes are uint, matching a 32-bit size_t, and every address the program
+	/// keeps lies below 2^31 (the stand-in's heap), so its 4-byte pointer fields can hold it.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
