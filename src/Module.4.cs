@@ -101,6 +101,7 @@ internal static unsafe partial class Module
 	/// </summary>
 	public static void ciu(global::Ctr2SufManager* a, int filenum, sbyte** fnames)
 	{
+		ciz(a);
 		cit(a);
 		global::Mesh* mesh = (global::Mesh*)*(int*)((nint)a + 16);
 		if (mesh != null)

@@ -572,7 +572,7 @@ internal static unsafe partial class Module
 	/// cancel. The result sits in a buffer reused by the next call, so copy it first.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport(NativeStandIn)]
+	[DllImport(NativeStandIn, EntryPoint = "standin_fl_file_chooser")]
 	public unsafe static extern sbyte* fl_file_chooser(
 		sbyte* p0,
 		sbyte* p1,

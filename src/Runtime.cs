@@ -1299,4 +1299,50 @@ internal static unsafe partial class Module
     /// basic_ios::widen: ctype of char widens a char to itself (cxg).
     /// </summary>
     public static sbyte dcg(std.ag* _this, sbyte _Ch) => cxg(null, _Ch);
+
+    /// <summary>
+    /// The runtime's _iob: stdin, stdout and stderr, 32 bytes apart.
+    /// </summary>
+    [DllImport(NativeStandIn)]
+    public static extern _iobuf* __iob_func();
+
+    // The console stream (the runtime's cout): an ostream over a file buffer on stdout.
+    public static int ConsoleOstream;
+
+    /// <summary>
+    /// The console stream, built on first use like the runtime's cout: a file buffer on stdout
+    /// (dbs, dbu), and an ostream whose vbptr's table places its basic_ios at 4 (dbp).
+    /// </summary>
+    public static std.m* ConsoleStream()
+    {
+        if (ConsoleOstream == 0)
+        {
+            std.fj* buffer = (std.fj*)@new(92u);
+            dbs((std.ah*)buffer);
+            dbu(buffer, (_iobuf*)((nint)__iob_func() + 32), 0);
+            std.m* stream = (std.m*)@new(56u);
+            int* vbtable = (int*)@new(8u);
+            vbtable[0] = 0;
+            vbtable[1] = 4;
+            *(int*)stream = (int)vbtable;
+            dbp(StreamIos(stream), (std.ah*)buffer, true);
+            ConsoleOstream = (int)stream;
+        }
+
+        return (std.m*)ConsoleOstream;
+    }
+
+    /// <summary>
+    /// Writes one line on the console stream (bsq for each character, bra for the end of line).
+    /// </summary>
+    public static void WriteConsoleLine(string text)
+    {
+        std.m* stream = ConsoleStream();
+        foreach (char ch in text)
+        {
+            bsq(stream, (sbyte)ch);
+        }
+
+        bra(stream);
+    }
 }

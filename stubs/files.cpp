@@ -1,48 +1,78 @@
 // Stand-in for the FILE calls of the 32-bit MSVC runtime (fopen, fclose, fwrite, fputc, fgetc,
-// ungetc, fflush, setvbuf, and _Fiopen as File_Open): each handle lives in the low region so that
-// its address fits the program's 4-byte fields, and hands every call on to the C library's stream.
+// ungetc, fflush, setvbuf, _Fiopen as File_Open, and __iob_func for stdin, stdout and stderr):
+// each handle is a 32-byte FILE in the low region, so that its address fits the program's 4-byte
+// fields, and every call is handed on to the C library's stream behind it.
 #include "standin.h"
 
-#include <cstring>
+#include <map>
+#include <mutex>
 
 namespace {
+
+std::mutex filesLock;
+std::map<LowFile*, FILE*> streams;
 
 LowFile* Wrap(FILE* stream)
 {
     if (stream == nullptr) return nullptr;
     LowFile* file = static_cast<LowFile*>(LowAlloc(sizeof(LowFile)));
-    file->stream = stream;
+    std::lock_guard<std::mutex> guard(filesLock);
+    streams[file] = stream;
     return file;
+}
+
+FILE* Stream(LowFile* file)
+{
+    std::lock_guard<std::mutex> guard(filesLock);
+    return streams[file];
 }
 
 }  // namespace
 
 extern "C" {
 
+// The runtime's _iob: stdin, stdout and stderr, 32 bytes apart.
+LowFile* __iob_func()
+{
+    static LowFile* iob = nullptr;
+    if (iob == nullptr) {
+        iob = static_cast<LowFile*>(LowAlloc(3 * sizeof(LowFile)));
+        std::lock_guard<std::mutex> guard(filesLock);
+        streams[iob] = stdin;
+        streams[iob + 1] = stdout;
+        streams[iob + 2] = stderr;
+    }
+    return iob;
+}
+
 LowFile* standin_fopen(const char* name, const char* mode) { return Wrap(fopen(name, mode)); }
 
 int standin_fclose(LowFile* file)
 {
-    int result = fclose(file->stream);
+    int result = fclose(Stream(file));
+    {
+        std::lock_guard<std::mutex> guard(filesLock);
+        streams.erase(file);
+    }
     LowFree(file);
     return result;
 }
 
 uint32_t standin_fwrite(const void* data, uint32_t size, uint32_t count, LowFile* file)
 {
-    return static_cast<uint32_t>(fwrite(data, size, count, file->stream));
+    return static_cast<uint32_t>(fwrite(data, size, count, Stream(file)));
 }
 
-int standin_fputc(int ch, LowFile* file) { return fputc(ch, file->stream); }
-int standin_fgetc(LowFile* file) { return fgetc(file->stream); }
-int standin_ungetc(int ch, LowFile* file) { return ungetc(ch, file->stream); }
-int standin_fflush(LowFile* file) { return fflush(file->stream); }
+int standin_fputc(int ch, LowFile* file) { return fputc(ch, Stream(file)); }
+int standin_fgetc(LowFile* file) { return fgetc(Stream(file)); }
+int standin_ungetc(int ch, LowFile* file) { return ungetc(ch, Stream(file)); }
+int standin_fflush(LowFile* file) { return fflush(Stream(file)); }
 
 int standin_setvbuf(LowFile* file, char* buffer, int mode, uint32_t size)
 {
     // The 32-bit runtime's modes: 0 full buffering, 4 none, 64 by line.
     int cmode = mode == 4 ? _IONBF : mode == 64 ? _IOLBF : _IOFBF;
-    return setvbuf(file->stream, buffer, cmode, size);
+    return setvbuf(Stream(file), buffer, cmode, size);
 }
 
 // _Fiopen: opens a file for a file stream from its open mode (in 1, out 2, ate 4, app 8, trunc 16,
@@ -57,7 +87,7 @@ LowFile* File_Open(const char* name, int mode, int)
     for (size_t i = 0; i < sizeof(valid) / sizeof(valid[0]); ++i) {
         if (valid[i] != wanted) continue;
         LowFile* file = Wrap(fopen(name, modes[i]));
-        if (file != nullptr && (mode & 4) != 0 && fseek(file->stream, 0, SEEK_END) != 0) {
+        if (file != nullptr && (mode & 4) != 0 && fseek(Stream(file), 0, SEEK_END) != 0) {
             standin_fclose(file);
             return nullptr;
         }

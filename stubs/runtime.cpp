@@ -8,6 +8,8 @@
 #include <clocale>
 #include <cctype>
 #include <cstdlib>
+#include <cerrno>
+#include <climits>
 #include <cstring>
 
 namespace {
@@ -119,6 +121,28 @@ void* standin_localeconv()
         memcpy(chars, values, 8);
     }
     return conv;
+}
+
+}
+
+extern "C" {
+
+// The runtime's 32-bit long: results beyond it are clamped and set errno, as its strtol does.
+int32_t standin_strtol(const char* text, char** end, int base)
+{
+    long value = strtol(text, end, base);
+    if (value > INT32_MAX) { errno = ERANGE; return INT32_MAX; }
+    if (value < INT32_MIN) { errno = ERANGE; return INT32_MIN; }
+    return static_cast<int32_t>(value);
+}
+
+// _Stof: the runtime's float conversion; the third argument (a power-of-ten scale) is applied.
+float _Stof(const char* text, char** end, long scale)
+{
+    float value = strtof(text, end);
+    for (; 0 < scale; --scale) value *= 10.0f;
+    for (; scale < 0; ++scale) value /= 10.0f;
+    return value;
 }
 
 }

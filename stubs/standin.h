@@ -12,9 +12,8 @@ void LowFree(void* block);
 char* LowString(const char* text);
 
 // A FILE as the program sees it: the 32-byte layout of the 32-bit runtime's FILE (its buffer
-// pointer 0, count 4 and base 8 stay zero, so every read and write goes through the calls),
-// followed by the C library's own stream.
+// pointer 0, count 4 and base 8 stay zero, so every read and write goes through the calls). The
+// C library's own stream behind each is kept in files.cpp.
 struct LowFile {
     int32_t fields[8];
-    FILE* stream;
 };
