@@ -6,23 +6,285 @@ using System.Runtime.InteropServices;
 /// </summary>
 internal static unsafe partial class Module
 {
-    public static void crk(Ctr2SufManager* a, sbyte* fname) => throw new NotImplementedException("issue \"Save and display actions: crk, crh, cro, crn and the controls' GLWindow methods\"");
+    /// <summary>
+    /// Writes one line to the file through fwrite.
+    /// </summary>
+    public static void WriteFileLine(_iobuf* file, string text)
+    {
+        sbyte* line = LowRegionString(text + "\n");
+        fwrite(line, 1u, strlen(line), file);
+        DeleteArray(line);
+    }
 
-    public static void crh(Ctr2SufManager* a) => throw new NotImplementedException("issue \"Save and display actions: crk, crh, cro, crn and the controls' GLWindow methods\"");
+    /// <summary>
+    /// Saves the mesh as ASCII PLY: its vertices, and its faces each with the material on its
+    /// front (where its normal points) and on its back. With no mesh it says so and writes nothing.
+    /// </summary>
+    public static void crk(Ctr2SufManager* a, sbyte* fname)
+    {
+        Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
+        if (mesh == null || *(int*)mesh == 0)
+        {
+            WriteConsoleLine("No mesh to save: compute the surfaces first.");
+            return;
+        }
 
-    public static void cro(Ctr2SufManager* a, [MarshalAs(UnmanagedType.U1)] bool b) => throw new NotImplementedException("issue \"Save and display actions: crk, crh, cro, crn and the controls' GLWindow methods\"");
+        _iobuf* file = File_Open(fname, 2 | 16, 64);
+        if (file == null)
+        {
+            WriteConsoleLine(new string(fname) + ": cannot be written");
+            return;
+        }
 
-    public static void crn(Ctr2SufManager* a) => throw new NotImplementedException("issue \"Save and display actions: crk, crh, cro, crn and the controls' GLWindow methods\"");
+        int vernum = *(int*)((nint)mesh + 48);
+        int facenum = *(int*)mesh;
+        float* vers = (float*)*(int*)((nint)mesh + 56);
+        int* faces = (int*)*(int*)((nint)mesh + 4);
+        int* labels = (int*)*(int*)((nint)mesh + 8);
+        WriteFileLine(file, "ply");
+        WriteFileLine(file, "format ascii 1.0");
+        WriteFileLine(file, "comment surfaces between materials; each face has the material on its front and on its back");
+        WriteFileLine(file, "element vertex " + vernum);
+        WriteFileLine(file, "property float x");
+        WriteFileLine(file, "property float y");
+        WriteFileLine(file, "property float z");
+        WriteFileLine(file, "element face " + facenum);
+        WriteFileLine(file, "property list uchar int vertex_indices");
+        WriteFileLine(file, "property int front");
+        WriteFileLine(file, "property int back");
+        WriteFileLine(file, "end_header");
+        for (int v = 0; v < vernum; v++)
+        {
+            WriteFileLine(file, FormattableString.Invariant($"{vers[v * 3]} {vers[v * 3 + 1]} {vers[v * 3 + 2]}"));
+        }
 
-    public static void brr(GLWindow* _this, [MarshalAs(UnmanagedType.U1)] bool wireframe) => throw new NotImplementedException("issue \"Save and display actions: crk, crh, cro, crn and the controls' GLWindow methods\"");
+        for (int f = 0; f < facenum; f++)
+        {
+            WriteFileLine(file, "3 " + faces[f * 3] + " " + faces[f * 3 + 1] + " " + faces[f * 3 + 2] + " " + labels[f * 2] + " " + labels[f * 2 + 1]);
+        }
 
-    public static void bsd(GLWindow* _this) => throw new NotImplementedException("issue \"Save and display actions: crk, crh, cro, crn and the controls' GLWindow methods\"");
+        fclose(file);
+        WriteConsoleLine("Saved " + vernum + " vertices and " + facenum + " faces to " + new string(fname) + ".");
+    }
 
-    public static void bse(GLWindow* _this) => throw new NotImplementedException("issue \"Save and display actions: crk, crh, cro, crn and the controls' GLWindow methods\"");
+    /// <summary>
+    /// Shows or hides the mesh's vertices where three or more parts meet (the red points of the
+    /// list at 400, which eer draws).
+    /// </summary>
+    public static void crh(Ctr2SufManager* a)
+    {
+        Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
+        if (mesh == null)
+        {
+            WriteConsoleLine("No mesh: compute the surfaces first.");
+            return;
+        }
 
-    public static void bsg(GLWindow* _this) => throw new NotImplementedException("issue \"Save and display actions: crk, crh, cro, crn and the controls' GLWindow methods\"");
+        std.aj* list = (std.aj*)((nint)mesh + 400);
+        if (byb(list) > 0u)
+        {
+            byf(list);
+            WriteConsoleLine("Non-manifold vertices hidden.");
+            return;
+        }
 
-    public static void bsh(GLWindow* _this, [MarshalAs(UnmanagedType.U1)] bool isComnCase) => throw new NotImplementedException("issue \"Save and display actions: crk, crh, cro, crn and the controls' GLWindow methods\"");
+        int* kinds = (int*)*(int*)((nint)mesh + 52);
+        for (int v = 0; v < *(int*)((nint)mesh + 48); v++)
+        {
+            if (kinds[v] == 2)
+            {
+                bye(list, &v);
+            }
+        }
 
-    public static void bsi(GLWindow* _this) => throw new NotImplementedException("issue \"Save and display actions: crk, crh, cro, crn and the controls' GLWindow methods\"");
+        WriteConsoleLine("Non-manifold vertices shown: " + byb(list) + ".");
+    }
+
+    /// <summary>
+    /// Shows or hides the mesh's contour vertices (the blue points of the list at 356): all of
+    /// them, or with onlycurrent those of the current subspace's faces.
+    /// </summary>
+    public static void cro(Ctr2SufManager* a, [MarshalAs(UnmanagedType.U1)] bool onlycurrent)
+    {
+        Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
+        if (mesh == null)
+        {
+            WriteConsoleLine("No mesh: compute the surfaces first.");
+            return;
+        }
+
+        std.aj* list = (std.aj*)((nint)mesh + 356);
+        if (byb(list) > 0u)
+        {
+            byf(list);
+            WriteConsoleLine("Contour vertices hidden.");
+            return;
+        }
+
+        int* kinds = (int*)*(int*)((nint)mesh + 52);
+        int* faces = (int*)*(int*)((nint)mesh + 4);
+        int* subspaces = (int*)*(int*)((nint)mesh + 28);
+        for (int v = 0; v < *(int*)((nint)mesh + 48); v++)
+        {
+            bool inside = !onlycurrent;
+            for (int f = 0; !inside && f < *(int*)mesh; f++)
+            {
+                inside = subspaces[f] == *(int*)((nint)a + 472) && (faces[f * 3] == v || faces[f * 3 + 1] == v || faces[f * 3 + 2] == v);
+            }
+
+            if (kinds[v] == 1 && inside)
+            {
+                bye(list, &v);
+            }
+        }
+
+        WriteConsoleLine("Contour vertices shown: " + byb(list) + ".");
+    }
+
+    /// <summary>
+    /// Shows or hides the junction points of every subspace's medial axis (the red points at
+    /// 380/388 that eeq draws while brb's flag is set).
+    /// </summary>
+    public static void crn(Ctr2SufManager* a)
+    {
+        Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
+        if (mesh == null)
+        {
+            WriteConsoleLine("No mesh: compute the surfaces first.");
+            return;
+        }
+
+        if (*(byte*)((nint)mesh + 396) != 0)
+        {
+            brb(mesh, false);
+            WriteConsoleLine("Junction points hidden.");
+            return;
+        }
+
+        int count = 0;
+        for (int s = 0; s < *(int*)((nint)a + 476); s++)
+        {
+            count += ((int*)(*(int*)((nint)a + 20) + s * SubspaceRecordSize))[10];
+        }
+
+        if (*(int*)((nint)mesh + 380) != 0)
+        {
+            DeleteArray((void*)*(int*)((nint)mesh + 380));
+        }
+
+        float* points = (float*)NewArray((uint)(count * 12) + 4u);
+        int at = 0;
+        for (int s = 0; s < *(int*)((nint)a + 476); s++)
+        {
+            int* r = (int*)(*(int*)((nint)a + 20) + s * SubspaceRecordSize);
+            memcpy(points + at * 3, (void*)r[11], (uint)(r[10] * 12));
+            at += r[10];
+        }
+
+        *(int*)((nint)mesh + 380) = (int)points;
+        *(int*)((nint)mesh + 388) = count;
+        brb(mesh, true);
+        WriteConsoleLine("Junction points shown: " + count + ".");
+    }
+
+    /// <summary>
+    /// Wireframe on or off: the view's polygon mode (280) and the mesh's flag (eev).
+    /// </summary>
+    public static void brr(GLWindow* _this, [MarshalAs(UnmanagedType.U1)] bool wireframe)
+    {
+        *(byte*)((nint)_this + 280) = (byte)(wireframe ? 1 : 0);
+        Mesh* mesh = (Mesh*)*(int*)(*(int*)((nint)_this + 152) + 16);
+        if (mesh != null)
+        {
+            eev(mesh, wireframe);
+        }
+
+        RedrawWindow();
+    }
+
+    /// <summary>
+    /// The outline on or off: the contour and non-manifold edges drawn over the surface (eew).
+    /// </summary>
+    public static void bse(GLWindow* _this)
+    {
+        Mesh* mesh = (Mesh*)*(int*)(*(int*)((nint)_this + 152) + 16);
+        if (mesh != null)
+        {
+            eew(mesh);
+        }
+
+        RedrawWindow();
+    }
+
+    /// <summary>
+    /// The contours on or off over the mesh (_global_IsCtrGraph, which cha reads).
+    /// </summary>
+    public static void bsd(GLWindow* _this)
+    {
+        _global_IsCtrGraph = !_global_IsCtrGraph;
+        RedrawWindow();
+    }
+
+    /// <summary>
+    /// The next part: the first press shows only the current part (eez), each next one the next
+    /// part (efb), and after the last all parts again.
+    /// </summary>
+    public static void bsg(GLWindow* _this)
+    {
+        Mesh* mesh = (Mesh*)*(int*)(*(int*)((nint)_this + 152) + 16);
+        if (mesh == null || byb((std.aj*)((nint)mesh + 80)) == 0u)
+        {
+            WriteConsoleLine("No mesh parts: compute the surfaces first.");
+            return;
+        }
+
+        uint count = byb((std.aj*)((nint)mesh + 80));
+        if (*(byte*)((nint)mesh + 321) == 0)
+        {
+            eez(mesh);
+            *(int*)((nint)mesh + 96) = 0;
+        }
+        else if (*(int*)((nint)mesh + 96) == (int)count - 1)
+        {
+            eez(mesh);
+            efb(mesh);
+            WriteConsoleLine("All parts shown.");
+            RedrawWindow();
+            return;
+        }
+        else
+        {
+            efb(mesh);
+        }
+
+        int pair = *byd((std.aj*)((nint)mesh + 80), (uint)*(int*)((nint)mesh + 96));
+        WriteConsoleLine("Part " + (*(int*)((nint)mesh + 96) + 1) + " of " + count + ": materials " + (pair / 65536) + " and " + (pair % 65536) + ".");
+        RedrawWindow();
+    }
+
+    /// <summary>
+    /// The common-line case for the next computation (bso).
+    /// </summary>
+    public static void bsh(GLWindow* _this, [MarshalAs(UnmanagedType.U1)] bool isComnCase)
+    {
+        bso(_this, isComnCase);
+        WriteConsoleLine(isComnCase ? "The next computation puts the radial planes' common-line points on every radial plane." : "The next computation takes each point's planes from its file.");
+    }
+
+    /// <summary>
+    /// One more smoothing step of the mesh's inner vertices (edw with its last step).
+    /// </summary>
+    public static void bsi(GLWindow* _this)
+    {
+        Mesh* mesh = (Mesh*)*(int*)(*(int*)((nint)_this + 152) + 16);
+        if (mesh == null || *(int*)mesh == 0)
+        {
+            WriteConsoleLine("No mesh to smooth: compute the surfaces first.");
+            return;
+        }
+
+        edw(mesh, 0.5f, 0.5f, 1, 5);
+        MeshSync(mesh);
+        RedrawWindow();
+    }
 }

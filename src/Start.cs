@@ -124,9 +124,9 @@ internal static unsafe partial class Module
         item = SetMenuItem(item, "Compute &surfaces", 0x40000 + 'r', 9, 0);
         item = SetMenuItem(item, null, 0, 0, 0);
         item = SetMenuItem(item, "&Tools", 0, 0, 64);
-        item = SetMenuItem(item, "Write &statistics", 0, 5, 0);
-        item = SetMenuItem(item, "Save &subspaces...", 0, 7, 0);
-        item = SetMenuItem(item, "Save &medial axis...", 0, 8, 0);
+        item = SetMenuItem(item, "Show &non-manifold vertices", 0, 5, 0);
+        item = SetMenuItem(item, "Show &contour vertices", 0, 7, 0);
+        item = SetMenuItem(item, "Show &junction points", 0, 8, 0);
         item = SetMenuItem(item, null, 0, 0, 0);
         SetMenuItem(item, null, 0, 0, 0);
         Fl_Menu_* bar = (Fl_Menu_*)@new(84u);
@@ -167,7 +167,7 @@ internal static unsafe partial class Module
 
         group = NewControlGroup(780, 435, 200, 80, "Mesh");
         NewControl((Fl_Widget*)Fl_Button_Construct((Fl_Button*)@new(76u), 790, 445, 180, 25, LowRegionString("Next part")), 16);
-        NewControl((Fl_Widget*)Fl_Button_Construct((Fl_Button*)@new(76u), 790, 475, 180, 25, LowRegionString("Refine and smooth")), 17);
+        NewControl((Fl_Widget*)Fl_Button_Construct((Fl_Button*)@new(76u), 790, 475, 180, 25, LowRegionString("Smooth more")), 17);
         Fl_Group_End(group);
 
         Fl_Group_End(panel);
@@ -524,7 +524,7 @@ internal static unsafe partial class Module
 
     public static void buz(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
-        sbyte* fname = fl_file_chooser(LowRegionString("Save mesh"), LowRegionString("*.obj"), null, 0);
+        sbyte* fname = fl_file_chooser(LowRegionString("Save mesh"), LowRegionString("*.ply"), null, 0);
         if (fname != null)
         {
             brl((GLWindow*)(*(int*)((nint)_this + 4)), fname);

@@ -2,21 +2,1344 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The computation's second half: the surfaces between the materials, kept as the manager's Mesh.
+/// The computation's second half: in each subspace, each point takes the material that its
+/// nearest separating face carries where the point projects onto it. Where that material changes
+/// lies the surface: the walls that join each contour edge to the medial axis, and the parts of
+/// the medial-axis sheets where the materials projected from the sheet's two faces differ. The
+/// parts of all subspaces are welded into the manager's Mesh, whose non-manifold edges are then
+/// refined and whose inner vertices are smoothed (contour vertices never move).
+///
+/// The Mesh (416 bytes): face count 0, faces 4 (three vertices each), face materials 8 (front and
+/// back), face normals 12, vertex normals 16, outline edge count 20 and edges 24 (the contour and
+/// non-manifold edges, two vertices each; eem draws them), each face's subspace 28 and part 32,
+/// vertex count 48, vertex kinds 52 (0 inner, 1 on a contour, 2 on a non-manifold curve), vertex
+/// coordinates 56; the lists behind them: vertices 60, faces 100, face materials 116, face
+/// subspaces 132, face parts 148, vertex kinds 164; the parts (material pairs, lower * 65536 +
+/// higher) 80 and the current part 96 (efb cycles it), the smoothing step 180 (edq), the smoothing
+/// neighbours 184 and weights 200 (edu); the display flags 316..322, the view 324..336, and the
+/// point lists 356, 380/388 and 400 that ees draws.
 /// </summary>
 internal static unsafe partial class Module
 {
-    public static void efd(Mesh* a) => throw new NotImplementedException("issue \"Compute: surfaces (ckj's second half, the mesh, its refinement, smoothing and drawing)\"");
+    public static Mesh* MeshConstruct(Mesh* a)
+    {
+        memset(a, 0, 416u);
+        *(byte*)((nint)a + 319) = 1;
+        return a;
+    }
 
-    public static void edj(Mesh* a, int iter, int nmedgei, std.cg* verlist, std.cg* verattrlist, std.aj* edgelist, std.ak* edge2facelist, std.aj* nmedgelist, std.aj* normedgelist, std.aj* facelist, HashMap* ver2edgehash) => throw new NotImplementedException("issue \"Compute: surfaces (ckj's second half, the mesh, its refinement, smoothing and drawing)\"");
+    /// <summary>
+    /// The Mesh's destructor: its lists and arrays.
+    /// </summary>
+    public static void efd(Mesh* a)
+    {
+        FloatVectorTidy((std.cg*)((nint)a + 60));
+        foreach (int list in new[] { 80, 100, 116, 132, 148, 164, 356, 400 })
+        {
+            bxy((std.aj*)((nint)a + list));
+        }
 
-    public static void edq(Mesh* a, float alpha) => throw new NotImplementedException("issue \"Compute: surfaces (ckj's second half, the mesh, its refinement, smoothing and drawing)\"");
+        IntVectorVectorTidy((std.ak*)((nint)a + 184));
+        FloatVectorTidy((std.cg*)((nint)a + 200));
+        foreach (int array in new[] { 12, 16, 24, 380 })
+        {
+            if (*(int*)((nint)a + array) != 0)
+            {
+                DeleteArray((void*)*(int*)((nint)a + array));
+            }
 
-    public static void edv(Mesh* a, int stimes) => throw new NotImplementedException("issue \"Compute: surfaces (ckj's second half, the mesh, its refinement, smoothing and drawing)\"");
+            *(int*)((nint)a + array) = 0;
+        }
+    }
 
-    public static void eem(Mesh* a) => throw new NotImplementedException("issue \"Compute: surfaces (ckj's second half, the mesh, its refinement, smoothing and drawing)\"");
+    /// <summary>
+    /// Points the Mesh's plain fields at its lists again after they changed, and recomputes the
+    /// normals.
+    /// </summary>
+    public static void MeshSync(Mesh* a)
+    {
+        std.cg* vers = (std.cg*)((nint)a + 60);
+        *(int*)((nint)a + 48) = (int)(bxu(vers) / 3u);
+        *(int*)((nint)a + 56) = (bxu(vers) == 0u) ? 0 : (int)bxv(vers, 0u);
+        *(int*)((nint)a + 0) = (int)(byb((std.aj*)((nint)a + 100)) / 3u);
+        *(int*)((nint)a + 4) = (int)byd((std.aj*)((nint)a + 100), 0u);
+        *(int*)((nint)a + 8) = (int)byd((std.aj*)((nint)a + 116), 0u);
+        *(int*)((nint)a + 28) = (int)byd((std.aj*)((nint)a + 132), 0u);
+        *(int*)((nint)a + 32) = (int)byd((std.aj*)((nint)a + 148), 0u);
+        *(int*)((nint)a + 52) = (int)byd((std.aj*)((nint)a + 164), 0u);
+        int vernum = *(int*)((nint)a + 48);
+        int facenum = *(int*)a;
+        foreach (int array in new[] { 12, 16 })
+        {
+            if (*(int*)((nint)a + array) != 0)
+            {
+                DeleteArray((void*)*(int*)((nint)a + array));
+            }
+        }
 
-    public static void een(Mesh* a) => throw new NotImplementedException("issue \"Compute: surfaces (ckj's second half, the mesh, its refinement, smoothing and drawing)\"");
+        float* facenormals = (float*)NewArray((uint)(facenum * 12) + 4u);
+        float* vernormals = (float*)NewArray((uint)(vernum * 12) + 4u);
+        memset(vernormals, 0, (uint)(vernum * 12) + 4u);
+        float* ver = (float*)*(int*)((nint)a + 56);
+        int* faces = (int*)*(int*)((nint)a + 4);
+        float* e1 = stackalloc float[3];
+        float* e2 = stackalloc float[3];
+        for (int f = 0; f < facenum; f++)
+        {
+            float* n = facenormals + f * 3;
+            dop(ver + faces[f * 3] * 3, ver + faces[f * 3 + 1] * 3, e1);
+            dop(ver + faces[f * 3] * 3, ver + faces[f * 3 + 2] * 3, e2);
+            doy(e1, e2, n);
+            for (int k = 0; k < 3; k++)
+            {
+                dos(vernormals + faces[f * 3 + k] * 3, n, vernormals + faces[f * 3 + k] * 3);
+            }
 
-    public static void eeo(Mesh* a) => throw new NotImplementedException("issue \"Compute: surfaces (ckj's second half, the mesh, its refinement, smoothing and drawing)\"");
+            if (dot(n) > 0f)
+            {
+                dou(n);
+            }
+        }
+
+        for (int v = 0; v < vernum; v++)
+        {
+            if (dot(vernormals + v * 3) > 0f)
+            {
+                dou(vernormals + v * 3);
+            }
+        }
+
+        *(int*)((nint)a + 12) = (int)facenormals;
+        *(int*)((nint)a + 16) = (int)vernormals;
+    }
+
+    // --- The surface in each subspace ---
+
+    /// <summary>
+    /// The material at the point's projection onto contour plane p: the side of the first contour
+    /// edge that a ray from there within the plane meets (left or right of it seen along the
+    /// plane's normal), or 0 (the outside) when it meets none.
+    /// </summary>
+    public static int MaterialOnPlane(Ctr2SufManager* a, int p, float* pt)
+    {
+        float* plane = (float*)*(int*)((nint)a + 172) + p * 4;
+        float* vers = (float*)((int*)*(int*)((nint)a + 260))[p];
+        int* edges = (int*)((int*)*(int*)((nint)a + 268))[p];
+        int edgenum = ((int*)*(int*)((nint)a + 264))[p];
+        float* xaxis = stackalloc float[3];
+        float* yaxis = stackalloc float[3];
+        float* rel = stackalloc float[3];
+        PlaneAxes(plane, xaxis, yaxis);
+        // A direction unlikely to pass exactly through a vertex.
+        float ux = 0.8191520f;
+        float uy = 0.5735764f;
+        float qx = don(pt, xaxis);
+        float qy = don(pt, yaxis);
+        float best = float.MaxValue;
+        int material = 0;
+        for (int e = 0; e < edgenum; e++)
+        {
+            float* v0 = vers + edges[e * 4] * 3;
+            float* v1 = vers + edges[e * 4 + 1] * 3;
+            float ax = don(v0, xaxis) - qx;
+            float ay = don(v0, yaxis) - qy;
+            float bx = don(v1, xaxis) - qx;
+            float by = don(v1, yaxis) - qy;
+            float ex = bx - ax;
+            float ey = by - ay;
+            float denom = ux * ey - uy * ex;
+            if (Math.Abs(denom) < 1e-12f)
+            {
+                continue;
+            }
+
+            float t = (ax * ey - ay * ex) / denom;
+            float s = (ax * uy - ay * ux) / denom;
+            if (t <= 0f || s < 0f || s > 1f || t >= best)
+            {
+                continue;
+            }
+
+            best = t;
+            // The point lies left of v0->v1 when the cross product of the edge and the point's
+            // offset from v0 is positive.
+            material = (ex * (-ay) - ey * (-ax) > 0f) ? edges[e * 4 + 2] : edges[e * 4 + 3];
+        }
+
+        return material;
+    }
+
+    /// <summary>
+    /// The plane through a contour edge (a, b) of a face across the subspace: the wall's plane,
+    /// its normal (b - a) x inward.
+    /// </summary>
+    public static void WallPlane(float* pa, float* pb, float* inward, float* plane)
+    {
+        float* edge = stackalloc float[3];
+        dop(pa, pb, edge);
+        doy(edge, inward, plane);
+        dou(plane);
+        plane[3] = don(plane, pa);
+    }
+
+    /// <summary>
+    /// Adds a surface polygon: its points, then its start, count, front and back materials,
+    /// subspace and the number of its points that are contour vertices (its first two for a wall).
+    /// </summary>
+    public static void AddSurfacePolygon(std.cg* points, std.aj* polys, float* poly, int n, int front, int back, int subspace, int contourpoints)
+    {
+        int start = (int)(bxu(points) / 3u);
+        for (int i = 0; i < n * 3; i++)
+        {
+            FloatVectorPushBack(points, poly[i]);
+        }
+
+        bye(polys, &start);
+        bye(polys, &n);
+        bye(polys, &front);
+        bye(polys, &back);
+        bye(polys, &subspace);
+        bye(polys, &contourpoints);
+    }
+
+    /// <summary>
+    /// The surface of subspace s from its record: the walls of its separating contour faces' edges
+    /// and the parts of its sheets with two materials.
+    /// </summary>
+    public static void BuildSubspaceSurface(Ctr2SufManager* a, int s, std.cg* points, std.aj* polys)
+    {
+        int* r = (int*)(*(int*)((nint)a + 20) + s * SubspaceRecordSize);
+        int planenum = *(int*)((nint)a + 168);
+        float* param = (float*)*(int*)((nint)a + 172);
+        int facenum = r[4];
+        float* faceplanes = (float*)r[7];
+        float* subver = (float*)r[1];
+        int* subedge = (int*)r[3];
+        int* source = stackalloc int[facenum];
+        int contourfaces = 0;
+        for (int f = 0; f < facenum; f++)
+        {
+            source[f] = FaceSourcePlane(faceplanes + f * 4, param, planenum);
+            contourfaces += (source[f] >= 0) ? 1 : 0;
+        }
+
+        float* box = (float*)*(int*)((nint)a + 280);
+        float reach = dot(box, box + 3) * 2f;
+        float* inward = stackalloc float[3];
+        float* half = stackalloc float[4];
+        float* poly = (float*)NewArray(4096u * 12u);
+        float* clipped = (float*)NewArray(4096u * 12u);
+        float* left = stackalloc float[3];
+        float* edge = stackalloc float[3];
+        float* normal = stackalloc float[3];
+
+        // The walls.
+        for (int f = 0; f < facenum; f++)
+        {
+            if (source[f] < 0)
+            {
+                continue;
+            }
+
+            for (int k = 0; k < 3; k++)
+            {
+                inward[k] = -faceplanes[f * 4 + k];
+            }
+
+            int* list = (int*)((int*)r[6])[f];
+            for (int i = 0; i < ((int*)r[5])[f]; i++)
+            {
+                int* e = subedge + list[i] * 4;
+                if (e[2] == e[3])
+                {
+                    continue;
+                }
+
+                float* pa = subver + e[0] * 3;
+                float* pb = subver + e[1] * 3;
+                memcpy(poly, pa, 12u);
+                memcpy(poly + 3, pb, 12u);
+                dok(pb, inward, reach, poly + 6);
+                dok(pa, inward, reach, poly + 9);
+                int n = 4;
+                for (int g = 0; g < facenum && n >= 3; g++)
+                {
+                    n = ClipPolygonByPlane(poly, n, faceplanes + g * 4, clipped);
+                    memcpy(poly, clipped, (uint)(n * 12));
+                    if (g != f && FaceSeparates(source[g], contourfaces) && n >= 3)
+                    {
+                        BisectorHalfSpace(faceplanes + f * 4, faceplanes + g * 4, half);
+                        n = ClipPolygonByPlane(poly, n, half, clipped);
+                        memcpy(poly, clipped, (uint)(n * 12));
+                    }
+                }
+
+                if (n < 3 || PolygonArea(poly, n) <= apl * apl)
+                {
+                    continue;
+                }
+
+                // The front is the side the polygon's normal points to: the edge's left material
+                // when that side is its left within the plane.
+                dop(pa, pb, edge);
+                doy(param + source[f] * 4, edge, left);
+                doy(edge, inward, normal);
+                bool leftfront = don(normal, left) > 0f;
+                AddSurfacePolygon(points, polys, poly, n, leftfront ? e[2] : e[3], leftfront ? e[3] : e[2], s, 2);
+            }
+        }
+
+        // The sheets.
+        int* table = (int*)r[15];
+        for (int sheet = 0; sheet < r[20]; sheet++)
+        {
+            int f = -1;
+            int g = -1;
+            for (int i = 0; i < facenum * facenum && f < 0; i++)
+            {
+                if (table[i] == sheet && i / facenum < i % facenum)
+                {
+                    f = i / facenum;
+                    g = i % facenum;
+                }
+            }
+
+            if (f < 0 || (source[f] < 0 && source[g] < 0))
+            {
+                continue;
+            }
+
+            int n = SheetPolygon(r, sheet, poly);
+            if (n < 3)
+            {
+                continue;
+            }
+
+            // Front toward face f: against the sheet plane's normal.
+            float* sheetplane = (float*)r[18] + sheet * 4;
+            float* sum = stackalloc float[] { 0f, 0f, 0f };
+            for (int i = 1; i + 1 < n; i++)
+            {
+                float* e1 = stackalloc float[3];
+                float* e2 = stackalloc float[3];
+                dop(poly, poly + i * 3, e1);
+                dop(poly, poly + (i + 1) * 3, e2);
+                doy(e1, e2, normal);
+                dos(sum, normal, sum);
+            }
+
+            if (don(sum, sheetplane) > 0f)
+            {
+                ReversePolygon(poly, n);
+            }
+
+            CutSheetAndKeepTwoMaterials(a, r, poly, n, f, g, source, faceplanes, s, points, polys);
+        }
+
+        DeleteArray(poly);
+        DeleteArray(clipped);
+    }
+
+    public static void ReversePolygon(float* poly, int n)
+    {
+        float* tmp = stackalloc float[3];
+        for (int i = 0; i < n / 2; i++)
+        {
+            memcpy(tmp, poly + i * 3, 12u);
+            memcpy(poly + i * 3, poly + (n - 1 - i) * 3, 12u);
+            memcpy(poly + (n - 1 - i) * 3, tmp, 12u);
+        }
+    }
+
+    /// <summary>
+    /// The polygon of a sheet, in order: its seams chained into a cycle of seam uses (each use,
+    /// with its start and end junction, seam and direction in five ints), which eco turns into the
+    /// cycle of junction points. Returns the point count.
+    /// </summary>
+    public static int SheetPolygon(int* r, int sheet, float* poly)
+    {
+        int count = ((int*)r[16])[sheet];
+        int* seams = (int*)((int*)r[17])[sheet];
+        int* maseam = (int*)r[13];
+        float* majpt = (float*)r[11];
+        if (count < 3)
+        {
+            return 0;
+        }
+
+        std.aj* uses = (std.aj*)@new(16u);
+        sheetRegion* region = (sheetRegion*)@new(32u);
+        std.ak* cycles = (std.ak*)@new(16u);
+        byg((std.ak*)region, 1u);
+        byg((std.ak*)((nint)region + 16), 1u);
+        int zero = 0;
+        bye(byi((std.ak*)((nint)region + 16), 0u), &zero);
+        bool* used = stackalloc bool[count];
+        int at = maseam[seams[0] * 2 + 1];
+        int start = maseam[seams[0] * 2];
+        used[0] = true;
+        AddSeamUse(uses, byi((std.ak*)region, 0u), start, at, seams[0]);
+        for (int step = 1; step < count && at != start; step++)
+        {
+            int next = -1;
+            for (int i = 0; i < count && next < 0; i++)
+            {
+                if (!used[i] && (maseam[seams[i] * 2] == at || maseam[seams[i] * 2 + 1] == at))
+                {
+                    next = i;
+                }
+            }
+
+            if (next < 0)
+            {
+                break;
+            }
+
+            used[next] = true;
+            int from = at;
+            at = (maseam[seams[next] * 2] == at) ? maseam[seams[next] * 2 + 1] : maseam[seams[next] * 2];
+            AddSeamUse(uses, byi((std.ak*)region, 0u), from, at, seams[next]);
+        }
+
+        eco(region, uses, 0, cycles);
+        int n = (int)byb(byi(cycles, 0u));
+        for (int i = 0; i < n; i++)
+        {
+            memcpy(poly + i * 3, majpt + *byd(byi(cycles, 0u), (uint)i) * 3, 12u);
+        }
+
+        bxy(uses);
+        IntVectorVectorDestruct((std.ak*)region);
+        IntVectorVectorDestruct((std.ak*)((nint)region + 16));
+        IntVectorVectorDestruct(cycles);
+        delete(uses);
+        delete(region);
+        delete(cycles);
+        return (at == start) ? n : 0;
+    }
+
+    public static void AddSeamUse(std.aj* uses, std.aj* cycle, int from, int to, int seam)
+    {
+        int id = (int)(byb(uses) / 5u);
+        int reversed = 0;
+        bye(uses, &from);
+        bye(uses, &to);
+        bye(uses, &seam);
+        bye(uses, &reversed);
+        bye(uses, &id);
+        bye(cycle, &id);
+    }
+
+    /// <summary>
+    /// Cuts the sheet polygon by the wall planes of its two faces' contour edges that cross it;
+    /// each piece then carries one material from each face (MaterialOnPlane at its centre), and the
+    /// pieces where they differ are surface, front toward face f.
+    /// </summary>
+    public static void CutSheetAndKeepTwoMaterials(Ctr2SufManager* a, int* r, float* poly, int n, int f, int g, int* source, float* faceplanes, int s, std.cg* points, std.aj* polys)
+    {
+        std.dl* pieces = (std.dl*)@new(16u);
+        std.dl* next = (std.dl*)@new(16u);
+        std.cg* first = FloatVectorVectorAppend(pieces);
+        for (int i = 0; i < n * 3; i++)
+        {
+            FloatVectorPushBack(first, poly[i]);
+        }
+
+        float* inward = stackalloc float[3];
+        float* wall = stackalloc float[4];
+        float* flipped = stackalloc float[4];
+        float* output = (float*)NewArray(4096u * 12u);
+        float* subver = (float*)r[1];
+        int* subedge = (int*)r[3];
+        for (int side = 0; side < 2; side++)
+        {
+            int face = (side == 0) ? f : g;
+            if (source[face] < 0)
+            {
+                continue;
+            }
+
+            for (int k = 0; k < 3; k++)
+            {
+                inward[k] = -faceplanes[face * 4 + k];
+            }
+
+            int* list = (int*)((int*)r[6])[face];
+            for (int i = 0; i < ((int*)r[5])[face]; i++)
+            {
+                int* e = subedge + list[i] * 4;
+                WallPlane(subver + e[0] * 3, subver + e[1] * 3, inward, wall);
+                for (int k = 0; k < 4; k++)
+                {
+                    flipped[k] = -wall[k];
+                }
+
+                for (uint p = 0; p < cjb(pieces); p++)
+                {
+                    std.cg* piece = cjc(pieces, p);
+                    int m = (int)(bxu(piece) / 3u);
+                    for (int half = 0; half < 2; half++)
+                    {
+                        int k = ClipPolygonByPlane(bxv(piece, 0u), m, (half == 0) ? wall : flipped, output);
+                        if (k >= 3 && PolygonArea(output, k) > apl * apl)
+                        {
+                            std.cg* part = FloatVectorVectorAppend(next);
+                            for (int j = 0; j < k * 3; j++)
+                            {
+                                FloatVectorPushBack(part, output[j]);
+                            }
+                        }
+                    }
+                }
+
+                FloatVectorVectorTidy(pieces);
+                std.dl* swap = pieces;
+                pieces = next;
+                next = swap;
+            }
+        }
+
+        float* centre = stackalloc float[3];
+        for (uint p = 0; p < cjb(pieces); p++)
+        {
+            std.cg* piece = cjc(pieces, p);
+            int m = (int)(bxu(piece) / 3u);
+            centre[0] = centre[1] = centre[2] = 0f;
+            for (int i = 0; i < m; i++)
+            {
+                for (int k = 0; k < 3; k++)
+                {
+                    centre[k] += *bxv(piece, (uint)(i * 3 + k)) / m;
+                }
+            }
+
+            int front = (source[f] >= 0) ? MaterialOnPlane(a, source[f], centre) : 0;
+            int back = (source[g] >= 0) ? MaterialOnPlane(a, source[g], centre) : 0;
+            if (front != back)
+            {
+                AddSurfacePolygon(points, polys, bxv(piece, 0u), m, front, back, s, 0);
+            }
+        }
+
+        DeleteArray(output);
+        FloatVectorVectorDestruct(pieces);
+        FloatVectorVectorDestruct(next);
+        delete(pieces);
+        delete(next);
+    }
+
+    // --- The mesh ---
+
+    /// <summary>
+    /// The second half of the computation: every subspace's surface polygons welded into a new
+    /// Mesh at 16 (points within ten times apl are one vertex, and a point lying on a polygon's
+    /// side is added to that side), cut into triangles, then refined and smoothed.
+    /// </summary>
+    public static void BuildSurfaces(Ctr2SufManager* a)
+    {
+        std.cg* points = (std.cg*)@new(16u);
+        std.aj* polys = (std.aj*)@new(16u);
+        int subspacenum = *(int*)((nint)a + 476);
+        for (int s = 0; s < subspacenum; s++)
+        {
+            BuildSubspaceSurface(a, s, points, polys);
+        }
+
+        Mesh* mesh = MeshConstruct((Mesh*)@new(416u));
+        std.aj* contourpairs = (std.aj*)@new(16u);
+        WeldSurfacePolygons(mesh, points, polys, contourpairs);
+        FloatVectorDestruct(points);
+        bxy(polys);
+        delete(points);
+        delete(polys);
+        Mesh* old = (Mesh*)*(int*)((nint)a + 16);
+        if (old != null)
+        {
+            MeshScalarDeletingDestructor(old, 1u);
+        }
+
+        *(int*)((nint)a + 16) = (int)mesh;
+        *(sbyte*)((nint)a + 113) = 1;
+        if (*(int*)mesh == 0)
+        {
+            WriteConsoleLine("No surface: every subspace's faces carry one material only.");
+            MeshSync(mesh);
+            bxy(contourpairs);
+            delete(contourpairs);
+            return;
+        }
+
+        RefineAndSmoothMesh(mesh, contourpairs, ContourEdgeLength(a), 0.1f, 0.5f, 4, 5);
+        bxy(contourpairs);
+        delete(contourpairs);
+        int open = OpenEdgeCount(mesh);
+        WriteConsoleLine("Surface: " + *(int*)((nint)mesh + 48) + " vertices, " + *(int*)mesh + " faces, " + byb((std.aj*)((nint)mesh + 80)) + " material pairs" + (open > 0 ? ", " + open + " open edges: these contours cannot close everywhere" : ", closed") + ".");
+    }
+
+    public static float ContourEdgeLength(Ctr2SufManager* a)
+    {
+        float sum = 0f;
+        int count = 0;
+        int planenum = *(int*)((nint)a + 168);
+        for (int p = 0; p < planenum; p++)
+        {
+            float* vers = (float*)((int*)*(int*)((nint)a + 260))[p];
+            int* edges = (int*)((int*)*(int*)((nint)a + 268))[p];
+            for (int e = 0; e < ((int*)*(int*)((nint)a + 264))[p]; e++)
+            {
+                sum += dot(vers + edges[e * 4] * 3, vers + edges[e * 4 + 1] * 3);
+                count++;
+            }
+        }
+
+        return (count > 0) ? sum / count : 1f;
+    }
+
+    /// <summary>
+    /// The vertex at pt: one within ten times apl of it, or a new one of the given kind.
+    /// </summary>
+    public static int MeshVertex(Mesh* a, float* pt, int kind)
+    {
+        std.cg* vers = (std.cg*)((nint)a + 60);
+        int n = (int)(bxu(vers) / 3u);
+        for (int i = 0; i < n; i++)
+        {
+            if (pointEqualSphere(bxv(vers, (uint)(i * 3)), pt, apl * 10f))
+            {
+                if (kind == 1)
+                {
+                    *byd((std.aj*)((nint)a + 164), (uint)i) = 1;
+                }
+
+                return i;
+            }
+        }
+
+        for (int i = 0; i < 3; i++)
+        {
+            FloatVectorPushBack(vers, pt[i]);
+        }
+
+        bye((std.aj*)((nint)a + 164), &kind);
+        return n;
+    }
+
+    /// <summary>
+    /// Welds the polygons' points into the Mesh's vertices, contour points into contour vertices,
+    /// and keeps each wall's side on its contour (two vertices) in contourpairs.
+    /// </summary>
+    public static void WeldSurfacePolygons(Mesh* a, std.cg* points, std.aj* polys, std.aj* contourpairs)
+    {
+        int polynum = (int)(byb(polys) / 6u);
+        std.ak* rings = (std.ak*)@new(16u);
+        byg(rings, (uint)polynum);
+        for (int p = 0; p < polynum; p++)
+        {
+            int* info = byd(polys, (uint)(p * 6));
+            for (int i = 0; i < info[1]; i++)
+            {
+                int v = MeshVertex(a, bxv(points, (uint)((info[0] + i) * 3)), (i < info[5]) ? 1 : 0);
+                if (byb(byi(rings, (uint)p)) == 0u || *byd(byi(rings, (uint)p), byb(byi(rings, (uint)p)) - 1u) != v)
+                {
+                    bye(byi(rings, (uint)p), &v);
+                }
+            }
+        }
+
+        // A vertex lying on a polygon's side joins that side, so that the parts meet edge to edge.
+        std.cg* vers = (std.cg*)((nint)a + 60);
+        int vernum = (int)(bxu(vers) / 3u);
+        float* edge = stackalloc float[3];
+        float* rel = stackalloc float[3];
+        std.aj* ring = (std.aj*)@new(16u);
+        for (int p = 0; p < polynum; p++)
+        {
+            std.aj* old = byi(rings, (uint)p);
+            int n = (int)byb(old);
+            if (n >= 2 && *byd(old, 0u) == *byd(old, (uint)(n - 1)))
+            {
+                n--;
+            }
+
+            byf(ring);
+            for (int i = 0; i < n; i++)
+            {
+                int u = *byd(old, (uint)i);
+                int w = *byd(old, (uint)((i + 1) % n));
+                bye(ring, &u);
+                float* pu = bxv(vers, (uint)(u * 3));
+                float* pw = bxv(vers, (uint)(w * 3));
+                dop(pu, pw, edge);
+                float len2 = don(edge, edge);
+                int inserted = (int)byb(ring);
+                for (int v = 0; v < vernum && len2 > 0f; v++)
+                {
+                    if (v == u || v == w)
+                    {
+                        continue;
+                    }
+
+                    float* pv = bxv(vers, (uint)(v * 3));
+                    dop(pu, pv, rel);
+                    float t = don(rel, edge) / len2;
+                    if (t <= 0.0001f || t >= 0.9999f)
+                    {
+                        continue;
+                    }
+
+                    float* foot = stackalloc float[3];
+                    dok(pu, edge, t, foot);
+                    if (!pointEqualSphere(foot, pv, apl * 10f))
+                    {
+                        continue;
+                    }
+
+                    // Keep the inserted points in order along the side.
+                    bye(ring, &v);
+                    for (int j = (int)byb(ring) - 1; j > inserted; j--)
+                    {
+                        int* cur = byd(ring, (uint)j);
+                        int* prev = byd(ring, (uint)(j - 1));
+                        dop(pu, bxv(vers, (uint)(*prev * 3)), rel);
+                        float tp = don(rel, edge) / len2;
+                        if (tp <= t)
+                        {
+                            break;
+                        }
+
+                        int swap = *cur;
+                        *cur = *prev;
+                        *prev = swap;
+                    }
+                }
+            }
+
+            if (*byd(polys, (uint)(p * 6 + 5)) == 2)
+            {
+                bye(contourpairs, byd(old, 0u));
+                bye(contourpairs, byd(old, 1u));
+            }
+
+            TriangulateRing(a, ring, byd(polys, (uint)(p * 6)));
+        }
+
+        bxy(ring);
+        delete(ring);
+        IntVectorVectorDestruct(rings);
+        delete(rings);
+
+        // The outline: the sides of the walls on the contours and the edges where three or more
+        // parts meet are found when the mesh is refined; the parts are the material pairs.
+        MeshSync(a);
+    }
+
+    /// <summary>
+    /// Cuts a convex ring of vertices into triangles (from its first vertex, or from its centre
+    /// when points lie along its sides) with the polygon's materials, subspace and part.
+    /// </summary>
+    public static void TriangulateRing(Mesh* a, std.aj* ring, int* info)
+    {
+        int n = (int)byb(ring);
+        if (n < 3)
+        {
+            return;
+        }
+
+        int pair = Math.Min(info[2], info[3]) * 65536 + Math.Max(info[2], info[3]);
+        std.aj* parts = (std.aj*)((nint)a + 80);
+        int part = findPosInArray(byd(parts, 0u), (int)byb(parts), pair);
+        if (part < 0)
+        {
+            part = (int)byb(parts);
+            bye(parts, &pair);
+        }
+
+        int centre = -1;
+        if (n > 3)
+        {
+            std.cg* vers = (std.cg*)((nint)a + 60);
+            float* c = stackalloc float[] { 0f, 0f, 0f };
+            for (int i = 0; i < n; i++)
+            {
+                for (int k = 0; k < 3; k++)
+                {
+                    c[k] += *bxv(vers, (uint)(*byd(ring, (uint)i) * 3 + k)) / n;
+                }
+            }
+
+            centre = (n > info[1]) ? MeshVertex(a, c, 0) : -1;
+        }
+
+        for (int i = 1; i + (centre < 0 ? 1 : 0) < n; i++)
+        {
+            int v0 = (centre < 0) ? *byd(ring, 0u) : centre;
+            int v1 = *byd(ring, (uint)(centre < 0 ? i : i - 1));
+            int v2 = *byd(ring, (uint)(centre < 0 ? i + 1 : i % n));
+            AddMeshFace(a, v0, v1, v2, info[2], info[3], info[4], part);
+            if (centre >= 0 && i == n - 1)
+            {
+                AddMeshFace(a, centre, *byd(ring, (uint)(n - 1)), *byd(ring, 0u), info[2], info[3], info[4], part);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Adds a face; every face is turned so that its front (where its normal points) is the higher
+    /// of its two materials, which orients each part's faces alike.
+    /// </summary>
+    public static void AddMeshFace(Mesh* a, int v0, int v1, int v2, int front, int back, int subspace, int part)
+    {
+        if (front < back)
+        {
+            int swap = v1;
+            v1 = v2;
+            v2 = swap;
+            swap = front;
+            front = back;
+            back = swap;
+        }
+
+        bye((std.aj*)((nint)a + 100), &v0);
+        bye((std.aj*)((nint)a + 100), &v1);
+        bye((std.aj*)((nint)a + 100), &v2);
+        bye((std.aj*)((nint)a + 116), &front);
+        bye((std.aj*)((nint)a + 116), &back);
+        bye((std.aj*)((nint)a + 132), &subspace);
+        bye((std.aj*)((nint)a + 148), &part);
+    }
+
+    public static int OpenEdgeCount(Mesh* a)
+    {
+        HashMap* hash = (HashMap*)@new(262144u);
+        edc(hash);
+        std.aj* counts = (std.aj*)@new(16u);
+        int* faces = (int*)*(int*)((nint)a + 4);
+        for (int f = 0; f < *(int*)a; f++)
+        {
+            for (int k = 0; k < 3; k++)
+            {
+                int index = edd(hash, faces[f * 3 + k], faces[f * 3 + (k + 1) % 3], (int)byb(counts));
+                if (index == (int)byb(counts))
+                {
+                    int zero = 0;
+                    bye(counts, &zero);
+                }
+
+                *byd(counts, (uint)index) += 1;
+            }
+        }
+
+        int open = 0;
+        for (uint e = 0; e < byb(counts); e++)
+        {
+            open += (*byd(counts, e) == 1) ? 1 : 0;
+        }
+
+        edf(hash);
+        delete(hash);
+        bxy(counts);
+        delete(counts);
+        return open;
+    }
+
+    // --- Refinement and smoothing ---
+
+    /// <summary>
+    /// Builds the mesh's edges (ver2edgehash: each vertex pair to its edge), sorts them into
+    /// contour (the pairs in contourpairs), non-manifold and ordinary edges (edo), splits the non-manifold edges longer than
+    /// the contours' edge length (edk), and smooths the inner vertices with steps from alpha0 to
+    /// alphan (edw: times steps of stimes passes); contour vertices stay.
+    /// </summary>
+    public static void RefineAndSmoothMesh(Mesh* a, std.aj* contourpairs, float edgelength, float alpha0, float alphan, int times, int stimes)
+    {
+        HashMap* hash = (HashMap*)@new(262144u);
+        HashMap* contourhash = (HashMap*)@new(262144u);
+        edc(contourhash);
+        for (uint i = 0; i < byb(contourpairs); i += 2u)
+        {
+            edd(contourhash, *byd(contourpairs, i), *byd(contourpairs, i + 1u), 1);
+        }
+
+        std.aj* edgelist = (std.aj*)@new(16u);
+        std.ak* edge2facelist = (std.ak*)@new(16u);
+        std.aj* nmedgelist = (std.aj*)@new(16u);
+        std.aj* normedgelist = (std.aj*)@new(16u);
+        std.aj* ctredgelist = (std.aj*)@new(16u);
+        std.aj* edgetypelist = (std.aj*)@new(16u);
+        std.cg* verattrlist = (std.cg*)@new(16u);
+        std.cg* wlist = (std.cg*)@new(16u);
+        BuildMeshEdges(a, hash, contourhash, edgelist, edge2facelist, nmedgelist, normedgelist, ctredgelist);
+        edf(contourhash);
+        delete(contourhash);
+        edo(a, normedgelist, nmedgelist, ctredgelist, edgetypelist);
+        for (uint v = 0; v < bxu((std.cg*)((nint)a + 60)) / 3u; v++)
+        {
+            FloatVectorPushBack(verattrlist, edgelength);
+        }
+
+        edk(a, (std.cg*)((nint)a + 60), verattrlist, edgelist, edge2facelist, nmedgelist, normedgelist, (std.aj*)((nint)a + 100), hash);
+        MeshSync(a);
+
+        // The outline (eem): the contour and non-manifold edges.
+        if (*(int*)((nint)a + 24) != 0)
+        {
+            DeleteArray((void*)*(int*)((nint)a + 24));
+        }
+
+        int outlinenum = (int)(byb(ctredgelist) + byb(nmedgelist));
+        int* outline = (int*)NewArray((uint)(outlinenum * 8) + 4u);
+        for (int i = 0; i < outlinenum; i++)
+        {
+            int e = (i < (int)byb(ctredgelist)) ? *byd(ctredgelist, (uint)i) : *byd(nmedgelist, (uint)(i - (int)byb(ctredgelist)));
+            outline[i * 2] = *byd(edgelist, (uint)(e * 2));
+            outline[i * 2 + 1] = *byd(edgelist, (uint)(e * 2 + 1));
+        }
+
+        *(int*)((nint)a + 20) = outlinenum;
+        *(int*)((nint)a + 24) = (int)outline;
+
+        // The vertices on non-manifold curves, and their neighbours for smoothing: along the
+        // curve for those, all of them for the inner vertices.
+        for (uint i = 0; i < byb(nmedgelist); i++)
+        {
+            int e = *byd(nmedgelist, i);
+            for (int k = 0; k < 2; k++)
+            {
+                int* kind = byd((std.aj*)((nint)a + 164), (uint)*byd(edgelist, (uint)(e * 2 + k)));
+                if (*kind == 0)
+                {
+                    *kind = 2;
+                }
+            }
+        }
+
+        std.ak* neighbours = (std.ak*)((nint)a + 184);
+        IntVectorVectorTidy(neighbours);
+        byg(neighbours, bxu((std.cg*)((nint)a + 60)) / 3u);
+        for (uint e = 0; e < byb(edgelist) / 2u; e++)
+        {
+            int v0 = *byd(edgelist, e * 2u);
+            int v1 = *byd(edgelist, e * 2u + 1u);
+            bool curve = findPosInArray(byd(nmedgelist, 0u), (int)byb(nmedgelist), (int)e) >= 0;
+            if (*byd((std.aj*)((nint)a + 164), (uint)v0) != 2 || curve)
+            {
+                bye(byi(neighbours, (uint)v0), &v1);
+            }
+
+            if (*byd((std.aj*)((nint)a + 164), (uint)v1) != 2 || curve)
+            {
+                bye(byi(neighbours, (uint)v1), &v0);
+            }
+        }
+
+        FloatVectorTidy(wlist);
+        for (uint e = 0; e < byb(edgelist) / 2u; e++)
+        {
+            FloatVectorPushBack(wlist, 0f);
+        }
+
+        eds(a, edgelist, wlist);
+        FloatVectorTidy((std.cg*)((nint)a + 200));
+        for (int v = 0; v < *(int*)((nint)a + 48); v++)
+        {
+            FloatVectorPushBack((std.cg*)((nint)a + 200), 0f);
+        }
+
+        edu(a, neighbours, (std.cg*)((nint)a + 200));
+        edw(a, alpha0, alphan, times, stimes);
+        MeshSync(a);
+        edf(hash);
+        delete(hash);
+        bxy(edgelist);
+        IntVectorVectorDestruct(edge2facelist);
+        bxy(nmedgelist);
+        bxy(normedgelist);
+        bxy(ctredgelist);
+        bxy(edgetypelist);
+        FloatVectorDestruct(verattrlist);
+        FloatVectorDestruct(wlist);
+        delete(edgelist);
+        delete(edge2facelist);
+        delete(nmedgelist);
+        delete(normedgelist);
+        delete(ctredgelist);
+        delete(edgetypelist);
+        delete(verattrlist);
+        delete(wlist);
+    }
+
+    /// <summary>
+    /// The edges of the faces: each vertex pair once (edd), with its faces; an edge of three or
+    /// more faces is non-manifold, one that the contour hash holds (a wall's side on a contour)
+    /// is a contour edge, and the others are ordinary.
+    /// </summary>
+    public static void BuildMeshEdges(Mesh* a, HashMap* hash, HashMap* contourhash, std.aj* edgelist, std.ak* edge2facelist, std.aj* nmedgelist, std.aj* normedgelist, std.aj* ctredgelist)
+    {
+        edc(hash);
+        int* faces = byd((std.aj*)((nint)a + 100), 0u);
+        int facenum = (int)(byb((std.aj*)((nint)a + 100)) / 3u);
+        for (int f = 0; f < facenum; f++)
+        {
+            for (int k = 0; k < 3; k++)
+            {
+                int v0 = faces[f * 3 + k];
+                int v1 = faces[f * 3 + (k + 1) % 3];
+                int count = (int)(byb(edgelist) / 2u);
+                int e = edd(hash, v0, v1, count);
+                if (e == count)
+                {
+                    bye(edgelist, &v0);
+                    bye(edgelist, &v1);
+                    GrowIntVectorVector(edge2facelist, (uint)count + 1u);
+                }
+
+                bye(byi(edge2facelist, (uint)e), &f);
+            }
+        }
+
+        for (int e = 0; e < (int)(byb(edgelist) / 2u); e++)
+        {
+            int v0 = *byd(edgelist, (uint)(e * 2));
+            int v1 = *byd(edgelist, (uint)(e * 2 + 1));
+            if (byb(byi(edge2facelist, (uint)e)) > 2u)
+            {
+                bye(nmedgelist, &e);
+            }
+            else if (FindMeshEdge(contourhash, v0, v1) >= 0)
+            {
+                bye(ctredgelist, &e);
+            }
+            else
+            {
+                bye(normedgelist, &e);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The edge's index in the hash, or -1 when the hash does not hold the vertex pair.
+    /// </summary>
+    public static int FindMeshEdge(HashMap* hash, int v0, int v1)
+    {
+        if (v0 > v1)
+        {
+            int swap = v0;
+            v0 = v1;
+            v1 = swap;
+        }
+
+        for (HashElement* h = (HashElement*)*(int*)((nint)hash + edb(hash, v0, v1) * 4); h != null; h = (HashElement*)*(int*)((nint)h + 12))
+        {
+            if (*(int*)h == v0 && *(int*)((nint)h + 4) == v1)
+            {
+                return *(int*)((nint)h + 8);
+            }
+        }
+
+        return -1;
+    }
+
+    /// <summary>
+    /// Splits the non-manifold edge at position nmedgei of nmedgelist into iter pieces: new
+    /// vertices along it (of its vertices' kinds' curve), each of its faces cut into iter faces
+    /// towards its third vertex, and the lists kept consistent: the pieces after the first are new
+    /// non-manifold edges, the new edges to the third vertices ordinary, the hash knows them all.
+    /// </summary>
+    public static void edj(Mesh* a, int iter, int nmedgei, std.cg* verlist, std.cg* verattrlist, std.aj* edgelist, std.ak* edge2facelist, std.aj* nmedgelist, std.aj* normedgelist, std.aj* facelist, HashMap* ver2edgehash)
+    {
+        int e = *byd(nmedgelist, (uint)nmedgei);
+        int va = *byd(edgelist, (uint)(e * 2));
+        int vb = *byd(edgelist, (uint)(e * 2 + 1));
+        int* chain = stackalloc int[iter + 1];
+        chain[0] = va;
+        chain[iter] = vb;
+        float* pt = stackalloc float[3];
+        for (int i = 1; i < iter; i++)
+        {
+            dor(bxv(verlist, (uint)(va * 3)), bxv(verlist, (uint)(vb * 3)), (float)i / iter, pt);
+            chain[i] = (int)(bxu(verlist) / 3u);
+            for (int k = 0; k < 3; k++)
+            {
+                FloatVectorPushBack(verlist, pt[k]);
+            }
+
+            FloatVectorPushBack(verattrlist, *bxv(verattrlist, (uint)va));
+            int kind = 0;
+            bye((std.aj*)((nint)a + 164), &kind);
+        }
+
+        // The first piece keeps the edge's index; the others are new non-manifold edges.
+        *byd(edgelist, (uint)(e * 2 + 1)) = chain[1];
+        ede(ver2edgehash, va, chain[1], e);
+        int* pieces = stackalloc int[iter];
+        pieces[0] = e;
+        for (int i = 1; i < iter; i++)
+        {
+            pieces[i] = NewMeshEdge(edgelist, edge2facelist, ver2edgehash, chain[i], chain[i + 1]);
+            bye(nmedgelist, pieces + i);
+        }
+
+        std.aj* oldfaces = (std.aj*)@new(16u);
+        bxz(oldfaces, byi(edge2facelist, (uint)e));
+        byf(byi(edge2facelist, (uint)e));
+        for (uint j = 0; j < byb(oldfaces); j++)
+        {
+            int f = *byd(oldfaces, j);
+            int* face = byd(facelist, (uint)(f * 3));
+            // Turn the face so that its side va->vb or vb->va comes first.
+            int start = 0;
+            for (int k = 0; k < 3; k++)
+            {
+                if ((face[k] == va && face[(k + 1) % 3] == vb) || (face[k] == vb && face[(k + 1) % 3] == va))
+                {
+                    start = k;
+                }
+            }
+
+            bool forward = face[start] == va;
+            int third = face[(start + 2) % 3];
+            int front = *byd((std.aj*)((nint)a + 116), (uint)(f * 2));
+            int back = *byd((std.aj*)((nint)a + 116), (uint)(f * 2 + 1));
+            int subspace = *byd((std.aj*)((nint)a + 132), (uint)f);
+            int part = *byd((std.aj*)((nint)a + 148), (uint)f);
+            int previous = f;
+            for (int i = 0; i < iter; i++)
+            {
+                int p0 = forward ? chain[i] : chain[iter - i];
+                int p1 = forward ? chain[i + 1] : chain[iter - i - 1];
+                int index = f;
+                if (i == 0)
+                {
+                    face = byd(facelist, (uint)(f * 3));
+                    face[0] = p0;
+                    face[1] = p1;
+                    face[2] = third;
+                }
+                else
+                {
+                    index = (int)(byb(facelist) / 3u);
+                    AddMeshFace(a, p0, p1, third, front, back, subspace, part);
+                }
+
+                bye(byi(edge2facelist, (uint)pieces[forward ? i : iter - 1 - i]), &index);
+                if (i > 0)
+                {
+                    // The new edge from the chain point to the third vertex, between this face
+                    // and the one before.
+                    int spoke = NewMeshEdge(edgelist, edge2facelist, ver2edgehash, p0, third);
+                    bye(normedgelist, &spoke);
+                    bye(byi(edge2facelist, (uint)spoke), &previous);
+                    bye(byi(edge2facelist, (uint)spoke), &index);
+                }
+
+                previous = index;
+            }
+
+            // The side from the last chain point to the third vertex belonged to face f.
+            int last = forward ? chain[iter] : chain[0];
+            int side = FindMeshEdge(ver2edgehash, last, third);
+            if (side >= 0)
+            {
+                std.aj* sidefaces = byi(edge2facelist, (uint)side);
+                for (uint k = 0; k < byb(sidefaces); k++)
+                {
+                    if (*byd(sidefaces, k) == f)
+                    {
+                        *byd(sidefaces, k) = (int)(byb(facelist) / 3u) - 1;
+                    }
+                }
+            }
+        }
+
+        bxy(oldfaces);
+        delete(oldfaces);
+    }
+
+    public static int NewMeshEdge(std.aj* edgelist, std.ak* edge2facelist, HashMap* ver2edgehash, int v0, int v1)
+    {
+        int count = (int)(byb(edgelist) / 2u);
+        int e = edd(ver2edgehash, v0, v1, count);
+        if (e == count)
+        {
+            bye(edgelist, &v0);
+            bye(edgelist, &v1);
+            GrowIntVectorVector(edge2facelist, (uint)count + 1u);
+        }
+
+        return e;
+    }
+
+    /// <summary>
+    /// Sets the smoothing step for the passes that follow (edv).
+    /// </summary>
+    public static void edq(Mesh* a, float alpha)
+    {
+        *(float*)((nint)a + 180) = alpha;
+    }
+
+    /// <summary>
+    /// stimes smoothing passes: each vertex off the contours moves by the step (edq) times its
+    /// weight (edu) towards the average of its neighbours (along its curve for a vertex on a
+    /// non-manifold curve whose curve goes on, which keeps the curve a curve); contour vertices
+    /// and the vertices where curves meet stay.
+    /// </summary>
+    public static void edv(Mesh* a, int stimes)
+    {
+        std.cg* vers = (std.cg*)((nint)a + 60);
+        std.ak* neighbours = (std.ak*)((nint)a + 184);
+        int vernum = (int)(bxu(vers) / 3u);
+        if (IntVectorVectorSize(neighbours) < (uint)vernum || bxu((std.cg*)((nint)a + 200)) < (uint)vernum)
+        {
+            return;
+        }
+
+        float alpha = *(float*)((nint)a + 180);
+        float* moved = (float*)NewArray((uint)(vernum * 12) + 4u);
+        float* avg = stackalloc float[3];
+        for (int pass = 0; pass < stimes; pass++)
+        {
+            for (int v = 0; v < vernum; v++)
+            {
+                float* pv = bxv(vers, (uint)(v * 3));
+                memcpy(moved + v * 3, pv, 12u);
+                int kind = *byd((std.aj*)((nint)a + 164), (uint)v);
+                std.aj* list = byi(neighbours, (uint)v);
+                int count = (int)byb(list);
+                if (kind == 1 || count == 0 || (kind == 2 && count != 2))
+                {
+                    continue;
+                }
+
+                avg[0] = avg[1] = avg[2] = 0f;
+                for (int i = 0; i < count; i++)
+                {
+                    dos(avg, bxv(vers, (uint)(*byd(list, (uint)i) * 3)), avg);
+                }
+
+                float step = alpha * *bxv((std.cg*)((nint)a + 200), (uint)v);
+                for (int k = 0; k < 3; k++)
+                {
+                    moved[v * 3 + k] = pv[k] + step * (avg[k] / count - pv[k]);
+                }
+            }
+
+            memcpy(bxv(vers, 0u), moved, (uint)(vernum * 12));
+        }
+
+        DeleteArray(moved);
+    }
+
+    // --- Drawing ---
+
+    /// <summary>
+    /// The outline at 24: the contour and non-manifold edges as dark lines.
+    /// </summary>
+    public static void eem(Mesh* a)
+    {
+        float* vers = (float*)*(int*)((nint)a + 56);
+        int* outline = (int*)*(int*)((nint)a + 24);
+        glDisable(2896);
+        glLineWidth(2.5f);
+        glColor3f(0.1f, 0.1f, 0.1f);
+        glBegin(1);
+        for (int i = 0; i < *(int*)((nint)a + 20); i++)
+        {
+            glVertex3fv(vers + outline[i * 2] * 3);
+            glVertex3fv(vers + outline[i * 2 + 1] * 3);
+        }
+
+        glEnd();
+        glLineWidth(1f);
+        glEnable(2896);
+    }
+
+    /// <summary>
+    /// All of the surface in one colour (eey's showAll), with its normals.
+    /// </summary>
+    public static void een(Mesh* a)
+    {
+        glColor3f(0.75f, 0.75f, 0.7f);
+        DrawMeshFaces(a, -1, -1, false);
+    }
+
+    /// <summary>
+    /// The surface with its normals, each part (material pair) in its colour; with the toggle at
+    /// 321 only the current part (96, efb) is drawn.
+    /// </summary>
+    public static void eeo(Mesh* a)
+    {
+        int only = (*(byte*)((nint)a + 321) != 0 && byb((std.aj*)((nint)a + 80)) > 0u) ? *(int*)((nint)a + 96) : -1;
+        DrawMeshFaces(a, only, -1, true);
+    }
+
+    /// <summary>
+    /// Draws the faces of one part (or all, -1) and of one subspace (or all, -1), smoothly shaded
+    /// with the vertex normals (flat with the face normals while 316 is set), coloured by their
+    /// material pair when colour is set; with the outline flag (322) their sides as lines.
+    /// </summary>
+    public static void DrawMeshFaces(Mesh* a, int onlypart, int onlysubspace, bool colour)
+    {
+        float* vers = (float*)*(int*)((nint)a + 56);
+        int* faces = (int*)*(int*)((nint)a + 4);
+        int* labels = (int*)*(int*)((nint)a + 8);
+        int* subspaces = (int*)*(int*)((nint)a + 28);
+        int* parts = (int*)*(int*)((nint)a + 32);
+        float* facenormals = (float*)*(int*)((nint)a + 12);
+        float* vernormals = (float*)*(int*)((nint)a + 16);
+        bool flat = *(byte*)((nint)a + 316) != 0;
+        float* rgb = stackalloc float[3];
+        float* other = stackalloc float[3];
+        for (int pass = 0; pass < ((*(byte*)((nint)a + 322) != 0) ? 2 : 1); pass++)
+        {
+            if (pass == 1)
+            {
+                glDisable(2896);
+                glColor3f(0.15f, 0.15f, 0.15f);
+                glPolygonMode(1032, 6913);
+            }
+
+            glBegin(4);
+            for (int f = 0; f < *(int*)a; f++)
+            {
+                if ((onlypart >= 0 && parts[f] != onlypart) || (onlysubspace >= 0 && subspaces[f] != onlysubspace))
+                {
+                    continue;
+                }
+
+                if (colour && pass == 0)
+                {
+                    MaterialColor(labels[f * 2], rgb);
+                    MaterialColor(labels[f * 2 + 1], other);
+                    for (int k = 0; k < 3; k++)
+                    {
+                        rgb[k] = (rgb[k] + other[k]) / 2f;
+                    }
+
+                    glColor3fv(rgb);
+                }
+
+                for (int k = 0; k < 3; k++)
+                {
+                    glNormal3fv(flat ? facenormals + f * 3 : vernormals + faces[f * 3 + k] * 3);
+                    glVertex3fv(vers + faces[f * 3 + k] * 3);
+                }
+            }
+
+            glEnd();
+            if (pass == 1)
+            {
+                glPolygonMode(1032, 6914);
+                glEnable(2896);
+            }
+        }
+    }
+
+    public static void DrawSubspaceSurface(Ctr2SufManager* a, int current)
+    {
+        Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
+        if (mesh != null && *(int*)mesh > 0)
+        {
+            DrawMeshFaces(mesh, -1, current, true);
+        }
+    }
 }
