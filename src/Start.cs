@@ -199,7 +199,8 @@ internal static unsafe partial class Module
 
     /// <summary>
     /// The GLWindow's construction: the GL view, a new manager at 152, near and far planes at
-    /// 156/160, no translation (164-172), the translation's unit at 196, no rotation (the
+    /// 156/160, the translation (164-172) 500 units away from the eye, the translation's unit at
+    /// 196 (so that changing it moves the view nearer or farther), no rotation (the
     /// identity at 200), filled and smoothly shaded (280, 281), not drawing (282).
     /// </summary>
     public static GLWindow* GLWindowConstruct(GLWindow* _this, int x, int y, int w, int h, sbyte* label)
@@ -212,7 +213,7 @@ internal static unsafe partial class Module
         *(int*)((nint)_this + 160) = 100;
         *(int*)((nint)_this + 164) = 0;
         *(int*)((nint)_this + 168) = 0;
-        *(int*)((nint)_this + 172) = 0;
+        *(int*)((nint)_this + 172) = -500;
         *(float*)((nint)_this + 196) = 0.01f;
         for (int i = 0; i < 16; i++)
         {
@@ -269,8 +270,9 @@ internal static unsafe partial class Module
     /// <summary>
     /// The GL view's events: a drag with the left button turns the rotation at 200, with the
     /// middle button moves the translation across the view (164, 168) and with the right button
-    /// along it (172); the wheel and the + and - keys change the translation's unit at 196. Each
-    /// change is redrawn; every other event goes to FLTK's window.
+    /// along it (172); the wheel and the + and - keys change the translation's unit at 196, which
+    /// moves the view nearer (+, the wheel up) or farther. Each change is redrawn; every other
+    /// event goes to FLTK's window.
     /// </summary>
     public static int HandleGLWindowEvent(GLWindow* _this, int e)
     {
@@ -323,11 +325,11 @@ internal static unsafe partial class Module
             case 12:
                 if (Fl_EventKey('=') != 0 || Fl_EventKey('+') != 0 || Fl_EventKey(0xffab) != 0)
                 {
-                    *(float*)((nint)_this + 196) *= 1.1f;
+                    *(float*)((nint)_this + 196) /= 1.1f;
                 }
                 else if (Fl_EventKey('-') != 0 || Fl_EventKey(0xffad) != 0)
                 {
-                    *(float*)((nint)_this + 196) /= 1.1f;
+                    *(float*)((nint)_this + 196) *= 1.1f;
                 }
                 else
                 {
