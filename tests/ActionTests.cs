@@ -4,21 +4,11 @@ using Xunit;
 
 public unsafe class ActionTests
 {
-    private static GLWindow* Computed(string file)
-    {
-        GLWindow* view = TestObjects.NewGLWindow();
-        Module.brg(view, 1, TestObjects.FileNames(file));
-        Module.bro(view);
-        return view;
-    }
-
-    private static Mesh* MeshOf(GLWindow* view) => (Mesh*)*(int*)((nint)TestObjects.Manager(view) + 16);
-
     [Fact]
     public void SaveWritesTheMeshAndItsFaceMaterials()
     {
-        GLWindow* view = Computed("three_materials.ctr");
-        Mesh* mesh = MeshOf(view);
+        GLWindow* view = TestObjects.Computed("three_materials.ctr");
+        Mesh* mesh = TestObjects.MeshOf(view);
         string path = Path.Combine(Path.GetTempPath(), "ctr2suf-save-test.ply");
         Module.brl(view, Module.LowRegionString(path));
 
@@ -45,8 +35,8 @@ public unsafe class ActionTests
     [Fact]
     public void ToolsActionsShowAndHidePoints()
     {
-        GLWindow* view = Computed("three_materials.ctr");
-        Mesh* mesh = MeshOf(view);
+        GLWindow* view = TestObjects.Computed("three_materials.ctr");
+        Mesh* mesh = TestObjects.MeshOf(view);
         int* kinds = (int*)*(int*)((nint)mesh + 52);
 
         Module.brk(view);
@@ -77,7 +67,7 @@ public unsafe class ActionTests
         Ctr2SufManager* a = TestObjects.Manager(view);
         Module.brg(view, 1, TestObjects.FileNames("crossing_planes.ctr"));
         Module.bvg((Fl_Menu_*)(*(int*)((nint)frame + 8)), null);
-        Mesh* mesh = MeshOf(view);
+        Mesh* mesh = TestObjects.MeshOf(view);
 
         // The check and push buttons whose callbacks read no state of their own climb from the
         // same depth as the wireframe button.

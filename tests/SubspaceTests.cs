@@ -9,10 +9,8 @@ public unsafe class SubspaceTests
     [Fact]
     public void CrossingPlanesGiveFourSubspacesWithTheContoursSplit()
     {
-        GLWindow* view = TestObjects.NewGLWindow();
+        GLWindow* view = TestObjects.Computed("crossing_planes.ctr");
         Ctr2SufManager* a = TestObjects.Manager(view);
-        Module.brg(view, 1, TestObjects.FileNames("crossing_planes.ctr"));
-        Module.bro(view);
 
         Assert.Equal(4, Module.bsn(view));
         for (int s = 0; s < 4; s++)
@@ -34,10 +32,8 @@ public unsafe class SubspaceTests
     public void VertexWithinRoOfAPlaneIsOnIt()
     {
         string file = TestObjects.TempFile("planes 2\nplane 0 0 1 0\nvertices 4\n-0.0005 1 0\n3 1 0\n-0.01 -1 0\n3 -1 0\nedges 2\n0 1 1 0\n2 3 1 0\nplane 1 0 0 0\nvertices 2\n0 -5 -5\n0 5 5\nedges 1\n0 1 1 0\n");
-        GLWindow* view = TestObjects.NewGLWindow();
+        GLWindow* view = TestObjects.Computed(file);
         Ctr2SufManager* a = TestObjects.Manager(view);
-        Module.brg(view, 1, TestObjects.FileNames(file));
-        Module.bro(view);
 
         for (int s = 0; s < Module.bsn(view); s++)
         {
@@ -68,10 +64,8 @@ public unsafe class SubspaceTests
     [Fact]
     public void SheetBetweenOppositeFacesLiesHalfway()
     {
-        GLWindow* view = TestObjects.NewGLWindow();
+        GLWindow* view = TestObjects.Computed("parallel_circles.ctr");
         Ctr2SufManager* a = TestObjects.Manager(view);
-        Module.brg(view, 1, TestObjects.FileNames("parallel_circles.ctr"));
-        Module.bro(view);
 
         int middle = -1;
         for (int s = 0; s < Module.bsn(view); s++)

@@ -2,23 +2,13 @@ using Xunit;
 
 public unsafe class SurfaceTests
 {
-    private static Mesh* Compute(string file)
-    {
-        GLWindow* view = TestObjects.NewGLWindow();
-        Module.brg(view, 1, TestObjects.FileNames(file));
-        Module.bro(view);
-        return (Mesh*)*(int*)((nint)TestObjects.Manager(view) + 16);
-    }
-
     // Between the two parallel circles the mesh closes (every edge has two faces or more), and
     // every contour vertex is a mesh vertex, where it was.
     [Fact]
     public void MeshBetweenParallelCirclesIsClosedThroughTheContours()
     {
-        GLWindow* view = TestObjects.NewGLWindow();
+        GLWindow* view = TestObjects.Computed("parallel_circles.ctr");
         Ctr2SufManager* a = TestObjects.Manager(view);
-        Module.brg(view, 1, TestObjects.FileNames("parallel_circles.ctr"));
-        Module.bro(view);
         Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
 
         Assert.True(*(int*)mesh > 0);
@@ -43,7 +33,7 @@ public unsafe class SurfaceTests
     [Fact]
     public void ThreeMaterialsGiveTheThreeMaterialPairs()
     {
-        Mesh* mesh = Compute("three_materials.ctr");
+        Mesh* mesh = TestObjects.MeshOf(TestObjects.Computed("three_materials.ctr"));
 
         std.aj* parts = (std.aj*)((nint)mesh + 80);
         var pairs = new System.Collections.Generic.SortedSet<int>();
@@ -99,10 +89,10 @@ public unsafe class SurfaceTests
     public void OneMaterialGivesNoSurfaceAndOpenContoursStillGiveAMesh()
     {
         string one = TestObjects.TempFile("planes 2\nplane 0 0 1 0\nvertices 3\n0 0 0\n4 0 0\n0 4 0\nedges 3\n0 1 0 0\n1 2 0 0\n2 0 0 0\nplane 0 0 1 5\nvertices 3\n0 0 5\n4 0 5\n0 4 5\nedges 3\n0 1 0 0\n1 2 0 0\n2 0 0 0\n");
-        Assert.Equal(0, *(int*)Compute(one));
+        Assert.Equal(0, *(int*)TestObjects.MeshOf(TestObjects.Computed(one)));
 
         string open = TestObjects.TempFile("planes 2\nplane 0 0 1 0\nvertices 3\n0 0 0\n4 0 0\n0 4 0\nedges 2\n0 1 1 0\n1 2 1 0\nplane 0 0 1 5\nvertices 3\n0 0 5\n4 0 5\n0 4 5\nedges 2\n0 1 1 0\n1 2 1 0\n");
-        Mesh* mesh = Compute(open);
+        Mesh* mesh = TestObjects.MeshOf(TestObjects.Computed(open));
         Assert.True(*(int*)mesh > 0);
     }
 }

@@ -17,6 +17,19 @@ internal static unsafe class TestObjects
         return view;
     }
 
+    /// <summary>
+    /// A GLWindow whose manager opened the file (brg) and computed (bro), as the menu does.
+    /// </summary>
+    public static GLWindow* Computed(string file)
+    {
+        GLWindow* view = NewGLWindow();
+        Module.brg(view, 1, FileNames(file));
+        Module.bro(view);
+        return view;
+    }
+
+    public static Mesh* MeshOf(GLWindow* view) => (Mesh*)*(int*)((nint)Manager(view) + 16);
+
     public static Ctr2SufManager* Manager(GLWindow* view) => (Ctr2SufManager*)(*(int*)((nint)view + 152));
 
     /// <summary>
