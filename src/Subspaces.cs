@@ -105,13 +105,13 @@ internal static unsafe partial class Module
     {
         float* poly = stackalloc float[12];
         float* plane = stackalloc float[4];
+        float* corner = stackalloc float[] { 0f, 0f, 0f, 1f, 0f, 0f, 1f, 1f, 0f, 0f, 1f, 0f };
         for (int k = 0; k < 6; k++)
         {
             int axis = k % 3;
             int u = (axis + 1) % 3;
             int w = (axis + 2) % 3;
             bool max = k >= 3;
-            float* corner = stackalloc float[] { 0f, 0f, 0f, 1f, 0f, 0f, 1f, 1f, 0f, 0f, 1f, 0f };
             for (int i = 0; i < 4; i++)
             {
                 int j = max ? i : 3 - i;
@@ -658,6 +658,7 @@ internal static unsafe partial class Module
         byg(facelists, (uint)facenum);
         int* signs = (int*)subspacesigns + spaci * planenum;
         float* pt = stackalloc float[3];
+        int* sub = stackalloc int[4];
         for (int f = 0; f < facenum; f++)
         {
             int p = *byd(tags, (uint)f);
@@ -714,7 +715,6 @@ internal static unsafe partial class Module
                     continue;
                 }
 
-                int* sub = stackalloc int[4];
                 for (int end = 0; end < 2; end++)
                 {
                     float t = (end == 0) ? t0 : t1;
@@ -908,7 +908,7 @@ internal static unsafe partial class Module
                 }
 
                 std.aj* onsheet = byi(sheetseams, GrowIntVectorVector(sheetseams, (uint)sheet + 1u));
-                int* corner = stackalloc int[n];
+                int* corner = (int*)NewArray((uint)(n * 4));
                 for (int i = 0; i < n; i++)
                 {
                     corner[i] = AddJunctionPoint(junctions, bxv(poly, (uint)(i * 3)), planes, tags, facenum);
@@ -937,6 +937,8 @@ internal static unsafe partial class Module
                     *(int*)((nint)found + 40) = (*(int*)((nint)found + 36) == 1) ? 1 : 0;
                     bye(onsheet, &seam);
                 }
+
+                DeleteArray(corner);
             }
 
             DeleteCell(rfaces, rplanes, rtags);
@@ -999,10 +1001,20 @@ internal static unsafe partial class Module
 
     public static float PolygonArea(float* poly, int n)
     {
-        float* sum = stackalloc float[] { 0f, 0f, 0f };
+        float* sum = stackalloc float[3];
+        PolygonNormal(poly, n, sum);
+        return dot(sum) / 2f;
+    }
+
+    /// <summary>
+    /// The sum of the polygon's fan cross products: its normal, twice its area long.
+    /// </summary>
+    public static void PolygonNormal(float* poly, int n, float* sum)
+    {
         float* cross = stackalloc float[3];
         float* e1 = stackalloc float[3];
         float* e2 = stackalloc float[3];
+        sum[0] = sum[1] = sum[2] = 0f;
         for (int i = 1; i + 1 < n; i++)
         {
             dop(poly, poly + i * 3, e1);
@@ -1010,8 +1022,6 @@ internal static unsafe partial class Module
             doy(e1, e2, cross);
             dos(sum, cross, sum);
         }
-
-        return dot(sum) / 2f;
     }
 
     /// <summary>

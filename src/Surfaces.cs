@@ -317,18 +317,8 @@ internal static unsafe partial class Module
 
             // Front toward face f: against the sheet plane's normal.
             float* sheetplane = (float*)r[18] + sheet * 4;
-            float* sum = stackalloc float[] { 0f, 0f, 0f };
-            for (int i = 1; i + 1 < n; i++)
-            {
-                float* e1 = stackalloc float[3];
-                float* e2 = stackalloc float[3];
-                dop(poly, poly + i * 3, e1);
-                dop(poly, poly + (i + 1) * 3, e2);
-                doy(e1, e2, normal);
-                dos(sum, normal, sum);
-            }
-
-            if (don(sum, sheetplane) > 0f)
+            PolygonNormal(poly, n, normal);
+            if (don(normal, sheetplane) > 0f)
             {
                 ReversePolygon(poly, n);
             }
@@ -478,6 +468,12 @@ internal static unsafe partial class Module
                 {
                     std.cg* piece = cjc(pieces, p);
                     int m = (int)(bxu(piece) / 3u);
+                    if (!WallCrossesPiece(bxv(piece, 0u), m, wall, subver + e[0] * 3, subver + e[1] * 3))
+                    {
+                        ddw(FloatVectorVectorAppend(next), piece);
+                        continue;
+                    }
+
                     for (int half = 0; half < 2; half++)
                     {
                         int k = ClipPolygonByPlane(bxv(piece, 0u), m, (half == 0) ? wall : flipped, output);
@@ -526,6 +522,47 @@ internal static unsafe partial class Module
         FloatVectorVectorDestruct(next);
         delete(pieces);
         delete(next);
+    }
+
+    /// <summary>
+    /// True when the wall of the contour edge (a, b), not only its plane, passes through the
+    /// convex piece: the piece's points on the wall plane lie between a and b along the edge.
+    /// </summary>
+    public static bool WallCrossesPiece(float* piece, int m, float* wall, float* pa, float* pb)
+    {
+        float* edge = stackalloc float[3];
+        float* rel = stackalloc float[3];
+        float* cut = stackalloc float[3];
+        dop(pa, pb, edge);
+        float len2 = don(edge, edge);
+        float smin = float.MaxValue;
+        float smax = float.MinValue;
+        for (int i = 0; i < m; i++)
+        {
+            float* cur = piece + i * 3;
+            float* next = piece + ((i + 1) % m) * 3;
+            float dc = PlaneDistance(wall, cur);
+            float dn = PlaneDistance(wall, next);
+            if (Math.Abs(dc) <= ro)
+            {
+                memcpy(cut, cur, 12u);
+            }
+            else if ((dc < 0f) != (dn < 0f) && Math.Abs(dn) > ro)
+            {
+                interPt_PlaneEdge(wall, cur, next, cut);
+            }
+            else
+            {
+                continue;
+            }
+
+            dop(pa, cut, rel);
+            float s = don(rel, edge) / len2;
+            smin = Math.Min(smin, s);
+            smax = Math.Max(smax, s);
+        }
+
+        return smin <= smax && smax > 0.0001f && smin < 0.9999f;
     }
 
     // --- The mesh ---
@@ -596,84 +633,111 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// The vertex at pt: one within ten times apl of it, or a new one of the given kind.
-    /// </summary>
-    public static int MeshVertex(Mesh* a, float* pt, int kind)
-    {
-        std.cg* vers = (std.cg*)((nint)a + 60);
-        int n = (int)(bxu(vers) / 3u);
-        for (int i = 0; i < n; i++)
-        {
-            if (pointEqualSphere(bxv(vers, (uint)(i * 3)), pt, apl * 10f))
-            {
-                if (kind == 1)
-                {
-                    *byd((std.aj*)((nint)a + 164), (uint)i) = 1;
-                }
-
-                return i;
-            }
-        }
-
-        for (int i = 0; i < 3; i++)
-        {
-            FloatVectorPushBack(vers, pt[i]);
-        }
-
-        bye((std.aj*)((nint)a + 164), &kind);
-        return n;
-    }
-
-    /// <summary>
-    /// Welds the polygons' points into the Mesh's vertices, contour points into contour vertices,
-    /// and keeps each wall's side on its contour (two vertices) in contourpairs.
+    /// Welds the polygons' points into the Mesh's vertices (points within ten times apl are one,
+    /// found among the points sorted by x), contour points into contour vertices, adds each point
+    /// that lies on a polygon's side to that side so that the parts meet edge to edge, and keeps
+    /// each wall's side on its contour (two vertices) in contourpairs.
     /// </summary>
     public static void WeldSurfacePolygons(Mesh* a, std.cg* points, std.aj* polys, std.aj* contourpairs)
     {
         int polynum = (int)(byb(polys) / 6u);
-        std.ak* rings = (std.ak*)@new(16u);
-        byg(rings, (uint)polynum);
+        int pointnum = (int)(bxu(points) / 3u);
+        float toler = apl * 10f;
+        int[] order = new int[pointnum];
+        float[] xs = new float[pointnum];
+        for (int i = 0; i < pointnum; i++)
+        {
+            order[i] = i;
+            xs[i] = *bxv(points, (uint)(i * 3));
+        }
+
+        Array.Sort(xs, order);
+        int* vertexof = (int*)NewArray((uint)(pointnum * 4) + 4u);
+        int* contour = (int*)NewArray((uint)(pointnum * 4) + 4u);
+        memset(contour, 0, (uint)(pointnum * 4) + 4u);
         for (int p = 0; p < polynum; p++)
         {
             int* info = byd(polys, (uint)(p * 6));
-            for (int i = 0; i < info[1]; i++)
+            for (int i = 0; i < info[5]; i++)
             {
-                int v = MeshVertex(a, bxv(points, (uint)((info[0] + i) * 3)), (i < info[5]) ? 1 : 0);
-                if (byb(byi(rings, (uint)p)) == 0u || *byd(byi(rings, (uint)p), byb(byi(rings, (uint)p)) - 1u) != v)
-                {
-                    bye(byi(rings, (uint)p), &v);
-                }
+                contour[info[0] + i] = 1;
             }
         }
 
-        // A vertex lying on a polygon's side joins that side, so that the parts meet edge to edge.
+        // Each point joins the first earlier point within the tolerance, else starts a vertex.
+        for (int k = 0; k < pointnum; k++)
+        {
+            int i = order[k];
+            vertexof[i] = -1;
+            for (int j = k - 1; j >= 0 && xs[k] - xs[j] < toler && vertexof[i] < 0; j--)
+            {
+                if (pointEqualSphere(bxv(points, (uint)(order[j] * 3)), bxv(points, (uint)(i * 3)), toler))
+                {
+                    vertexof[i] = vertexof[order[j]];
+                }
+            }
+
+            if (vertexof[i] < 0)
+            {
+                vertexof[i] = AddMeshVertex(a, bxv(points, (uint)(i * 3)), 0);
+            }
+
+            if (contour[i] != 0)
+            {
+                *byd((std.aj*)((nint)a + 164), (uint)vertexof[i]) = 1;
+            }
+        }
+
+        // The vertices by x, to find those near a polygon's side.
         std.cg* vers = (std.cg*)((nint)a + 60);
         int vernum = (int)(bxu(vers) / 3u);
+        int[] byx = new int[vernum];
+        float[] vx = new float[vernum];
+        for (int v = 0; v < vernum; v++)
+        {
+            byx[v] = v;
+            vx[v] = *bxv(vers, (uint)(v * 3));
+        }
+
+        Array.Sort(vx, byx);
         float* edge = stackalloc float[3];
         float* rel = stackalloc float[3];
+        float* foot = stackalloc float[3];
         std.aj* ring = (std.aj*)@new(16u);
         for (int p = 0; p < polynum; p++)
         {
-            std.aj* old = byi(rings, (uint)p);
-            int n = (int)byb(old);
-            if (n >= 2 && *byd(old, 0u) == *byd(old, (uint)(n - 1)))
+            int* info = byd(polys, (uint)(p * 6));
+            byf(ring);
+            int n = 0;
+            int* corners = (int*)NewArray((uint)(info[1] * 4) + 4u);
+            for (int i = 0; i < info[1]; i++)
+            {
+                int v = vertexof[info[0] + i];
+                if (n == 0 || corners[n - 1] != v)
+                {
+                    corners[n++] = v;
+                }
+            }
+
+            if (n >= 2 && corners[0] == corners[n - 1])
             {
                 n--;
             }
 
-            byf(ring);
             for (int i = 0; i < n; i++)
             {
-                int u = *byd(old, (uint)i);
-                int w = *byd(old, (uint)((i + 1) % n));
+                int u = corners[i];
+                int w = corners[(i + 1) % n];
                 bye(ring, &u);
                 float* pu = bxv(vers, (uint)(u * 3));
                 float* pw = bxv(vers, (uint)(w * 3));
                 dop(pu, pw, edge);
                 float len2 = don(edge, edge);
                 int inserted = (int)byb(ring);
-                for (int v = 0; v < vernum && len2 > 0f; v++)
+                int first = Array.BinarySearch(vx, Math.Min(pu[0], pw[0]) - toler);
+                for (int k = (first < 0) ? ~first : first; k < vernum && vx[k] <= Math.Max(pu[0], pw[0]) + toler && len2 > 0f; k++)
                 {
+                    int v = byx[k];
                     if (v == u || v == w)
                     {
                         continue;
@@ -687,9 +751,8 @@ internal static unsafe partial class Module
                         continue;
                     }
 
-                    float* foot = stackalloc float[3];
                     dok(pu, edge, t, foot);
-                    if (!pointEqualSphere(foot, pv, apl * 10f))
+                    if (!pointEqualSphere(foot, pv, toler))
                     {
                         continue;
                     }
@@ -701,8 +764,7 @@ internal static unsafe partial class Module
                         int* cur = byd(ring, (uint)j);
                         int* prev = byd(ring, (uint)(j - 1));
                         dop(pu, bxv(vers, (uint)(*prev * 3)), rel);
-                        float tp = don(rel, edge) / len2;
-                        if (tp <= t)
+                        if (don(rel, edge) / len2 <= t)
                         {
                             break;
                         }
@@ -714,23 +776,34 @@ internal static unsafe partial class Module
                 }
             }
 
-            if (*byd(polys, (uint)(p * 6 + 5)) == 2)
+            if (info[5] == 2 && n >= 2)
             {
-                bye(contourpairs, byd(old, 0u));
-                bye(contourpairs, byd(old, 1u));
+                bye(contourpairs, corners);
+                bye(contourpairs, corners + 1);
             }
 
-            TriangulateRing(a, ring, byd(polys, (uint)(p * 6)));
+            DeleteArray(corners);
+            TriangulateRing(a, ring, info);
         }
 
         bxy(ring);
         delete(ring);
-        IntVectorVectorDestruct(rings);
-        delete(rings);
-
-        // The outline: the sides of the walls on the contours and the edges where three or more
-        // parts meet are found when the mesh is refined; the parts are the material pairs.
+        DeleteArray(vertexof);
+        DeleteArray(contour);
         MeshSync(a);
+    }
+
+    public static int AddMeshVertex(Mesh* a, float* pt, int kind)
+    {
+        std.cg* vers = (std.cg*)((nint)a + 60);
+        int n = (int)(bxu(vers) / 3u);
+        for (int i = 0; i < 3; i++)
+        {
+            FloatVectorPushBack(vers, pt[i]);
+        }
+
+        bye((std.aj*)((nint)a + 164), &kind);
+        return n;
     }
 
     /// <summary>
@@ -767,7 +840,7 @@ internal static unsafe partial class Module
                 }
             }
 
-            centre = (n > info[1]) ? MeshVertex(a, c, 0) : -1;
+            centre = (n > info[1]) ? AddMeshVertex(a, c, 0) : -1;
         }
 
         for (int i = 1; i + (centre < 0 ? 1 : 0) < n; i++)

@@ -60,7 +60,7 @@ public unsafe class SurfaceTests
         std.aj* pairs = (std.aj*)Module.@new(16u);
         for (int i = 0; i < 5; i++)
         {
-            Module.MeshVertex(mesh, points + i * 3, i < 4 ? 1 : 0);
+            Module.AddMeshVertex(mesh, points + i * 3, i < 4 ? 1 : 0);
         }
 
         for (int i = 0; i < 4; i++)
