@@ -1,4 +1,4 @@
-// Stand-in for the FILE calls of the 32-bit MSVC runtime (fopen, fclose, fwrite, fputc, fgetc,
+// Stand-in for the FILE calls of the 32-bit MSVC runtime (fclose, fwrite, fputc, fgetc,
 // ungetc, fflush, setvbuf, _Fiopen as File_Open, and __iob_func for stdin, stdout and stderr):
 // each handle is a 32-byte FILE in the low region, so that its address fits the program's 4-byte
 // fields, and every call is handed on to the C library's stream behind it.
@@ -44,8 +44,6 @@ LowFile* __iob_func()
     }
     return iob;
 }
-
-LowFile* standin_fopen(const char* name, const char* mode) { return Wrap(fopen(name, mode)); }
 
 int standin_fclose(LowFile* file)
 {

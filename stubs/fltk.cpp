@@ -300,12 +300,6 @@ void StandIn_Connect(CallbackEntry callback, DrawEntry draw, HandleEntry handle)
 }
 
 // The program's plain windows are double-buffered (Fl_Double_Window_Show).
-char* Fl_Window_Construct(char* image, int x, int y, int w, int h, const char* label)
-{
-    Register(image, new Fl_Double_Window(x, y, w, h, label), Window);
-    return image;
-}
-
 char* Fl_Window_Construct_Size(char* image, int w, int h, const char* label)
 {
     Register(image, new Fl_Double_Window(w, h, label), Window);
@@ -359,14 +353,7 @@ char* Fl_Menu_Construct(char* image, int x, int y, int w, int h, const char* lab
     return image;
 }
 
-void Fl_Gl_Window_Destruct(char* image) { Unregister(image); }
 void Fl_Menu_Destruct(char* image) { Unregister(image); }
-
-char* Fl_Group_Current()
-{
-    Record* r = Fl_Group::current() != nullptr ? Find(Fl_Group::current()) : nullptr;
-    return r != nullptr ? r->image : nullptr;
-}
 
 void Fl_Group_End(char* image)
 {
@@ -421,16 +408,6 @@ void Fl_Double_Window_Show(char* image)
     WriteBackAll();
 }
 
-void Fl_Gl_Window_Show(char* image) { Fl_Double_Window_Show(image); }
-
-void Fl_Widget_Show(char* image)
-{
-    Record* r = Find(image);
-    if (r == nullptr) return;
-    Apply(r);
-    r->real->show();
-}
-
 void Fl_Widget_Hide(char* image)
 {
     Record* r = Find(image);
@@ -482,16 +459,6 @@ int Fl_Wait()
     WriteBackAll();
     return result;
 }
-
-int Fl_Check()
-{
-    ApplyAll();
-    int result = Fl::check();
-    WriteBackAll();
-    return result;
-}
-
-int Fl_Ready() { return Fl::ready(); }
 
 // Fl::run, with the images applied before and written back after each wait.
 int Fl_Run()

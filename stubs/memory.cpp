@@ -1,5 +1,5 @@
 // Stand-in for the heap of the 32-bit MSVC runtime that the program was built against: operator
-// new and delete (plain and debug forms), new[] and delete[], and free. Every block comes from one
+// new and delete, new[] and delete[], and free. Every block comes from one
 // region mapped below 2^31, so the program can keep its addresses in 4-byte fields.
 #include "standin.h"
 
@@ -107,11 +107,8 @@ void LowFree(void* block)
 extern "C" {
 
 void* operator_new(uint32_t size) { return LowAlloc(size); }
-void* operator_new_debug(uint32_t size, void*, const char*, int) { return LowAlloc(size); }
 void operator_delete(void* p) { LowFree(p); }
-void operator_delete_debug(void* p, void*, const char*, int) { LowFree(p); }
 void* NewArray(uint32_t size) { return LowAlloc(size); }
-void* NewArray_debug(uint32_t size, void*, const char*, int) { return LowAlloc(size); }
 void DeleteArray(void* p) { LowFree(p); }
 void standin_free(void* p) { LowFree(p); }
 
