@@ -217,11 +217,18 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// The contours on or off over the mesh (_global_IsCtrGraph, which cha reads).
+    /// The contours on or off over the mesh (_global_IsCtrGraph, which cha reads); while they are
+    /// on the mesh is drawn in one colour (eey's showAll) so that their colours stand out.
     /// </summary>
     public static void bsd(GLWindow* _this)
     {
         _global_IsCtrGraph = !_global_IsCtrGraph;
+        Mesh* mesh = (Mesh*)*(int*)(*(int*)((nint)_this + 152) + 16);
+        if (mesh != null)
+        {
+            eey(mesh, _global_IsCtrGraph);
+        }
+
         RedrawWindow();
     }
 

@@ -77,6 +77,7 @@ public unsafe class ActionTests
         bool contours = Module._global_IsCtrGraph;
         Module.bvo(control, null);
         Assert.NotEqual(contours, Module._global_IsCtrGraph);
+        Assert.Equal(Module._global_IsCtrGraph ? 1 : 0, *(byte*)((nint)mesh + 320));
 
         Module.bvq((Fl_Round_Button*)(*(int*)((nint)frame + 16)), null);
         Fl_Valuator* input = (Fl_Valuator*)(*(int*)((nint)frame + 24));
