@@ -431,7 +431,7 @@ internal static unsafe partial class Module
 
     /// <summary>
     /// Lets the user pick one or more contour files; returns their count (0 when cancelled) and
-    /// their names in low-region copies, which ReleaseFileNames frees.
+    /// their names in low-region copies.
     /// </summary>
     public static int ChooseContourFiles(string title, sbyte*** fnames)
     {
@@ -461,8 +461,18 @@ internal static unsafe partial class Module
         return count;
     }
 
-    public static void ReleaseFileNames(int filenum, sbyte** fnames)
+    /// <summary>
+    /// Lets the user pick contour files and hands them to the GLWindow's open method.
+    /// </summary>
+    public static void OpenChosenFiles(MainFrm* _this, string title, delegate*<GLWindow*, int, sbyte**, void> open)
     {
+        sbyte** fnames;
+        int filenum = ChooseContourFiles(title, &fnames);
+        if (filenum > 0)
+        {
+            open((GLWindow*)(*(int*)((nint)_this + 4)), filenum, fnames);
+        }
+
         for (int i = 0; i < filenum; i++)
         {
             DeleteArray(fnames[i]);
@@ -473,50 +483,22 @@ internal static unsafe partial class Module
 
     public static void bup(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
-        sbyte** fnames;
-        int filenum = ChooseContourFiles("Open contour files", &fnames);
-        if (filenum > 0)
-        {
-            brg((GLWindow*)(*(int*)((nint)_this + 4)), filenum, fnames);
-        }
-
-        ReleaseFileNames(filenum, fnames);
+        OpenChosenFiles(_this, "Open contour files", &brg);
     }
 
     public static void bur(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
-        sbyte** fnames;
-        int filenum = ChooseContourFiles("Open radial contour files", &fnames);
-        if (filenum > 0)
-        {
-            brh((GLWindow*)(*(int*)((nint)_this + 4)), filenum, fnames);
-        }
-
-        ReleaseFileNames(filenum, fnames);
+        OpenChosenFiles(_this, "Open radial contour files", &brh);
     }
 
     public static void but(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
-        sbyte** fnames;
-        int filenum = ChooseContourFiles("Open contour files with plane lists", &fnames);
-        if (filenum > 0)
-        {
-            OpenContourFilesWithPlaneLists((GLWindow*)(*(int*)((nint)_this + 4)), filenum, fnames);
-        }
-
-        ReleaseFileNames(filenum, fnames);
+        OpenChosenFiles(_this, "Open contour files with plane lists", &OpenContourFilesWithPlaneLists);
     }
 
     public static void buv(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
-        sbyte** fnames;
-        int filenum = ChooseContourFiles("Add contour files", &fnames);
-        if (filenum > 0)
-        {
-            brj((GLWindow*)(*(int*)((nint)_this + 4)), filenum, fnames);
-        }
-
-        ReleaseFileNames(filenum, fnames);
+        OpenChosenFiles(_this, "Add contour files", &brj);
     }
 
     public static void bux(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
