@@ -525,9 +525,17 @@ internal static unsafe partial class Module
         brn((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
+    /// <summary>
+    /// Compute; in one-subspace mode the value input then runs over the new subspaces (bsf).
+    /// </summary>
     public static void bvf(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
-        bro((GLWindow*)(*(int*)((nint)_this + 4)));
+        GLWindow* view = (GLWindow*)(*(int*)((nint)_this + 4));
+        bro(view);
+        if (*(sbyte*)(*(int*)((nint)view + 152) + 468) != 0)
+        {
+            bsf(view, true);
+        }
     }
 
     /// <summary>
