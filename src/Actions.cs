@@ -73,31 +73,7 @@ internal static unsafe partial class Module
     /// </summary>
     public static void crh(Ctr2SufManager* a)
     {
-        Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
-        if (mesh == null)
-        {
-            WriteConsoleLine("No mesh: compute the surfaces first.");
-            return;
-        }
-
-        std.aj* list = (std.aj*)((nint)mesh + 400);
-        if (byb(list) > 0u)
-        {
-            byf(list);
-            WriteConsoleLine("Non-manifold vertices hidden.");
-            return;
-        }
-
-        int* kinds = (int*)*(int*)((nint)mesh + 52);
-        for (int v = 0; v < *(int*)((nint)mesh + 48); v++)
-        {
-            if (kinds[v] == 2)
-            {
-                bye(list, &v);
-            }
-        }
-
-        WriteConsoleLine("Non-manifold vertices shown: " + byb(list) + ".");
+        ToggleVertexPoints(a, 400, 2, -1, "Non-manifold vertices");
     }
 
     /// <summary>
@@ -106,6 +82,15 @@ internal static unsafe partial class Module
     /// </summary>
     public static void cro(Ctr2SufManager* a, [MarshalAs(UnmanagedType.U1)] bool onlycurrent)
     {
+        ToggleVertexPoints(a, 356, 1, onlycurrent ? *(int*)((nint)a + 472) : -1, "Contour vertices");
+    }
+
+    /// <summary>
+    /// Empties the mesh's point list at the offset when it holds points, else fills it with the
+    /// vertices of the kind (of the subspace's faces, or all with -1); says which on the console.
+    /// </summary>
+    public static void ToggleVertexPoints(Ctr2SufManager* a, int offset, int kind, int subspace, string name)
+    {
         Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
         if (mesh == null)
         {
@@ -113,11 +98,11 @@ internal static unsafe partial class Module
             return;
         }
 
-        std.aj* list = (std.aj*)((nint)mesh + 356);
+        std.aj* list = (std.aj*)((nint)mesh + offset);
         if (byb(list) > 0u)
         {
             byf(list);
-            WriteConsoleLine("Contour vertices hidden.");
+            WriteConsoleLine(name + " hidden.");
             return;
         }
 
@@ -126,19 +111,19 @@ internal static unsafe partial class Module
         int* subspaces = (int*)*(int*)((nint)mesh + 28);
         for (int v = 0; v < *(int*)((nint)mesh + 48); v++)
         {
-            bool inside = !onlycurrent;
+            bool inside = subspace < 0;
             for (int f = 0; !inside && f < *(int*)mesh; f++)
             {
-                inside = subspaces[f] == *(int*)((nint)a + 472) && (faces[f * 3] == v || faces[f * 3 + 1] == v || faces[f * 3 + 2] == v);
+                inside = subspaces[f] == subspace && (faces[f * 3] == v || faces[f * 3 + 1] == v || faces[f * 3 + 2] == v);
             }
 
-            if (kinds[v] == 1 && inside)
+            if (kinds[v] == kind && inside)
             {
                 bye(list, &v);
             }
         }
 
-        WriteConsoleLine("Contour vertices shown: " + byb(list) + ".");
+        WriteConsoleLine(name + " shown: " + byb(list) + ".");
     }
 
     /// <summary>
