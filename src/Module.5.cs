@@ -184,8 +184,8 @@ internal static unsafe partial class Module
         // The capability disabled here is enabled again at the end, so later drawing keeps its
         // state.
         glDisable(2896u);
-        glBegin(1u);
         glLineWidth(2f);
+        glBegin(1u);
         glColor3f(0f, 0f, 1f);
         glEnd();
         glEnable(2896u);
