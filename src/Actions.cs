@@ -20,7 +20,7 @@ internal static unsafe partial class Module
     /// Saves the mesh as ASCII PLY: its vertices, and its faces each with the material on its
     /// front (where its normal points) and on its back. With no mesh it says so and writes nothing.
     /// </summary>
-    public static void crk(Ctr2SufManager* a, sbyte* fname)
+    public static void SaveMeshAsPly(Ctr2SufManager* a, sbyte* fname)
     {
         Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
         if (mesh == null || *(int*)mesh == 0)
@@ -69,9 +69,9 @@ internal static unsafe partial class Module
 
     /// <summary>
     /// Shows or hides the mesh's vertices where three or more parts meet (the red points of the
-    /// list at 400, which eer draws).
+    /// list at 400, which MeshDrawNonManifoldVertices draws).
     /// </summary>
-    public static void crh(Ctr2SufManager* a)
+    public static void ToggleNonManifoldVertices(Ctr2SufManager* a)
     {
         ToggleVertexPoints(a, 400, 2, -1, "Non-manifold vertices");
     }
@@ -80,7 +80,7 @@ internal static unsafe partial class Module
     /// Shows or hides the mesh's contour vertices (the blue points of the list at 356): all of
     /// them, or with onlycurrent those of the current subspace's faces.
     /// </summary>
-    public static void cro(Ctr2SufManager* a, [MarshalAs(UnmanagedType.U1)] bool onlycurrent)
+    public static void ToggleContourVertices(Ctr2SufManager* a, [MarshalAs(UnmanagedType.U1)] bool onlycurrent)
     {
         ToggleVertexPoints(a, 356, 1, onlycurrent ? *(int*)((nint)a + 472) : -1, "Contour vertices");
     }
@@ -98,10 +98,10 @@ internal static unsafe partial class Module
             return;
         }
 
-        std.aj* list = (std.aj*)((nint)mesh + offset);
-        if (byb(list) > 0u)
+        std.vector_int* list = (std.vector_int*)((nint)mesh + offset);
+        if (IntVectorSize(list) > 0u)
         {
-            byf(list);
+            IntVectorClear(list);
             WriteConsoleLine(name + " hidden.");
             return;
         }
@@ -119,18 +119,18 @@ internal static unsafe partial class Module
 
             if (kinds[v] == kind && inside)
             {
-                bye(list, &v);
+                IntVectorPushBack(list, &v);
             }
         }
 
-        WriteConsoleLine(name + " shown: " + byb(list) + ".");
+        WriteConsoleLine(name + " shown: " + IntVectorSize(list) + ".");
     }
 
     /// <summary>
     /// Shows or hides the junction points of every subspace's medial axis (the red points at
-    /// 380/388 that eeq draws while brb's flag is set).
+    /// 380/388 that MeshDrawJunctionPoints draws while MeshSetShowJunctionPoints's flag is set).
     /// </summary>
-    public static void crn(Ctr2SufManager* a)
+    public static void ToggleJunctionPoints(Ctr2SufManager* a)
     {
         Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
         if (mesh == null)
@@ -141,7 +141,7 @@ internal static unsafe partial class Module
 
         if (*(byte*)((nint)mesh + 396) != 0)
         {
-            brb(mesh, false);
+            MeshSetShowJunctionPoints(mesh, false);
             WriteConsoleLine("Junction points hidden.");
             return;
         }
@@ -168,105 +168,105 @@ internal static unsafe partial class Module
 
         *(int*)((nint)mesh + 380) = (int)points;
         *(int*)((nint)mesh + 388) = count;
-        brb(mesh, true);
+        MeshSetShowJunctionPoints(mesh, true);
         WriteConsoleLine("Junction points shown: " + count + ".");
     }
 
     /// <summary>
-    /// Wireframe on or off: the view's polygon mode (280) and the mesh's flag (eev).
+    /// Wireframe on or off: the view's polygon mode (280) and the mesh's flag (MeshSetWireframe).
     /// </summary>
-    public static void brr(GLWindow* _this, [MarshalAs(UnmanagedType.U1)] bool wireframe)
+    public static void GLWindowSetWireframe(GLWindow* _this, [MarshalAs(UnmanagedType.U1)] bool wireframe)
     {
         *(byte*)((nint)_this + 280) = (byte)(wireframe ? 1 : 0);
         Mesh* mesh = (Mesh*)*(int*)(*(int*)((nint)_this + 152) + 16);
         if (mesh != null)
         {
-            eev(mesh, wireframe);
+            MeshSetWireframe(mesh, wireframe);
         }
 
         RedrawWindow();
     }
 
     /// <summary>
-    /// The outline on or off: the contour and non-manifold edges drawn over the surface (eew).
+    /// The outline on or off: the contour and non-manifold edges drawn over the surface (MeshToggleOutline).
     /// </summary>
-    public static void bse(GLWindow* _this)
+    public static void GLWindowToggleOutlines(GLWindow* _this)
     {
         Mesh* mesh = (Mesh*)*(int*)(*(int*)((nint)_this + 152) + 16);
         if (mesh != null)
         {
-            eew(mesh);
+            MeshToggleOutline(mesh);
         }
 
         RedrawWindow();
     }
 
     /// <summary>
-    /// The contours on or off over the mesh (_global_IsCtrGraph, which cha reads); while they are
-    /// on the mesh is drawn in one colour (eey's showAll) so that their colours stand out.
+    /// The contours on or off over the mesh (IsCtrGraph, which Ctr2SufManagerDraw reads); while they are
+    /// on the mesh is drawn in one colour (MeshSetSingleColor's showAll) so that their colours stand out.
     /// </summary>
-    public static void bsd(GLWindow* _this)
+    public static void GLWindowToggleContours(GLWindow* _this)
     {
-        _global_IsCtrGraph = !_global_IsCtrGraph;
+        IsCtrGraph = !IsCtrGraph;
         Mesh* mesh = (Mesh*)*(int*)(*(int*)((nint)_this + 152) + 16);
         if (mesh != null)
         {
-            eey(mesh, _global_IsCtrGraph);
+            MeshSetSingleColor(mesh, IsCtrGraph);
         }
 
         RedrawWindow();
     }
 
     /// <summary>
-    /// The next part: the first press shows only the current part (eez), each next one the next
-    /// part (efb), and after the last all parts again.
+    /// The next part: the first press shows only the current part (MeshToggleCurrentPartOnly), each next one the next
+    /// part (MeshNextPart), and after the last all parts again.
     /// </summary>
-    public static void bsg(GLWindow* _this)
+    public static void GLWindowShowNextPart(GLWindow* _this)
     {
         Mesh* mesh = (Mesh*)*(int*)(*(int*)((nint)_this + 152) + 16);
-        if (mesh == null || byb((std.aj*)((nint)mesh + 80)) == 0u)
+        if (mesh == null || IntVectorSize((std.vector_int*)((nint)mesh + 80)) == 0u)
         {
             WriteConsoleLine("No mesh parts: compute the surfaces first.");
             return;
         }
 
-        uint count = byb((std.aj*)((nint)mesh + 80));
+        uint count = IntVectorSize((std.vector_int*)((nint)mesh + 80));
         if (*(byte*)((nint)mesh + 321) == 0)
         {
-            eez(mesh);
+            MeshToggleCurrentPartOnly(mesh);
             *(int*)((nint)mesh + 96) = 0;
         }
         else if (*(int*)((nint)mesh + 96) == (int)count - 1)
         {
-            eez(mesh);
-            efb(mesh);
+            MeshToggleCurrentPartOnly(mesh);
+            MeshNextPart(mesh);
             WriteConsoleLine("All parts shown.");
             RedrawWindow();
             return;
         }
         else
         {
-            efb(mesh);
+            MeshNextPart(mesh);
         }
 
-        int pair = *byd((std.aj*)((nint)mesh + 80), (uint)*(int*)((nint)mesh + 96));
+        int pair = *IntVectorAt((std.vector_int*)((nint)mesh + 80), (uint)*(int*)((nint)mesh + 96));
         WriteConsoleLine("Part " + (*(int*)((nint)mesh + 96) + 1) + " of " + count + ": materials " + (pair / 65536) + " and " + (pair % 65536) + ".");
         RedrawWindow();
     }
 
     /// <summary>
-    /// The common-line case for the next computation (bso).
+    /// The common-line case for the next computation (GLWindowSetCommonLineCase).
     /// </summary>
-    public static void bsh(GLWindow* _this, [MarshalAs(UnmanagedType.U1)] bool isComnCase)
+    public static void GLWindowSetCommonLineCaseAndReport(GLWindow* _this, [MarshalAs(UnmanagedType.U1)] bool isComnCase)
     {
-        bso(_this, isComnCase);
+        GLWindowSetCommonLineCase(_this, isComnCase);
         WriteConsoleLine(isComnCase ? "The next computation puts the radial planes' common-line points on every radial plane." : "The next computation takes each point's planes from its file.");
     }
 
     /// <summary>
-    /// One more smoothing step of the mesh's inner vertices (edw with its last step).
+    /// One more smoothing step of the mesh's inner vertices (MeshSmooth with its last step).
     /// </summary>
-    public static void bsi(GLWindow* _this)
+    public static void GLWindowSmoothMore(GLWindow* _this)
     {
         Mesh* mesh = (Mesh*)*(int*)(*(int*)((nint)_this + 152) + 16);
         if (mesh == null || *(int*)mesh == 0)
@@ -275,7 +275,7 @@ internal static unsafe partial class Module
             return;
         }
 
-        edw(mesh, 0.5f, 0.5f, 1, 5);
+        MeshSmooth(mesh, 0.5f, 0.5f, 1, 5);
         MeshSync(mesh);
         RedrawWindow();
     }

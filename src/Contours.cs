@@ -15,7 +15,7 @@ using System.Runtime.InteropServices;
 ///                           materials left and right of v0->v1 seen along the plane's normal)
 ///   [lists K]               then K lines: v n p1 .. pn (plane-list form: vertex v of this plane
 ///                           lies on the n planes p1 .. pn of this file too)
-/// The manager keeps: the view (0..12, bol), the mesh 16, the computation's handle 20, the view
+/// The manager keeps: the view (0..12, Ctr2SufManagerSetView), the mesh 16, the computation's handle 20, the view
 /// fit (centre 24..32, radius 36), the plane parameters 40, the contour vertices per plane 56,
 /// the contour edges per plane 72 (four ints an edge), the bounding box 88 and its flag 112, mesh
 /// built 113, members constructed 114, the plane-list positions 116 and plane lists 132, the
@@ -28,15 +28,15 @@ internal static unsafe partial class Module
     /// Sets the manager up, or back, empty: its lists (parameters 40, contour vertices 56, contour
     /// edges 72, plane-list positions 116, plane lists 132) hold nothing, the computation is freed,
     /// no subspaces (476) and its data flags cleared; 114 marks the members constructed. The mesh
-    /// at 16 is the destructor's and ciu's to delete, and the user's choices (216, 468, 472) stay.
+    /// at 16 is the destructor's and OpenContourFiles's to delete, and the user's choices (216, 468, 472) stay.
     /// </summary>
-    public static void ciz(Ctr2SufManager* a)
+    public static void Ctr2SufManagerReset(Ctr2SufManager* a)
     {
-        FloatVectorTidy((std.cg*)((nint)a + 40));
-        FloatVectorVectorTidy((std.dl*)((nint)a + 56));
-        IntVectorVectorTidy((std.ak*)((nint)a + 72));
-        IntVectorVectorTidy((std.ak*)((nint)a + 116));
-        IntVectorVectorTidy((std.ak*)((nint)a + 132));
+        FloatVectorTidy((std.vector_float*)((nint)a + 40));
+        FloatVectorVectorTidy((std.vector_vector_float*)((nint)a + 56));
+        IntVectorVectorTidy((std.vector_vector_int*)((nint)a + 72));
+        IntVectorVectorTidy((std.vector_vector_int*)((nint)a + 116));
+        IntVectorVectorTidy((std.vector_vector_int*)((nint)a + 132));
         ReleaseComputation(a);
         *(sbyte*)((nint)a + 112) = 0;
         *(sbyte*)((nint)a + 113) = 0;
@@ -46,12 +46,12 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// Clears as ciu does before an open: the contours, the plane lists, the computation and the mesh.
+    /// Clears as OpenContourFiles does before an open: the contours, the plane lists, the computation and the mesh.
     /// </summary>
     public static void ClearContoursAndMesh(Ctr2SufManager* a)
     {
-        ciz(a);
-        cit(a);
+        Ctr2SufManagerReset(a);
+        ClearContourLists(a);
         Mesh* mesh = (Mesh*)(*(int*)((nint)a + 16));
         if (mesh != null)
         {
@@ -63,15 +63,15 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// The second open kind: radial contour files (dgr), whose plane lists and radial plane count
+    /// The second open kind: radial contour files (LoadRadialContourFiles), whose plane lists and radial plane count
     /// the manager keeps for the computation.
     /// </summary>
-    public static void ciw(Ctr2SufManager* a, int filenum, sbyte** fnames)
+    public static void OpenRadialContourFiles(Ctr2SufManager* a, int filenum, sbyte** fnames)
     {
         ClearContoursAndMesh(a);
-        dgr(filenum, fnames, (std.cg*)((nint)a + 40), (std.dl*)((nint)a + 56), (std.ak*)((nint)a + 72), (float*)((nint)a + 88), (bool*)((nint)a + 112), (std.ak*)((nint)a + 116), (std.ak*)((nint)a + 132), (int*)((nint)a + 148));
+        LoadRadialContourFiles(filenum, fnames, (std.vector_float*)((nint)a + 40), (std.vector_vector_float*)((nint)a + 56), (std.vector_vector_int*)((nint)a + 72), (float*)((nint)a + 88), (bool*)((nint)a + 112), (std.vector_vector_int*)((nint)a + 116), (std.vector_vector_int*)((nint)a + 132), (int*)((nint)a + 148));
         *(int*)((nint)a + 164) = 2;
-        crl(a);
+        FitViewAndAlignCommonLinePoints(a);
     }
 
     /// <summary>
@@ -80,14 +80,14 @@ internal static unsafe partial class Module
     public static void OpenPlaneListFiles(Ctr2SufManager* a, int filenum, sbyte** fnames)
     {
         ClearContoursAndMesh(a);
-        LoadContourFilesWithPlaneLists(filenum, fnames, (std.cg*)((nint)a + 40), (std.dl*)((nint)a + 56), (std.ak*)((nint)a + 72), (float*)((nint)a + 88), (bool*)((nint)a + 112), (std.ak*)((nint)a + 116), (std.ak*)((nint)a + 132));
+        LoadContourFilesWithPlaneLists(filenum, fnames, (std.vector_float*)((nint)a + 40), (std.vector_vector_float*)((nint)a + 56), (std.vector_vector_int*)((nint)a + 72), (float*)((nint)a + 88), (bool*)((nint)a + 112), (std.vector_vector_int*)((nint)a + 116), (std.vector_vector_int*)((nint)a + 132));
         *(int*)((nint)a + 164) = 1;
-        crl(a);
+        FitViewAndAlignCommonLinePoints(a);
     }
 
     public static void OpenContourFilesWithPlaneLists(GLWindow* _this, int filenum, sbyte** fnames)
     {
-        _global_IsCtrGraph = false;
+        IsCtrGraph = false;
         OpenPlaneListFiles((Ctr2SufManager*)(*(int*)((nint)_this + 152)), filenum, fnames);
         RedrawWindow();
     }
@@ -97,7 +97,7 @@ internal static unsafe partial class Module
     /// data the common line of the radial planes (direction 152, point 176), along which the points
     /// the contours share are aligned (AlignCommonLinePoints).
     /// </summary>
-    public static void crl(Ctr2SufManager* a)
+    public static void FitViewAndAlignCommonLinePoints(Ctr2SufManager* a)
     {
         float* bbox = (float*)((nint)a + 88);
         float* centre = (float*)((nint)a + 24);
@@ -108,21 +108,21 @@ internal static unsafe partial class Module
             return;
         }
 
-        dov(bbox, bbox + 3, centre);
-        centre[3] = dot(bbox, bbox + 3) / 2f;
+        Midpoint(bbox, bbox + 3, centre);
+        centre[3] = PointDistance(bbox, bbox + 3) / 2f;
         if (centre[3] <= 0f)
         {
             centre[3] = 1f;
         }
 
         int radialnum = *(int*)((nint)a + 148);
-        int planenum = (int)(bxu((std.cg*)((nint)a + 40)) / 4u);
+        int planenum = (int)(FloatVectorSize((std.vector_float*)((nint)a + 40)) / 4u);
         if (radialnum < 2 || planenum < radialnum)
         {
             return;
         }
 
-        float* param = bxv((std.cg*)((nint)a + 40), 0u);
+        float* param = FloatVectorAt((std.vector_float*)((nint)a + 40), 0u);
         float* comndir = (float*)((nint)a + 152);
         float* comnpt = (float*)((nint)a + 176);
         if (!CommonLineOfPlanes(param, param + 4, comndir, comnpt))
@@ -133,23 +133,23 @@ internal static unsafe partial class Module
 
         // The points of each radial contour on the common line, in the order of its vertices.
         float toler = centre[3] * 0.001f;
-        std.ak* interptpos = (std.ak*)@new(16u);
-        byg(interptpos, (uint)radialnum);
+        std.vector_vector_int* interptpos = (std.vector_vector_int*)@new(16u);
+        IntVectorVectorResize(interptpos, (uint)radialnum);
         int* reserve = (int*)NewArray((uint)radialnum * 4u);
         int reservenum = 0;
         for (int p = 0; p < radialnum; p++)
         {
-            std.cg* vers = cjc((std.dl*)((nint)a + 56), (uint)p);
-            int vernum = (int)(bxu(vers) / 3u);
+            std.vector_float* vers = FloatVectorVectorAt((std.vector_vector_float*)((nint)a + 56), (uint)p);
+            int vernum = (int)(FloatVectorSize(vers) / 3u);
             for (int v = 0; v < vernum; v++)
             {
-                if (DistanceToLine(bxv(vers, (uint)(v * 3)), comnpt, comndir) < toler)
+                if (DistanceToLine(FloatVectorAt(vers, (uint)(v * 3)), comnpt, comndir) < toler)
                 {
-                    bye(byi(interptpos, (uint)p), &v);
+                    IntVectorPushBack(IntVectorVectorAt(interptpos, (uint)p), &v);
                 }
             }
 
-            if (byb(byi(interptpos, (uint)p)) > 0 && (reservenum == 0 || byb(byi(interptpos, (uint)p)) == byb(byi(interptpos, (uint)reserve[0]))))
+            if (IntVectorSize(IntVectorVectorAt(interptpos, (uint)p)) > 0 && (reservenum == 0 || IntVectorSize(IntVectorVectorAt(interptpos, (uint)p)) == IntVectorSize(IntVectorVectorAt(interptpos, (uint)reserve[0]))))
             {
                 reserve[reservenum++] = p;
             }
@@ -157,7 +157,7 @@ internal static unsafe partial class Module
 
         if (reservenum > 1)
         {
-            AlignCommonLinePoints(reserve, reservenum, interptpos, (std.dl*)((nint)a + 56), comndir, comnpt);
+            AlignCommonLinePoints(reserve, reservenum, interptpos, (std.vector_vector_float*)((nint)a + 56), comndir, comnpt);
         }
 
         DeleteArray(reserve);
@@ -171,16 +171,16 @@ internal static unsafe partial class Module
     /// </summary>
     public static bool CommonLineOfPlanes(float* param1, float* param2, float* dir, float* pt)
     {
-        doy(param1, param2, dir);
-        float len = dot(dir);
-        if (len < aql)
+        CrossProduct(param1, param2, dir);
+        float len = VectorLength(dir);
+        if (len < SameDirectionTolerance)
         {
             return false;
         }
 
-        dou(dir);
+        NormalizeVector(dir);
         // The point is a n1 + b n2 with n1.x = d1 and n2.x = d2.
-        float n12 = don(param1, param2);
+        float n12 = DotProduct(param1, param2);
         float det = 1f - n12 * n12;
         float ca = (param1[3] - param2[3] * n12) / det;
         float cb = (param2[3] - param1[3] * n12) / det;
@@ -196,17 +196,17 @@ internal static unsafe partial class Module
     {
         float* vec = stackalloc float[3];
         float* foot = stackalloc float[3];
-        dop(linept, pt, vec);
-        dok(linept, linedir, don(vec, linedir), foot);
-        return dot(pt, foot);
+        VectorFromTo(linept, pt, vec);
+        PointOnRay(linept, linedir, DotProduct(vec, linedir), foot);
+        return PointDistance(pt, foot);
     }
 
     /// <summary>
     /// The manager's draw, fitted to the view from the bounding box: in one-subspace mode the
     /// current subspace; otherwise the mesh once there is one (and the contours over it while
-    /// _global_IsCtrGraph is set), else every plane's contour edges.
+    /// IsCtrGraph is set), else every plane's contour edges.
     /// </summary>
-    public static void cha(Ctr2SufManager* a)
+    public static void Ctr2SufManagerDraw(Ctr2SufManager* a)
     {
         if (*(sbyte*)((nint)a + 112) == 0)
         {
@@ -234,8 +234,8 @@ internal static unsafe partial class Module
         }
         else if (mesh != null)
         {
-            ees(mesh);
-            if (_global_IsCtrGraph)
+            MeshDraw(mesh);
+            if (IsCtrGraph)
             {
                 DrawContourEdges(a);
             }
@@ -267,22 +267,22 @@ internal static unsafe partial class Module
     public static void DrawContourEdges(Ctr2SufManager* a)
     {
         float* rgb = stackalloc float[3];
-        int planenum = (int)cjb((std.dl*)((nint)a + 56));
+        int planenum = (int)FloatVectorVectorSize((std.vector_vector_float*)((nint)a + 56));
         glDisable(2896);
         glLineWidth(2f);
         glBegin(1);
         for (int p = 0; p < planenum; p++)
         {
-            std.cg* vers = cjc((std.dl*)((nint)a + 56), (uint)p);
-            std.aj* edges = byi((std.ak*)((nint)a + 72), (uint)p);
-            int edgenum = (int)(byb(edges) / 4u);
+            std.vector_float* vers = FloatVectorVectorAt((std.vector_vector_float*)((nint)a + 56), (uint)p);
+            std.vector_int* edges = IntVectorVectorAt((std.vector_vector_int*)((nint)a + 72), (uint)p);
+            int edgenum = (int)(IntVectorSize(edges) / 4u);
             for (int e = 0; e < edgenum; e++)
             {
-                int* edge = byd(edges, (uint)(e * 4));
+                int* edge = IntVectorAt(edges, (uint)(e * 4));
                 MaterialColor(edge[2] != 0 ? edge[2] : edge[3], rgb);
                 glColor3fv(rgb);
-                glVertex3fv(bxv(vers, (uint)(edge[0] * 3)));
-                glVertex3fv(bxv(vers, (uint)(edge[1] * 3)));
+                glVertex3fv(FloatVectorAt(vers, (uint)(edge[0] * 3)));
+                glVertex3fv(FloatVectorAt(vers, (uint)(edge[1] * 3)));
             }
         }
 
@@ -292,10 +292,10 @@ internal static unsafe partial class Module
         glBegin(0);
         for (int p = 0; p < planenum; p++)
         {
-            std.cg* vers = cjc((std.dl*)((nint)a + 56), (uint)p);
-            for (uint v = 0; v < bxu(vers); v += 3u)
+            std.vector_float* vers = FloatVectorVectorAt((std.vector_vector_float*)((nint)a + 56), (uint)p);
+            for (uint v = 0; v < FloatVectorSize(vers); v += 3u)
             {
-                glVertex3fv(bxv(vers, v));
+                glVertex3fv(FloatVectorAt(vers, v));
             }
         }
 
@@ -303,17 +303,17 @@ internal static unsafe partial class Module
         glEnable(2896);
     }
 
-    public static void dhk(sbyte* filename, std.cg* param, std.dl* ctrvers, std.ak* ctredges, float* bbox, bool* bboxset)
+    public static void LoadContourFile(sbyte* filename, std.vector_float* param, std.vector_vector_float* ctrvers, std.vector_vector_int* ctredges, float* bbox, bool* bboxset)
     {
         ReadContourFile(filename, param, ctrvers, ctredges, bbox, bboxset, null, null, null);
     }
 
-    public static void dho(sbyte* filename, std.cg* param, std.dl* ctrvers, std.ak* ctredges, float* bbox, bool* bboxset, std.ak* ver2planelistpos, std.ak* ver2planelist)
+    public static void LoadContourFileWithPlaneLists(sbyte* filename, std.vector_float* param, std.vector_vector_float* ctrvers, std.vector_vector_int* ctredges, float* bbox, bool* bboxset, std.vector_vector_int* ver2planelistpos, std.vector_vector_int* ver2planelist)
     {
         ReadContourFile(filename, param, ctrvers, ctredges, bbox, bboxset, ver2planelistpos, ver2planelist, null);
     }
 
-    public static void dgq(sbyte* filename, std.cg* param, std.dl* ctrvers, std.ak* ctredges, float* bbox, bool* bboxset, std.ak* ver2planelistpos, std.ak* ver2planelist, int* radialPlaneNum)
+    public static void LoadRadialContourFile(sbyte* filename, std.vector_float* param, std.vector_vector_float* ctrvers, std.vector_vector_int* ctredges, float* bbox, bool* bboxset, std.vector_vector_int* ver2planelistpos, std.vector_vector_int* ver2planelist, int* radialPlaneNum)
     {
         ReadContourFile(filename, param, ctrvers, ctredges, bbox, bboxset, ver2planelistpos, ver2planelist, radialPlaneNum);
     }
@@ -342,11 +342,11 @@ internal static unsafe partial class Module
             return length;
         }
 
-        while (cxo(&ch, file))
+        while (FileGetChar(&ch, file))
         {
             if (ch == '#')
             {
-                while (cxo(&ch, file) && ch != '\n')
+                while (FileGetChar(&ch, file) && ch != '\n')
                 {
                 }
             }
@@ -363,7 +363,7 @@ internal static unsafe partial class Module
                     if (ch == '\n')
                     {
                         ContourFileLine--;
-                        cxq(&ch, file);
+                        FileUngetChar(&ch, file);
                     }
 
                     break;
@@ -436,7 +436,7 @@ internal static unsafe partial class Module
     /// whole; a file that cannot be opened or breaks the format is reported on the console, and
     /// nothing more is read from it.
     /// </summary>
-    public static void ReadContourFile(sbyte* filename, std.cg* param, std.dl* ctrvers, std.ak* ctredges, float* bbox, bool* bboxset, std.ak* ver2planelistpos, std.ak* ver2planelist, int* radialPlaneNum)
+    public static void ReadContourFile(sbyte* filename, std.vector_float* param, std.vector_vector_float* ctrvers, std.vector_vector_int* ctredges, float* bbox, bool* bboxset, std.vector_vector_int* ver2planelistpos, std.vector_vector_int* ver2planelist, int* radialPlaneNum)
     {
         string name = new string(filename);
         _iobuf* file = File_Open(filename, 1, 64);
@@ -448,14 +448,14 @@ internal static unsafe partial class Module
 
         ContourFileLine = 1;
         string error = null;
-        int planeoffset = (int)(bxu(param) / 4u);
+        int planeoffset = (int)(FloatVectorSize(param) / 4u);
         int radial = 0;
         int planenum = 0;
         sbyte* word = stackalloc sbyte[64];
-        std.cg* vers = (std.cg*)@new(16u);
-        std.aj* edges = (std.aj*)@new(16u);
-        std.aj* listpos = (std.aj*)@new(16u);
-        std.ak* lists = (std.ak*)@new(16u);
+        std.vector_float* vers = (std.vector_float*)@new(16u);
+        std.vector_int* edges = (std.vector_int*)@new(16u);
+        std.vector_int* listpos = (std.vector_int*)@new(16u);
+        std.vector_vector_int* lists = (std.vector_vector_int*)@new(16u);
         float* plane = stackalloc float[4];
         ContourWordPending = null;
         if (ReadContourWord(file, word, 64) > 0 && new string(word) == "radial")
@@ -480,8 +480,8 @@ internal static unsafe partial class Module
             int vernum;
             int edgenum = 0;
             FloatVectorTidy(vers);
-            bxy(edges);
-            bxy(listpos);
+            IntVectorTidy(edges);
+            IntVectorTidy(listpos);
             IntVectorVectorTidy(lists);
             if (!ReadContourKeyword(file, "plane", null) || !ReadContourFloat(file, plane) || !ReadContourFloat(file, plane + 1) || !ReadContourFloat(file, plane + 2) || !ReadContourFloat(file, plane + 3))
             {
@@ -489,7 +489,7 @@ internal static unsafe partial class Module
                 break;
             }
 
-            if (dom(plane[0], plane[1], plane[2]) <= 0f)
+            if (VectorLength(plane[0], plane[1], plane[2]) <= 0f)
             {
                 error = "the plane's normal has no length";
                 break;
@@ -534,12 +534,12 @@ internal static unsafe partial class Module
                 }
                 else
                 {
-                    bye(edges, &value);
+                    IntVectorPushBack(edges, &value);
                 }
             }
 
             int none = -1;
-            bya(listpos, (uint)vernum, none);
+            IntVectorResize(listpos, (uint)vernum, none);
             if (error == null && ReadContourWord(file, word, 64) > 0)
             {
                 if (new string(word) == "lists")
@@ -563,11 +563,11 @@ internal static unsafe partial class Module
                 FloatVectorPushBack(param, plane[i]);
             }
 
-            ddw(FloatVectorVectorAppend(ctrvers), vers);
-            bxz(byi(ctredges, GrowIntVectorVector(ctredges, IntVectorVectorSize(ctredges) + 1u)), edges);
+            FloatVectorAssign(FloatVectorVectorAppend(ctrvers), vers);
+            IntVectorAssign(IntVectorVectorAt(ctredges, GrowIntVectorVector(ctredges, IntVectorVectorSize(ctredges) + 1u)), edges);
             for (int v = 0; v < vernum; v++)
             {
-                float* pt = bxv(vers, (uint)(v * 3));
+                float* pt = FloatVectorAt(vers, (uint)(v * 3));
                 for (int i = 0; i < 3; i++)
                 {
                     if (!*bboxset || pt[i] < bbox[i])
@@ -587,23 +587,23 @@ internal static unsafe partial class Module
             if (ver2planelistpos != null)
             {
                 // The plane's lists join the whole data's: their positions move by the lists before.
-                std.aj* positions = byi(ver2planelistpos, GrowIntVectorVector(ver2planelistpos, (uint)(planeoffset + p) + 1u));
+                std.vector_int* positions = IntVectorVectorAt(ver2planelistpos, GrowIntVectorVector(ver2planelistpos, (uint)(planeoffset + p) + 1u));
                 uint listbase = IntVectorVectorSize(ver2planelist);
-                byg(ver2planelist, listbase + IntVectorVectorSize(lists));
+                IntVectorVectorResize(ver2planelist, listbase + IntVectorVectorSize(lists));
                 for (uint l = 0; l < IntVectorVectorSize(lists); l++)
                 {
-                    bxz(byi(ver2planelist, listbase + l), byi(lists, l));
+                    IntVectorAssign(IntVectorVectorAt(ver2planelist, listbase + l), IntVectorVectorAt(lists, l));
                 }
 
                 for (int v = 0; v < vernum; v++)
                 {
-                    if (*byd(listpos, (uint)v) >= 0)
+                    if (*IntVectorAt(listpos, (uint)v) >= 0)
                     {
-                        *byd(listpos, (uint)v) += (int)listbase;
+                        *IntVectorAt(listpos, (uint)v) += (int)listbase;
                     }
                 }
 
-                bxz(positions, listpos);
+                IntVectorAssign(positions, listpos);
             }
         }
 
@@ -617,8 +617,8 @@ internal static unsafe partial class Module
         }
 
         FloatVectorDestruct(vers);
-        bxy(edges);
-        bxy(listpos);
+        IntVectorTidy(edges);
+        IntVectorTidy(listpos);
         IntVectorVectorDestruct(lists);
         delete(vers);
         delete(edges);
@@ -632,7 +632,7 @@ internal static unsafe partial class Module
     /// kept as a sorted list (with the vertex's own plane) in lists, and its index in listpos.
     /// Returns the error, or null.
     /// </summary>
-    public static string ReadPlaneLists(_iobuf* file, int vernum, int planenum, int planeoffset, int ownplane, std.aj* listpos, std.ak* lists)
+    public static string ReadPlaneLists(_iobuf* file, int vernum, int planenum, int planeoffset, int ownplane, std.vector_int* listpos, std.vector_vector_int* lists)
     {
         int listnum;
         if (!ReadContourInt(file, &listnum) || listnum < 0)
@@ -650,8 +650,8 @@ internal static unsafe partial class Module
             }
 
             uint at = GrowIntVectorVector(lists, IntVectorVectorSize(lists) + 1u);
-            std.aj* list = byi(lists, at);
-            bye(list, &ownplane);
+            std.vector_int* list = IntVectorVectorAt(lists, at);
+            IntVectorPushBack(list, &ownplane);
             for (int i = 0; i < count; i++)
             {
                 int q;
@@ -661,26 +661,26 @@ internal static unsafe partial class Module
                 }
 
                 q += planeoffset;
-                bye(list, &q);
+                IntVectorPushBack(list, &q);
             }
 
-            SortInts(byd(list, 0u), (int)byb(list));
-            *byd(listpos, (uint)v) = (int)at;
+            SortInts(IntVectorAt(list, 0u), (int)IntVectorSize(list));
+            *IntVectorAt(listpos, (uint)v) = (int)at;
         }
 
         return null;
     }
 
-    public static uint IntVectorVectorSize(std.ak* vector) => (*(int*)((nint)vector + 4) == 0) ? 0u : (uint)((*(int*)((nint)vector + 8) - *(int*)((nint)vector + 4)) >> 4);
+    public static uint IntVectorVectorSize(std.vector_vector_int* vector) => (*(int*)((nint)vector + 4) == 0) ? 0u : (uint)((*(int*)((nint)vector + 8) - *(int*)((nint)vector + 4)) >> 4);
 
     /// <summary>
     /// Grows the list of lists to at least size and returns size - 1.
     /// </summary>
-    public static uint GrowIntVectorVector(std.ak* vector, uint size)
+    public static uint GrowIntVectorVector(std.vector_vector_int* vector, uint size)
     {
         if (IntVectorVectorSize(vector) < size)
         {
-            byg(vector, size);
+            IntVectorVectorResize(vector, size);
         }
 
         return size - 1u;
@@ -703,22 +703,22 @@ internal static unsafe partial class Module
 
     /// <summary>
     /// Makes the plain arrays of the computation from the loaded lists. On entry *pparam,
-    /// *pctrvers, *pctredges and *ver2planelistpos hold the lists they are made from (the std.cg
-    /// of parameters, the std.dl of contour vertices, the std.ak of contour edges and the std.ak
-    /// of plane-list positions); dgg replaces each with its plain array and sets the plane count
+    /// *pctrvers, *pctredges and *ver2planelistpos hold the lists they are made from (the std.vector_float
+    /// of parameters, the std.vector_vector_float of contour vertices, the std.vector_vector_int of contour edges and the std.vector_vector_int
+    /// of plane-list positions); MakePlainContourArrays replaces each with its plain array and sets the plane count
     /// and the per-plane vertex and edge counts. The arrays of arrays hold 4-byte addresses, one a
     /// plane; a plane without plane lists has -1 for each vertex.
     /// </summary>
-    public static void dgg(int* planenum, float** pparam, int** pctrvernum, float*** pctrvers, int** pctredgenum, int*** pctredges, int*** ver2planelistpos, std.ak* ver2planelist)
+    public static void MakePlainContourArrays(int* planenum, float** pparam, int** pctrvernum, float*** pctrvers, int** pctredgenum, int*** pctredges, int*** ver2planelistpos, std.vector_vector_int* ver2planelist)
     {
-        std.cg* param = (std.cg*)*pparam;
-        std.dl* ctrvers = (std.dl*)*pctrvers;
-        std.ak* ctredges = (std.ak*)*pctredges;
-        std.ak* positions = (std.ak*)*ver2planelistpos;
-        int n = (int)(bxu(param) / 4u);
+        std.vector_float* param = (std.vector_float*)*pparam;
+        std.vector_vector_float* ctrvers = (std.vector_vector_float*)*pctrvers;
+        std.vector_vector_int* ctredges = (std.vector_vector_int*)*pctredges;
+        std.vector_vector_int* positions = (std.vector_vector_int*)*ver2planelistpos;
+        int n = (int)(FloatVectorSize(param) / 4u);
         *planenum = n;
         *pparam = (float*)NewArray((uint)(n * 16 + 4));
-        memcpy(*pparam, bxv(param, 0u), (uint)(n * 16));
+        memcpy(*pparam, FloatVectorAt(param, 0u), (uint)(n * 16));
         *pctrvernum = (int*)NewArray((uint)(n * 4 + 4));
         *pctredgenum = (int*)NewArray((uint)(n * 4 + 4));
         int* vers = (int*)NewArray((uint)(n * 4 + 4));
@@ -726,20 +726,20 @@ internal static unsafe partial class Module
         int* pos = (int*)NewArray((uint)(n * 4 + 4));
         for (int p = 0; p < n; p++)
         {
-            std.cg* pvers = cjc(ctrvers, (uint)p);
-            std.aj* pedges = byi(ctredges, (uint)p);
-            int vernum = (int)(bxu(pvers) / 3u);
+            std.vector_float* pvers = FloatVectorVectorAt(ctrvers, (uint)p);
+            std.vector_int* pedges = IntVectorVectorAt(ctredges, (uint)p);
+            int vernum = (int)(FloatVectorSize(pvers) / 3u);
             (*pctrvernum)[p] = vernum;
-            (*pctredgenum)[p] = (int)(byb(pedges) / 4u);
+            (*pctredgenum)[p] = (int)(IntVectorSize(pedges) / 4u);
             vers[p] = (int)NewArray((uint)(vernum * 12 + 4));
-            memcpy((void*)vers[p], bxv(pvers, 0u), (uint)(vernum * 12));
-            edges[p] = (int)NewArray(byb(pedges) * 4u + 4u);
-            memcpy((void*)edges[p], byd(pedges, 0u), byb(pedges) * 4u);
+            memcpy((void*)vers[p], FloatVectorAt(pvers, 0u), (uint)(vernum * 12));
+            edges[p] = (int)NewArray(IntVectorSize(pedges) * 4u + 4u);
+            memcpy((void*)edges[p], IntVectorAt(pedges, 0u), IntVectorSize(pedges) * 4u);
             pos[p] = (int)NewArray((uint)(vernum * 4 + 4));
             for (int v = 0; v < vernum; v++)
             {
-                bool listed = (uint)p < IntVectorVectorSize(positions) && (uint)v < byb(byi(positions, (uint)p));
-                ((int*)pos[p])[v] = listed ? *byd(byi(positions, (uint)p), (uint)v) : -1;
+                bool listed = (uint)p < IntVectorVectorSize(positions) && (uint)v < IntVectorSize(IntVectorVectorAt(positions, (uint)p));
+                ((int*)pos[p])[v] = listed ? *IntVectorAt(IntVectorVectorAt(positions, (uint)p), (uint)v) : -1;
             }
         }
 

@@ -8,42 +8,42 @@ internal static unsafe partial class Module
 	/// Destroys each 16-byte element in [_First, _Last) without freeing the storage. An empty range
 	/// does nothing.
 	/// </summary>
-	public static void cii(global::std.cg* _First, global::std.cg* _Last, global::std.dk* _Al, global::std._Nonscalar_ptr_iterator_tag iteratorTag)
+	public static void DestroyFloatVectorsImpl(global::std.vector_float* _First, global::std.vector_float* _Last, global::std.allocator_vector_float* _Al, global::std._Nonscalar_ptr_iterator_tag iteratorTag)
 	{
 		while ((nint)_First != (nint)_Last)
 		{
-			cin(_Al, _First);
-			_First = (std.cg*)((nint)_First + 16);
+			FloatVectorAllocatorDestroyElement(_Al, _First);
+			_First = (std.vector_float*)((nint)_First + 16);
 		}
 	}
 
-	public static void cim(global::std.dj* a, global::std.cj* _Ptr)
+	public static void RecordAllocatorDestroyElement(global::std.allocator_set_int* a, global::std.set_int* _Ptr)
 	{
-		cio(_Ptr);
+		DestroyRecord(_Ptr);
 	}
 
-	public static void cin(global::std.dk* a, global::std.cg* _Ptr)
+	public static void FloatVectorAllocatorDestroyElement(global::std.allocator_vector_float* a, global::std.vector_float* _Ptr)
 	{
-		cip(_Ptr);
+		DestroyFloatVector(_Ptr);
 	}
 
-	public static void cio(global::std.cj* _Ptr)
+	public static void DestroyRecord(global::std.set_int* _Ptr)
 	{
-		ciq(_Ptr, 0);
+		RecordScalarDeletingDestructor(_Ptr, 0);
 	}
 
-	public static void cip(global::std.cg* _Ptr)
+	public static void DestroyFloatVector(global::std.vector_float* _Ptr)
 	{
-		cir(_Ptr, 0);
+		FloatVectorScalarDeletingDestructor(_Ptr, 0);
 	}
 
 	/// <summary>
 	/// Bit 0 of b decides whether the memory is freed after the contents are destroyed. With 0 the
 	/// object is destroyed in place and its storage stays with the caller.
 	/// </summary>
-	public static void* ciq(global::std.cj* a, uint b)
+	public static void* RecordScalarDeletingDestructor(global::std.set_int* a, uint b)
 	{
-		bxn(a);
+		RecordDestruct(a);
 		if ((b & 1) != 0)
 		{
 			delete(a);
@@ -51,7 +51,7 @@ internal static unsafe partial class Module
 		return a;
 	}
 
-	public static void* cir(global::std.cg* a, uint b)
+	public static void* FloatVectorScalarDeletingDestructor(global::std.vector_float* a, uint b)
 	{
 		FloatVectorDestruct(a);
 		if ((b & 1) != 0)
@@ -65,7 +65,7 @@ internal static unsafe partial class Module
 	/// The handle at offset 20 is released only when it is nonzero. It is then zeroed so a repeated
 	/// call does not release it twice.
 	/// </summary>
-	public static void cis(global::Ctr2SufManager* a)
+	public static void FreeSubspaceRecords(global::Ctr2SufManager* a)
 	{
 		if (*(int*)((nint)a + 20) != 0)
 		{
@@ -79,30 +79,30 @@ internal static unsafe partial class Module
 	/// cleared together, so the list at 72 needs at least count entries. The count is read once,
 	/// before any clearing.
 	/// </summary>
-	public static void cit(global::Ctr2SufManager* a)
+	public static void ClearContourLists(global::Ctr2SufManager* a)
 	{
 		*(sbyte*)((nint)a + 112) = 0;
-		cja((std.cg*)((nint)a + 40));
-		int count = (int)cjb((std.dl*)((nint)a + 56));
+		FloatVectorClear((std.vector_float*)((nint)a + 40));
+		int count = (int)FloatVectorVectorSize((std.vector_vector_float*)((nint)a + 56));
 		int index = 0;
 		while (index < count)
 		{
-			cja(cjc((std.dl*)((nint)a + 56), (uint)index));
-			byf(byi((std.ak*)((nint)a + 72), (uint)index));
+			FloatVectorClear(FloatVectorVectorAt((std.vector_vector_float*)((nint)a + 56), (uint)index));
+			IntVectorClear(IntVectorVectorAt((std.vector_vector_int*)((nint)a + 72), (uint)index));
 			index++;
 		}
-		cjd((std.dl*)((nint)a + 56));
-		cga((std.ak*)((nint)a + 72));
+		FloatVectorVectorClear((std.vector_vector_float*)((nint)a + 56));
+		IntVectorVectorClear((std.vector_vector_int*)((nint)a + 72));
 	}
 
 	/// <summary>
-	/// Old contours are cleared before the mesh is freed and before loading, so civ always fills
+	/// Old contours are cleared before the mesh is freed and before loading, so AddContourFiles always fills
 	/// empty lists. The mesh pointer is zeroed so nothing later reaches the freed mesh.
 	/// </summary>
-	public static void ciu(global::Ctr2SufManager* a, int filenum, sbyte** fnames)
+	public static void OpenContourFiles(global::Ctr2SufManager* a, int filenum, sbyte** fnames)
 	{
-		ciz(a);
-		cit(a);
+		Ctr2SufManagerReset(a);
+		ClearContourLists(a);
 		global::Mesh* mesh = (global::Mesh*)*(int*)((nint)a + 16);
 		if (mesh != null)
 		{
@@ -110,25 +110,25 @@ internal static unsafe partial class Module
 		}
 		*(int*)((nint)a + 16) = 0;
 		*(sbyte*)((nint)a + 113) = 0;
-		civ(a, filenum, fnames);
+		AddContourFiles(a, filenum, fnames);
 	}
 
 	/// <summary>
-	/// LoadContourFiles fills the lists at 40, 56 and 72, the float at 88 and the flag at 112. crl runs only
+	/// LoadContourFiles fills the lists at 40, 56 and 72, the float at 88 and the flag at 112. FitViewAndAlignCommonLinePoints runs only
 	/// after that, on the new data.
 	/// </summary>
-	public static void civ(global::Ctr2SufManager* a, int filenum, sbyte** fnames)
+	public static void AddContourFiles(global::Ctr2SufManager* a, int filenum, sbyte** fnames)
 	{
-		LoadContourFiles(filenum, fnames, (std.cg*)((nint)a + 40), (std.dl*)((nint)a + 56), (std.ak*)((nint)a + 72), (float*)((nint)a + 88), (bool*)((nint)a + 112));
-		crl(a);
+		LoadContourFiles(filenum, fnames, (std.vector_float*)((nint)a + 40), (std.vector_vector_float*)((nint)a + 56), (std.vector_vector_int*)((nint)a + 72), (float*)((nint)a + 88), (bool*)((nint)a + 112));
+		FitViewAndAlignCommonLinePoints(a);
 	}
 
-	public static void cja(global::std.cg* a)
+	public static void FloatVectorClear(global::std.vector_float* a)
 	{
-		chn(a);
+		FloatVectorEraseAll(a);
 	}
 
-	public static uint cjb(global::std.dl* a)
+	public static uint FloatVectorVectorSize(global::std.vector_vector_float* a)
 	{
 		// The element count is (last - first) >> 4 for 16-byte elements, and 0 when there is no
 		// block. For example, first 0x1000 and last 0x1030 give 3.
@@ -136,59 +136,59 @@ internal static unsafe partial class Module
 		return result;
 	}
 
-	public static void cjd(global::std.dl* a)
+	public static void FloatVectorVectorClear(global::std.vector_vector_float* a)
 	{
-		chr(a);
+		FloatVectorVectorEraseAll(a);
 	}
 
-	public static global::std.dl.iterator* cje(global::std.dl* a, global::std.dl.iterator* b)
+	public static global::std.vector_vector_float.iterator* FloatVectorVectorBegin(global::std.vector_vector_float* a, global::std.vector_vector_float.iterator* b)
 	{
-		cjh(b, (std.cg*)*(int*)((nint)a + 4));
+		FloatVectorIteratorConstruct(b, (std.vector_float*)*(int*)((nint)a + 4));
 		return b;
 	}
 
-	public static global::std.cg* cjf(global::std.dl.iterator* a)
+	public static global::std.vector_float* FloatVectorIteratorDereference(global::std.vector_vector_float.iterator* a)
 	{
-		return cjj((std.dl.const_iterator*)a);
+		return FloatVectorConstIteratorDereference((std.vector_vector_float.const_iterator*)a);
 	}
 
-	public static global::std.dl.iterator* cjh(global::std.dl.iterator* a, global::std.cg* _Ptr)
+	public static global::std.vector_vector_float.iterator* FloatVectorIteratorConstruct(global::std.vector_vector_float.iterator* a, global::std.vector_float* _Ptr)
 	{
-		cjk((std.dl.const_iterator*)a, _Ptr);
+		FloatVectorConstIteratorConstruct((std.vector_vector_float.const_iterator*)a, _Ptr);
 		return a;
 	}
 
 	/// <summary>
 	/// Steps by whole 16-byte elements. Pointers here are stored as 32-bit ints throughout.
 	/// </summary>
-	public static global::std.dl.iterator* cji(global::std.dl.iterator* a, int _Off)
+	public static global::std.vector_vector_float.iterator* FloatVectorIteratorAddAssign(global::std.vector_vector_float.iterator* a, int _Off)
 	{
 		*(int*)a = *(int*)a + _Off * 16;
 		return a;
 	}
 
-	public static global::std.cg* cjj(global::std.dl.const_iterator* a)
+	public static global::std.vector_float* FloatVectorConstIteratorDereference(global::std.vector_vector_float.const_iterator* a)
 	{
-		return (std.cg*)*(int*)a;
+		return (std.vector_float*)*(int*)a;
 	}
 
-	public static global::std.dl.const_iterator* cjk(global::std.dl.const_iterator* a, global::std.cg* _Ptr)
+	public static global::std.vector_vector_float.const_iterator* FloatVectorConstIteratorConstruct(global::std.vector_vector_float.const_iterator* a, global::std.vector_float* _Ptr)
 	{
 		*(int*)a = (int)_Ptr;
 		return a;
 	}
 
-	public static sbyte* bnx(sbyte* _First, uint _Count, sbyte _Ch)
+	public static sbyte* CharTraitsAssign(sbyte* _First, uint _Count, sbyte _Ch)
 	{
 		return (sbyte*)memset(_First, _Ch, _Count);
 	}
 
-	public static global::lconv* cjm(global::std._Locinfo* a)
+	public static global::lconv* Locinfo_GetLconv(global::std._Locinfo* a)
 	{
 		return localeconv();
 	}
 
-	public static global::std.locale.id* cjp(global::std.locale.id* a, uint _Val)
+	public static global::std.locale.id* Locale_Id_Construct(global::std.locale.id* a, uint _Val)
 	{
 		((int*)a)[0] = (int)_Val;
 		return a;
@@ -197,50 +197,50 @@ internal static unsafe partial class Module
 	/// <summary>
 	/// Does nothing when the first field is zero.
 	/// </summary>
-	public static void cju(global::std.locale* a)
+	public static void Locale_Destruct(global::std.locale* a)
 	{
 		if (*(int*)a != 0)
 		{
-			cpf(cjr((std.locale.facet*)*(int*)a));
+			DeleteFacet(Facet_Decref((std.locale.facet*)*(int*)a));
 		}
 	}
 
-	public static int cjw(global::std.ios_base* a)
+	public static int Ios_Base_Precision(global::std.ios_base* a)
 	{
 		return ((int*)a)[5];
 	}
 
-	public static global::std.locale* cjx(global::std.ios_base* a, global::std.locale* b)
+	public static global::std.locale* Ios_Base_GetLoc(global::std.ios_base* a, global::std.locale* b)
 	{
-		bok(b, (std.locale*)((int*)a)[9]);
+		Locale_Construct(b, (std.locale*)((int*)a)[9]);
 		return b;
 	}
 
 	/// <summary>
-	/// Passes the stored values at offsets 168, 172 and 256 to 300 to dik unchanged. Every pointer
+	/// Passes the stored values at offsets 168, 172 and 256 to 300 to DescribeSubspace unchanged. Every pointer
 	/// argument receives output.
 	/// </summary>
-	public static void cjz(global::Ctr2SufManager* a, int spaci, int* subvernum, float** subver, int* subedgenum, int** subedge, int* subfacenum, int** subfaceedgenum, int*** subface, float** subparam, int** subver2wver, int** subedge2wedge, int* majptnum, float** majpt, int* maseamnum, int** maseam, global::MapArraySR* doubleface2sheet, int** seamonsheetnum, int*** seamonsheet, float** sheettab, int** ver2jpt)
+	public static void Ctr2SufManagerDescribeSubspace(global::Ctr2SufManager* a, int spaci, int* subvernum, float** subver, int* subedgenum, int** subedge, int* subfacenum, int** subfaceedgenum, int*** subface, float** subparam, int** subver2wver, int** subedge2wedge, int* majptnum, float** majpt, int* maseamnum, int** maseam, global::MapArraySR* doubleface2sheet, int** seamonsheetnum, int*** seamonsheet, float** sheettab, int** ver2jpt)
 	{
-		dik(*(int*)((nint)a + 168), *(int*)((nint)a + 172), *(int*)((nint)a + 256), *(int*)((nint)a + 260), *(int*)((nint)a + 264), *(int*)((nint)a + 268), *(int*)((nint)a + 272), *(int*)((nint)a + 276), *(int*)((nint)a + 280), *(int*)((nint)a + 284), *(int*)((nint)a + 288), *(int*)((nint)a + 292), *(int*)((nint)a + 296), *(int*)((nint)a + 300), spaci, subvernum, subver, subedgenum, subedge, subfacenum, subfaceedgenum, subface, subparam, subver2wver, subedge2wedge, majptnum, majpt, maseamnum, maseam, doubleface2sheet, seamonsheetnum, seamonsheet, sheettab, ver2jpt);
+		DescribeSubspace(*(int*)((nint)a + 168), *(int*)((nint)a + 172), *(int*)((nint)a + 256), *(int*)((nint)a + 260), *(int*)((nint)a + 264), *(int*)((nint)a + 268), *(int*)((nint)a + 272), *(int*)((nint)a + 276), *(int*)((nint)a + 280), *(int*)((nint)a + 284), *(int*)((nint)a + 288), *(int*)((nint)a + 292), *(int*)((nint)a + 296), *(int*)((nint)a + 300), spaci, subvernum, subver, subedgenum, subedge, subfacenum, subfaceedgenum, subface, subparam, subver2wver, subedge2wedge, majptnum, majpt, maseamnum, maseam, doubleface2sheet, seamonsheetnum, seamonsheet, sheettab, ver2jpt);
 	}
 
-	public static void cki(global::EdgeRegItem* a)
+	public static void EdgeRegItemDestruct(global::EdgeRegItem* a)
 	{
-		ckn((std.ed*)((nint)a + 4));
+		CorrespnCtrEdgesDestruct((std.vector_correspnCtrEdge*)((nint)a + 4));
 	}
 
-	public static void ckm(global::std.de* a)
+	public static void RecordVectorClear(global::std.vector_set_int* a)
 	{
 		RecordVectorTidy(a);
 	}
 
-	public static void ckn(global::std.ed* a)
+	public static void CorrespnCtrEdgesDestruct(global::std.vector_correspnCtrEdge* a)
 	{
-		clk(a);
+		CorrespnCtrEdgesTidy(a);
 	}
 
-	public static uint cko(global::std.ed* a)
+	public static uint CorrespnCtrEdgesSize(global::std.vector_correspnCtrEdge* a)
 	{
 		// The count divides by the 12-byte element size, so the byte distance must be a multiple
 		// of 12.
@@ -248,114 +248,114 @@ internal static unsafe partial class Module
 		return result;
 	}
 
-	public static void ckp(global::std.ed* a)
+	public static void CorrespnCtrEdgesClear(global::std.vector_correspnCtrEdge* a)
 	{
-		clk(a);
+		CorrespnCtrEdgesTidy(a);
 	}
 
-	public static void ckr(global::std.dy* a)
+	public static void SubspaceCtrVerListsDestruct(global::std.vector_vector_SUBSPACECTRVER* a)
 	{
-		cln(a);
+		SubspaceCtrVerListsTidy(a);
 	}
 
-	public static uint cks(global::std.dy* a)
-	{
-		uint result = (*(int*)((nint)a + 4) != 0) ? (uint)(*(int*)((nint)a + 8) - *(int*)((nint)a + 4) >> 4) : 0u;
-		return result;
-	}
-
-	public static void cku(global::std.dy* a)
-	{
-		cln(a);
-	}
-
-	public static void ckw(global::std.dz* a)
-	{
-		cls(a);
-	}
-
-	public static uint ckx(global::std.dz* a)
+	public static uint SubspaceCtrVerListsSize(global::std.vector_vector_SUBSPACECTRVER* a)
 	{
 		uint result = (*(int*)((nint)a + 4) != 0) ? (uint)(*(int*)((nint)a + 8) - *(int*)((nint)a + 4) >> 4) : 0u;
 		return result;
 	}
 
-	public static void ckz(global::std.dz* a)
+	public static void SubspaceCtrVerListsClear(global::std.vector_vector_SUBSPACECTRVER* a)
 	{
-		cls(a);
+		SubspaceCtrVerListsTidy(a);
 	}
 
-	public static void clb(global::std.dr* a)
+	public static void SubspaceCtrEdgeListsDestruct(global::std.vector_vector_SUBSPACECTREDGE* a)
 	{
-		clx(a);
+		SubspaceCtrEdgeListsTidy(a);
 	}
 
-	public static uint clc(global::std.dr* a)
+	public static uint SubspaceCtrEdgeListsSize(global::std.vector_vector_SUBSPACECTREDGE* a)
+	{
+		uint result = (*(int*)((nint)a + 4) != 0) ? (uint)(*(int*)((nint)a + 8) - *(int*)((nint)a + 4) >> 4) : 0u;
+		return result;
+	}
+
+	public static void SubspaceCtrEdgeListsClear(global::std.vector_vector_SUBSPACECTREDGE* a)
+	{
+		SubspaceCtrEdgeListsTidy(a);
+	}
+
+	public static void EdgeRegItemsDestruct(global::std.vector_EdgeRegItem* a)
+	{
+		EdgeRegItemsTidy(a);
+	}
+
+	public static uint EdgeRegItemsSize(global::std.vector_EdgeRegItem* a)
 	{
 		// Counts 20-byte elements.
 		uint result = (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 20) : 0u;
 		return result;
 	}
 
-	public static void cle(global::std.dr* a)
+	public static void EdgeRegItemsClear(global::std.vector_EdgeRegItem* a)
 	{
-		clx(a);
+		EdgeRegItemsTidy(a);
 	}
 
-	public static uint clf(global::std.eh* a)
+	public static uint SubspaceCtrVersSize(global::std.vector_SUBSPACECTRVER* a)
 	{
 		uint result = (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 20) : 0u;
 		return result;
 	}
 
-	public static void clg(global::std.eh* a)
+	public static void SubspaceCtrVersClear(global::std.vector_SUBSPACECTRVER* a)
 	{
-		cma(a);
+		SubspaceCtrVersTidy(a);
 	}
 
-	public static uint clh(global::std.ei* a)
+	public static uint SubspaceCtrEdgesSize(global::std.vector_SUBSPACECTREDGE* a)
 	{
 		// Counts 28-byte elements.
 		uint result = (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 28) : 0u;
 		return result;
 	}
 
-	public static void clj(global::std.ei* a)
+	public static void SubspaceCtrEdgesClear(global::std.vector_SUBSPACECTREDGE* a)
 	{
-		cmc(a);
+		SubspaceCtrEdgesTidy(a);
 	}
 
 	/// <summary>
 	/// Destroys the used range [first, last), then frees the block using its full capacity (end -
 	/// first) / 12. It zeroes all three pointers so a second call does nothing.
 	/// </summary>
-	public static void clk(global::std.ed* a)
+	public static void CorrespnCtrEdgesTidy(global::std.vector_correspnCtrEdge* a)
 	{
 		if (*(int*)((nint)a + 4) != 0)
 		{
-			cmr(a, (global::correspnCtrEdge*)*(int*)((nint)a + 4), (global::correspnCtrEdge*)*(int*)((nint)a + 8));
-			cms((std.er*)a, (global::correspnCtrEdge*)*(int*)((nint)a + 4), (uint)((*(int*)((nint)a + 12) - *(int*)((nint)a + 4)) / 12));
+			CorrespnCtrEdgesDestroy(a, (global::correspnCtrEdge*)*(int*)((nint)a + 4), (global::correspnCtrEdge*)*(int*)((nint)a + 8));
+			CorrespnCtrEdgeAllocatorDeallocate((std.allocator_correspnCtrEdge*)a, (global::correspnCtrEdge*)*(int*)((nint)a + 4), (uint)((*(int*)((nint)a + 12) - *(int*)((nint)a + 4)) / 12));
 		}
 		((int*)a)[1] = 0;
 		((int*)a)[2] = 0;
 		((int*)a)[3] = 0;
 	}
 
-	public static global::std.cg.const_iterator* byv(global::std.cg* a, global::std.cg.const_iterator* b)
+	public static global::std.vector_float.const_iterator* FloatVectorBegin(global::std.vector_float* a, global::std.vector_float.const_iterator* b)
 	{
-		cco(b, (float*)*(int*)((nint)a + 4));
+		FloatConstIteratorConstruct(b, (float*)*(int*)((nint)a + 4));
 		return b;
 	}
 
-	public static global::std.cg.const_iterator* byw(global::std.cg* a, global::std.cg.const_iterator* b)
+	public static global::std.vector_float.const_iterator* FloatVectorEnd(global::std.vector_float* a, global::std.vector_float.const_iterator* b)
 	{
-		cco(b, (float*)*(int*)((nint)a + 8));
+		FloatConstIteratorConstruct(b, (float*)*(int*)((nint)a + 8));
 		return b;
 	}
 
-	public static global::std.dy.iterator* cll(global::std.dy* a, global::std.dy.iterator* b)
+	public static global::std.vector_vector_SUBSPACECTRVER.iterator* SubspaceCtrVerListsBegin(global::std.vector_vector_SUBSPACECTRVER* a, global::std.vector_vector_SUBSPACECTRVER.iterator* b)
 	{
-		cns(b, (std.eh*)*(int*)((nint)a + 4));
+		SubspaceCtrVerListIteratorConstruct(b, (std.vector_SUBSPACECTRVER*)*(int*)((nint)a + 4));
 		return b;
 	}
 
@@ -364,7 +364,7 @@ internal static unsafe partial class Module
 	/// list. Otherwise first = last = the new block and end = first + _Capacity * 16 bytes.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool clm(global::std.dy* a, uint _Capacity)
+	public static bool SubspaceCtrVerListsBuy(global::std.vector_vector_SUBSPACECTRVER* a, uint _Capacity)
 	{
 		((int*)a)[1] = 0;
 		((int*)a)[2] = 0;
@@ -373,13 +373,13 @@ internal static unsafe partial class Module
 		{
 			return false;
 		}
-		if (cmt(a) < _Capacity)
+		if (SubspaceCtrVerListsMaxSize(a) < _Capacity)
 		{
-			cmv(a);
+			SubspaceCtrVerListsXlen(a);
 		}
 		else
 		{
-			((int*)a)[1] = (int)cmx((std.ee*)a, _Capacity);
+			((int*)a)[1] = (int)SubspaceCtrVerListAllocatorAllocate((std.allocator_vector_SUBSPACECTRVER*)a, _Capacity);
 			((int*)a)[2] = ((int*)a)[1];
 			((int*)a)[3] = ((int*)a)[1] + (int)_Capacity * 16;
 		}
@@ -387,39 +387,39 @@ internal static unsafe partial class Module
 	}
 
 	/// <summary>
-	/// Same teardown as clk for 16-byte elements. The capacity is (end - first) &gt;&gt; 4.
+	/// Same teardown as CorrespnCtrEdgesTidy for 16-byte elements. The capacity is (end - first) &gt;&gt; 4.
 	/// </summary>
-	public static void cln(global::std.dy* a)
+	public static void SubspaceCtrVerListsTidy(global::std.vector_vector_SUBSPACECTRVER* a)
 	{
 		if (*(int*)((nint)a + 4) != 0)
 		{
-			cmu(a, (std.eh*)*(int*)((nint)a + 4), (std.eh*)*(int*)((nint)a + 8));
-			cmw((std.ee*)a, (std.eh*)*(int*)((nint)a + 4), (uint)(*(int*)((nint)a + 12) - *(int*)((nint)a + 4) >> 4));
+			SubspaceCtrVerListsDestroy(a, (std.vector_SUBSPACECTRVER*)*(int*)((nint)a + 4), (std.vector_SUBSPACECTRVER*)*(int*)((nint)a + 8));
+			SubspaceCtrVerListAllocatorDeallocate((std.allocator_vector_SUBSPACECTRVER*)a, (std.vector_SUBSPACECTRVER*)*(int*)((nint)a + 4), (uint)(*(int*)((nint)a + 12) - *(int*)((nint)a + 4) >> 4));
 		}
 		((int*)a)[1] = 0;
 		((int*)a)[2] = 0;
 		((int*)a)[3] = 0;
 	}
 
-	public static global::std.ej* clo(global::std.ej* a, global::std.ee* _Al)
+	public static global::std._Vector_val_vector_SUBSPACECTRVER* SubspaceCtrVerListsValueConstruct(global::std._Vector_val_vector_SUBSPACECTRVER* a, global::std.allocator_vector_SUBSPACECTRVER* _Al)
 	{
-		clp((std.ee*)a, _Al);
+		SubspaceCtrVerListAllocatorConstruct((std.allocator_vector_SUBSPACECTRVER*)a, _Al);
 		return a;
 	}
 
-	public static global::std.ee* clp(global::std.ee* a)
+	public static global::std.allocator_vector_SUBSPACECTRVER* SubspaceCtrVerListAllocatorConstruct(global::std.allocator_vector_SUBSPACECTRVER* a)
 	{
 		return a;
 	}
 
-	public static global::std.dz.iterator* clq(global::std.dz* a, global::std.dz.iterator* b)
+	public static global::std.vector_vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeListsBegin(global::std.vector_vector_SUBSPACECTREDGE* a, global::std.vector_vector_SUBSPACECTREDGE.iterator* b)
 	{
-		cnv(b, (std.ei*)*(int*)((nint)a + 4));
+		SubspaceCtrEdgeListIteratorConstruct(b, (std.vector_SUBSPACECTREDGE*)*(int*)((nint)a + 4));
 		return b;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool clr(global::std.dz* a, uint _Capacity)
+	public static bool SubspaceCtrEdgeListsBuy(global::std.vector_vector_SUBSPACECTREDGE* a, uint _Capacity)
 	{
 		((int*)a)[1] = 0;
 		((int*)a)[2] = 0;
@@ -428,53 +428,53 @@ internal static unsafe partial class Module
 		{
 			return false;
 		}
-		if (cmy(a) < _Capacity)
+		if (SubspaceCtrEdgeListsMaxSize(a) < _Capacity)
 		{
-			cna(a);
+			SubspaceCtrEdgeListsXlen(a);
 		}
 		else
 		{
-			((int*)a)[1] = (int)cnc((std.ef*)a, _Capacity);
+			((int*)a)[1] = (int)SubspaceCtrEdgeListAllocatorAllocate((std.allocator_vector_SUBSPACECTREDGE*)a, _Capacity);
 			((int*)a)[2] = ((int*)a)[1];
 			((int*)a)[3] = ((int*)a)[1] + (int)_Capacity * 16;
 		}
 		return true;
 	}
 
-	public static void cls(global::std.dz* a)
+	public static void SubspaceCtrEdgeListsTidy(global::std.vector_vector_SUBSPACECTREDGE* a)
 	{
 		if (*(int*)((nint)a + 4) != 0)
 		{
-			cmz(a, (std.ei*)*(int*)((nint)a + 4), (std.ei*)*(int*)((nint)a + 8));
-			cnb((std.ef*)a, (std.ei*)*(int*)((nint)a + 4), (uint)(*(int*)((nint)a + 12) - *(int*)((nint)a + 4) >> 4));
+			SubspaceCtrEdgeListsDestroy(a, (std.vector_SUBSPACECTREDGE*)*(int*)((nint)a + 4), (std.vector_SUBSPACECTREDGE*)*(int*)((nint)a + 8));
+			SubspaceCtrEdgeListAllocatorDeallocate((std.allocator_vector_SUBSPACECTREDGE*)a, (std.vector_SUBSPACECTREDGE*)*(int*)((nint)a + 4), (uint)(*(int*)((nint)a + 12) - *(int*)((nint)a + 4) >> 4));
 		}
 		((int*)a)[1] = 0;
 		((int*)a)[2] = 0;
 		((int*)a)[3] = 0;
 	}
 
-	public static global::std.ek* clt(global::std.ek* a, global::std.ef* _Al)
+	public static global::std._Vector_val_vector_SUBSPACECTREDGE* SubspaceCtrEdgeListsValueConstruct(global::std._Vector_val_vector_SUBSPACECTREDGE* a, global::std.allocator_vector_SUBSPACECTREDGE* _Al)
 	{
-		clu((std.ef*)a, _Al);
+		SubspaceCtrEdgeListAllocatorConstruct((std.allocator_vector_SUBSPACECTREDGE*)a, _Al);
 		return a;
 	}
 
-	public static global::std.ef* clu(global::std.ef* a)
+	public static global::std.allocator_vector_SUBSPACECTREDGE* SubspaceCtrEdgeListAllocatorConstruct(global::std.allocator_vector_SUBSPACECTREDGE* a)
 	{
 		return a;
 	}
 
-	public static global::std.dr.iterator* clv(global::std.dr* a, global::std.dr.iterator* b)
+	public static global::std.vector_EdgeRegItem.iterator* EdgeRegItemsBegin(global::std.vector_EdgeRegItem* a, global::std.vector_EdgeRegItem.iterator* b)
 	{
-		cny(b, (global::EdgeRegItem*)*(int*)((nint)a + 4));
+		EdgeRegItemIteratorConstruct(b, (global::EdgeRegItem*)*(int*)((nint)a + 4));
 		return b;
 	}
 
 	/// <summary>
-	/// Same steps as clm, but with 20-byte elements and cor's limit.
+	/// Same steps as SubspaceCtrVerListsBuy, but with 20-byte elements and EdgeRegItemAllocatorMaxSize's limit.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool clw(global::std.dr* a, uint _Capacity)
+	public static bool EdgeRegItemsBuy(global::std.vector_EdgeRegItem* a, uint _Capacity)
 	{
 		((int*)a)[1] = 0;
 		((int*)a)[2] = 0;
@@ -483,66 +483,66 @@ internal static unsafe partial class Module
 		{
 			return false;
 		}
-		if (cnd(a) < _Capacity)
+		if (EdgeRegItemsMaxSize(a) < _Capacity)
 		{
-			cnf(a);
+			EdgeRegItemsXlen(a);
 		}
 		else
 		{
-			((int*)a)[1] = (int)cnh((std.eg*)a, _Capacity);
+			((int*)a)[1] = (int)EdgeRegItemAllocatorAllocate((std.allocator_EdgeRegItem*)a, _Capacity);
 			((int*)a)[2] = ((int*)a)[1];
 			((int*)a)[3] = ((int*)a)[1] + (int)_Capacity * 20;
 		}
 		return true;
 	}
 
-	public static void clx(global::std.dr* a)
+	public static void EdgeRegItemsTidy(global::std.vector_EdgeRegItem* a)
 	{
 		if (*(int*)((nint)a + 4) != 0)
 		{
-			cne(a, (global::EdgeRegItem*)*(int*)((nint)a + 4), (global::EdgeRegItem*)*(int*)((nint)a + 8));
-			cng((std.eg*)a, (global::EdgeRegItem*)*(int*)((nint)a + 4), (uint)((*(int*)((nint)a + 12) - *(int*)((nint)a + 4)) / 20));
+			EdgeRegItemsDestroy(a, (global::EdgeRegItem*)*(int*)((nint)a + 4), (global::EdgeRegItem*)*(int*)((nint)a + 8));
+			EdgeRegItemAllocatorDeallocate((std.allocator_EdgeRegItem*)a, (global::EdgeRegItem*)*(int*)((nint)a + 4), (uint)((*(int*)((nint)a + 12) - *(int*)((nint)a + 4)) / 20));
 		}
 		((int*)a)[1] = 0;
 		((int*)a)[2] = 0;
 		((int*)a)[3] = 0;
 	}
 
-	public static global::std.el* cly(global::std.el* a, global::std.eg* _Al)
+	public static global::std._Vector_val_EdgeRegItem* EdgeRegItemsValueConstruct(global::std._Vector_val_EdgeRegItem* a, global::std.allocator_EdgeRegItem* _Al)
 	{
-		clz((std.eg*)a, _Al);
+		EdgeRegItemAllocatorConstruct((std.allocator_EdgeRegItem*)a, _Al);
 		return a;
 	}
 
-	public static global::std.eg* clz(global::std.eg* a)
+	public static global::std.allocator_EdgeRegItem* EdgeRegItemAllocatorConstruct(global::std.allocator_EdgeRegItem* a)
 	{
 		return a;
 	}
 
-	public static void cma(global::std.eh* a)
+	public static void SubspaceCtrVersTidy(global::std.vector_SUBSPACECTRVER* a)
 	{
 		if (*(int*)((nint)a + 4) != 0)
 		{
-			cni(a, (global::SUBSPACECTRVER*)*(int*)((nint)a + 4), (global::SUBSPACECTRVER*)*(int*)((nint)a + 8));
-			cnj((std.es*)a, (global::SUBSPACECTRVER*)*(int*)((nint)a + 4), (uint)((*(int*)((nint)a + 12) - *(int*)((nint)a + 4)) / 20));
+			SubspaceCtrVersDestroy(a, (global::SUBSPACECTRVER*)*(int*)((nint)a + 4), (global::SUBSPACECTRVER*)*(int*)((nint)a + 8));
+			SubspaceCtrVerAllocatorDeallocate((std.allocator_SUBSPACECTRVER*)a, (global::SUBSPACECTRVER*)*(int*)((nint)a + 4), (uint)((*(int*)((nint)a + 12) - *(int*)((nint)a + 4)) / 20));
 		}
 		((int*)a)[1] = 0;
 		((int*)a)[2] = 0;
 		((int*)a)[3] = 0;
 	}
 
-	public static global::std.ei.iterator* cmb(global::std.ei* a, global::std.ei.iterator* b)
+	public static global::std.vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgesBegin(global::std.vector_SUBSPACECTREDGE* a, global::std.vector_SUBSPACECTREDGE.iterator* b)
 	{
-		cob(b, (global::SUBSPACECTREDGE*)*(int*)((nint)a + 4));
+		SubspaceCtrEdgeIteratorConstruct(b, (global::SUBSPACECTREDGE*)*(int*)((nint)a + 4));
 		return b;
 	}
 
-	public static void cmc(global::std.ei* a)
+	public static void SubspaceCtrEdgesTidy(global::std.vector_SUBSPACECTREDGE* a)
 	{
 		if (*(int*)((nint)a + 4) != 0)
 		{
-			cnk(a, (global::SUBSPACECTREDGE*)*(int*)((nint)a + 4), (global::SUBSPACECTREDGE*)*(int*)((nint)a + 8));
-			cnl((std.et*)a, (global::SUBSPACECTREDGE*)*(int*)((nint)a + 4), (uint)((*(int*)((nint)a + 12) - *(int*)((nint)a + 4)) / 28));
+			SubspaceCtrEdgesDestroy(a, (global::SUBSPACECTREDGE*)*(int*)((nint)a + 4), (global::SUBSPACECTREDGE*)*(int*)((nint)a + 8));
+			SubspaceCtrEdgeAllocatorDeallocate((std.allocator_SUBSPACECTREDGE*)a, (global::SUBSPACECTREDGE*)*(int*)((nint)a + 4), (uint)((*(int*)((nint)a + 12) - *(int*)((nint)a + 4)) / 28));
 		}
 		((int*)a)[1] = 0;
 		((int*)a)[2] = 0;
@@ -550,9 +550,9 @@ internal static unsafe partial class Module
 	}
 
 	/// <summary>
-	/// Starts with the flag byte cleared and keeps _Sb at offset 4. cmh reports that flag.
+	/// Starts with the flag byte cleared and keeps _Sb at offset 4. OstreambufIteratorFailed reports that flag.
 	/// </summary>
-	public static global::std.eb* cmg(global::std.eb* a, global::std.ah* _Sb)
+	public static global::std.ostreambuf_iterator_char* OstreambufIteratorConstruct(global::std.ostreambuf_iterator_char* a, global::std.basic_streambuf_char* _Sb)
 	{
 		((byte*)a)[0] = 0;
 		((int*)a)[1] = (int)_Sb;
@@ -560,137 +560,137 @@ internal static unsafe partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool cmh(global::std.eb* a)
+	public static bool OstreambufIteratorFailed(global::std.ostreambuf_iterator_char* a)
 	{
 		return ((byte*)a)[0] != 0;
 	}
 
-	public static global::std.eh* cmi(global::std.dy.iterator* a)
+	public static global::std.vector_SUBSPACECTRVER* SubspaceCtrVerListIteratorDereference(global::std.vector_vector_SUBSPACECTRVER.iterator* a)
 	{
-		return cnu((std.dy.const_iterator*)a);
+		return SubspaceCtrVerListConstIteratorDereference((std.vector_vector_SUBSPACECTRVER.const_iterator*)a);
 	}
 
-	public static global::std.ei* cmk(global::std.dz.iterator* a)
+	public static global::std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListIteratorDereference(global::std.vector_vector_SUBSPACECTREDGE.iterator* a)
 	{
-		return cnx((std.dz.const_iterator*)a);
+		return SubspaceCtrEdgeListConstIteratorDereference((std.vector_vector_SUBSPACECTREDGE.const_iterator*)a);
 	}
 
-	public static global::EdgeRegItem* cmm(global::std.dr.iterator* a)
+	public static global::EdgeRegItem* EdgeRegItemIteratorDereference(global::std.vector_EdgeRegItem.iterator* a)
 	{
-		return coa((std.dr.const_iterator*)a);
+		return EdgeRegItemConstIteratorDereference((std.vector_EdgeRegItem.const_iterator*)a);
 	}
 
-	public static global::SUBSPACECTREDGE* cmo(global::std.ei.iterator* a)
+	public static global::SUBSPACECTREDGE* SubspaceCtrEdgeIteratorDereference(global::std.vector_SUBSPACECTREDGE.iterator* a)
 	{
-		return cod((std.ei.const_iterator*)a);
+		return SubspaceCtrEdgeConstIteratorDereference((std.vector_SUBSPACECTREDGE.const_iterator*)a);
 	}
 
-	public static global::std.e* bpn(global::std.e* a, global::std.e* _Right)
+	public static global::std.basic_string_char* StringAssign(global::std.basic_string_char* a, global::std.basic_string_char* _Right)
 	{
-		return bpn(a, _Right, 0u, io);
+		return StringAssign(a, _Right, 0u, BasicStringNpos);
 	}
 
-	public static void cmr(global::std.ed* a, global::correspnCtrEdge* _First, global::correspnCtrEdge* _Last)
+	public static void CorrespnCtrEdgesDestroy(global::std.vector_correspnCtrEdge* a, global::correspnCtrEdge* _First, global::correspnCtrEdge* _Last)
 	{
-		cpj(_First, _Last, (std.er*)a, cqc(&_First, &_Last));
+		CorrespnCtrEdgesDestroyRange(_First, _Last, (std.allocator_correspnCtrEdge*)a, CorrespnCtrEdgePointerCategory(&_First, &_Last));
 	}
 
-	public static void cms(global::std.er* a, global::correspnCtrEdge* _Ptr, uint count)
+	public static void CorrespnCtrEdgeAllocatorDeallocate(global::std.allocator_correspnCtrEdge* a, global::correspnCtrEdge* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
 
-	public static uint cmt(global::std.dy* a)
+	public static uint SubspaceCtrVerListsMaxSize(global::std.vector_vector_SUBSPACECTRVER* a)
 	{
-		return cop((std.ee*)a);
+		return SubspaceCtrVerListAllocatorMaxSize((std.allocator_vector_SUBSPACECTRVER*)a);
 	}
 
-	public static void cmu(global::std.dy* a, global::std.eh* _First, global::std.eh* _Last)
+	public static void SubspaceCtrVerListsDestroy(global::std.vector_vector_SUBSPACECTRVER* a, global::std.vector_SUBSPACECTRVER* _First, global::std.vector_SUBSPACECTRVER* _Last)
 	{
-		cpk(_First, _Last, (std.ee*)a, cqd(&_First, &_Last));
+		SubspaceCtrVerListsDestroyRange(_First, _Last, (std.allocator_vector_SUBSPACECTRVER*)a, SubspaceCtrVerListPointerCategory(&_First, &_Last));
 	}
 
-	public static global::std.ee* clp(global::std.ee* a, global::std.ee* other)
+	public static global::std.allocator_vector_SUBSPACECTRVER* SubspaceCtrVerListAllocatorConstruct(global::std.allocator_vector_SUBSPACECTRVER* a, global::std.allocator_vector_SUBSPACECTRVER* other)
 	{
 		return a;
 	}
 
-	public static void cmw(global::std.ee* a, global::std.eh* _Ptr, uint count)
+	public static void SubspaceCtrVerListAllocatorDeallocate(global::std.allocator_vector_SUBSPACECTRVER* a, global::std.vector_SUBSPACECTRVER* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
 
-	public static global::std.eh* cmx(global::std.ee* a, uint _Count)
+	public static global::std.vector_SUBSPACECTRVER* SubspaceCtrVerListAllocatorAllocate(global::std.allocator_vector_SUBSPACECTRVER* a, uint _Count)
 	{
-		return cpl(_Count, null);
+		return AllocateSubspaceCtrVerLists(_Count, null);
 	}
 
-	public static uint cmy(global::std.dz* a)
+	public static uint SubspaceCtrEdgeListsMaxSize(global::std.vector_vector_SUBSPACECTREDGE* a)
 	{
-		return coq((std.ef*)a);
+		return SubspaceCtrEdgeListAllocatorMaxSize((std.allocator_vector_SUBSPACECTREDGE*)a);
 	}
 
-	public static void cmz(global::std.dz* a, global::std.ei* _First, global::std.ei* _Last)
+	public static void SubspaceCtrEdgeListsDestroy(global::std.vector_vector_SUBSPACECTREDGE* a, global::std.vector_SUBSPACECTREDGE* _First, global::std.vector_SUBSPACECTREDGE* _Last)
 	{
-		cpm(_First, _Last, (std.ef*)a, cqe(&_First, &_Last));
+		SubspaceCtrEdgeListsDestroyRange(_First, _Last, (std.allocator_vector_SUBSPACECTREDGE*)a, SubspaceCtrEdgeListPointerCategory(&_First, &_Last));
 	}
 
-	public static global::std.ef* clu(global::std.ef* a, global::std.ef* other)
+	public static global::std.allocator_vector_SUBSPACECTREDGE* SubspaceCtrEdgeListAllocatorConstruct(global::std.allocator_vector_SUBSPACECTREDGE* a, global::std.allocator_vector_SUBSPACECTREDGE* other)
 	{
 		return a;
 	}
 
-	public static void cnb(global::std.ef* a, global::std.ei* _Ptr, uint count)
+	public static void SubspaceCtrEdgeListAllocatorDeallocate(global::std.allocator_vector_SUBSPACECTREDGE* a, global::std.vector_SUBSPACECTREDGE* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
 
-	public static global::std.ei* cnc(global::std.ef* a, uint _Count)
+	public static global::std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListAllocatorAllocate(global::std.allocator_vector_SUBSPACECTREDGE* a, uint _Count)
 	{
-		return cpn(_Count, null);
+		return AllocateSubspaceCtrEdgeLists(_Count, null);
 	}
 
-	public static uint cnd(global::std.dr* a)
+	public static uint EdgeRegItemsMaxSize(global::std.vector_EdgeRegItem* a)
 	{
-		return cor((std.eg*)a);
+		return EdgeRegItemAllocatorMaxSize((std.allocator_EdgeRegItem*)a);
 	}
 
-	public static void cne(global::std.dr* a, global::EdgeRegItem* _First, global::EdgeRegItem* _Last)
+	public static void EdgeRegItemsDestroy(global::std.vector_EdgeRegItem* a, global::EdgeRegItem* _First, global::EdgeRegItem* _Last)
 	{
-		cpo(_First, _Last, (std.eg*)a, cqf(&_First, &_Last));
+		EdgeRegItemsDestroyRange(_First, _Last, (std.allocator_EdgeRegItem*)a, EdgeRegItemPointerCategory(&_First, &_Last));
 	}
 
-	public static global::std.eg* clz(global::std.eg* a, global::std.eg* other)
+	public static global::std.allocator_EdgeRegItem* EdgeRegItemAllocatorConstruct(global::std.allocator_EdgeRegItem* a, global::std.allocator_EdgeRegItem* other)
 	{
 		return a;
 	}
 
-	public static void cng(global::std.eg* a, global::EdgeRegItem* _Ptr, uint count)
+	public static void EdgeRegItemAllocatorDeallocate(global::std.allocator_EdgeRegItem* a, global::EdgeRegItem* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
 
-	public static global::EdgeRegItem* cnh(global::std.eg* a, uint _Count)
+	public static global::EdgeRegItem* EdgeRegItemAllocatorAllocate(global::std.allocator_EdgeRegItem* a, uint _Count)
 	{
-		return cpp(_Count, null);
+		return AllocateEdgeRegItems(_Count, null);
 	}
 
-	public static void cni(global::std.eh* a, global::SUBSPACECTRVER* _First, global::SUBSPACECTRVER* _Last)
+	public static void SubspaceCtrVersDestroy(global::std.vector_SUBSPACECTRVER* a, global::SUBSPACECTRVER* _First, global::SUBSPACECTRVER* _Last)
 	{
-		cpq(_First, _Last, (std.es*)a, cqg(&_First, &_Last));
+		SubspaceCtrVersDestroyRange(_First, _Last, (std.allocator_SUBSPACECTRVER*)a, SubspaceCtrVerPointerCategory(&_First, &_Last));
 	}
 
-	public static void cnj(global::std.es* a, global::SUBSPACECTRVER* _Ptr, uint count)
+	public static void SubspaceCtrVerAllocatorDeallocate(global::std.allocator_SUBSPACECTRVER* a, global::SUBSPACECTRVER* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
 
-	public static void cnk(global::std.ei* a, global::SUBSPACECTREDGE* _First, global::SUBSPACECTREDGE* _Last)
+	public static void SubspaceCtrEdgesDestroy(global::std.vector_SUBSPACECTREDGE* a, global::SUBSPACECTREDGE* _First, global::SUBSPACECTREDGE* _Last)
 	{
-		cpr(_First, _Last, (std.et*)a, cqh(&_First, &_Last));
+		SubspaceCtrEdgesDestroyRange(_First, _Last, (std.allocator_SUBSPACECTREDGE*)a, SubspaceCtrEdgePointerCategory(&_First, &_Last));
 	}
 
-	public static void cnl(global::std.et* a, global::SUBSPACECTREDGE* _Ptr, uint count)
+	public static void SubspaceCtrEdgeAllocatorDeallocate(global::std.allocator_SUBSPACECTREDGE* a, global::SUBSPACECTREDGE* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
@@ -701,7 +701,7 @@ internal static unsafe partial class Module
 	/// _Spec, then the conversion letter. At most 8 bytes with the terminator, so _Fmt must hold at
 	/// least 8.
 	/// </summary>
-	public static sbyte* cnm(global::std.ec* a, sbyte* _Fmt, sbyte _Spec, int _Flags)
+	public static sbyte* NumPutFloatFormat(global::std.num_put_char* a, sbyte* _Fmt, sbyte _Spec, int _Flags)
 	{
 		sbyte* ptr = _Fmt;
 		((sbyte*)ptr)[0] = 37;
@@ -739,7 +739,7 @@ internal static unsafe partial class Module
 	/// length part and the conversion letter. It writes at most 8 bytes with the terminator. _Spec
 	/// must hold at least two chars, because _Spec[1] is the default conversion.
 	/// </summary>
-	public static sbyte* cno(global::std.ec* a, sbyte* _Fmt, sbyte* _Spec, int _Flags)
+	public static sbyte* NumPutIntegerFormat(global::std.num_put_char* a, sbyte* _Fmt, sbyte* _Spec, int _Flags)
 	{
 		sbyte* ptr = _Fmt;
 		((sbyte*)ptr)[0] = 37;
@@ -779,153 +779,153 @@ internal static unsafe partial class Module
 		return _Fmt;
 	}
 
-	public static global::std.dy.iterator* cns(global::std.dy.iterator* a, global::std.eh* _Ptr)
+	public static global::std.vector_vector_SUBSPACECTRVER.iterator* SubspaceCtrVerListIteratorConstruct(global::std.vector_vector_SUBSPACECTRVER.iterator* a, global::std.vector_SUBSPACECTRVER* _Ptr)
 	{
-		cox((std.dy.const_iterator*)a, _Ptr);
+		SubspaceCtrVerListConstIteratorConstruct((std.vector_vector_SUBSPACECTRVER.const_iterator*)a, _Ptr);
 		return a;
 	}
 
-	public static global::std.dy.iterator* cnt(global::std.dy.iterator* a, int _Off)
+	public static global::std.vector_vector_SUBSPACECTRVER.iterator* SubspaceCtrVerListIteratorAddAssign(global::std.vector_vector_SUBSPACECTRVER.iterator* a, int _Off)
 	{
 		*(int*)a = *(int*)a + _Off * 16;
 		return a;
 	}
 
-	public static global::std.eh* cnu(global::std.dy.const_iterator* a)
+	public static global::std.vector_SUBSPACECTRVER* SubspaceCtrVerListConstIteratorDereference(global::std.vector_vector_SUBSPACECTRVER.const_iterator* a)
 	{
-		return (std.eh*)*(int*)a;
+		return (std.vector_SUBSPACECTRVER*)*(int*)a;
 	}
 
-	public static global::std.dz.iterator* cnv(global::std.dz.iterator* a, global::std.ei* _Ptr)
+	public static global::std.vector_vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeListIteratorConstruct(global::std.vector_vector_SUBSPACECTREDGE.iterator* a, global::std.vector_SUBSPACECTREDGE* _Ptr)
 	{
-		coy((std.dz.const_iterator*)a, _Ptr);
+		SubspaceCtrEdgeListConstIteratorConstruct((std.vector_vector_SUBSPACECTREDGE.const_iterator*)a, _Ptr);
 		return a;
 	}
 
-	public static global::std.dz.iterator* cnw(global::std.dz.iterator* a, int _Off)
+	public static global::std.vector_vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeListIteratorAddAssign(global::std.vector_vector_SUBSPACECTREDGE.iterator* a, int _Off)
 	{
 		*(int*)a = *(int*)a + _Off * 16;
 		return a;
 	}
 
-	public static global::std.ei* cnx(global::std.dz.const_iterator* a)
+	public static global::std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListConstIteratorDereference(global::std.vector_vector_SUBSPACECTREDGE.const_iterator* a)
 	{
-		return (std.ei*)*(int*)a;
+		return (std.vector_SUBSPACECTREDGE*)*(int*)a;
 	}
 
-	public static global::std.dr.iterator* cny(global::std.dr.iterator* a, global::EdgeRegItem* _Ptr)
+	public static global::std.vector_EdgeRegItem.iterator* EdgeRegItemIteratorConstruct(global::std.vector_EdgeRegItem.iterator* a, global::EdgeRegItem* _Ptr)
 	{
-		coz((std.dr.const_iterator*)a, _Ptr);
+		EdgeRegItemConstIteratorConstruct((std.vector_EdgeRegItem.const_iterator*)a, _Ptr);
 		return a;
 	}
 
 	/// <summary>
 	/// Steps by 20-byte elements.
 	/// </summary>
-	public static global::std.dr.iterator* cnz(global::std.dr.iterator* a, int _Off)
+	public static global::std.vector_EdgeRegItem.iterator* EdgeRegItemIteratorAddAssign(global::std.vector_EdgeRegItem.iterator* a, int _Off)
 	{
 		*(int*)a = *(int*)a + _Off * 20;
 		return a;
 	}
 
-	public static global::EdgeRegItem* coa(global::std.dr.const_iterator* a)
+	public static global::EdgeRegItem* EdgeRegItemConstIteratorDereference(global::std.vector_EdgeRegItem.const_iterator* a)
 	{
 		return (EdgeRegItem*)*(int*)a;
 	}
 
-	public static global::std.ei.iterator* cob(global::std.ei.iterator* a, global::SUBSPACECTREDGE* _Ptr)
+	public static global::std.vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeIteratorConstruct(global::std.vector_SUBSPACECTREDGE.iterator* a, global::SUBSPACECTREDGE* _Ptr)
 	{
-		cpa((std.ei.const_iterator*)a, _Ptr);
+		SubspaceCtrEdgeConstIteratorConstruct((std.vector_SUBSPACECTREDGE.const_iterator*)a, _Ptr);
 		return a;
 	}
 
 	/// <summary>
 	/// Steps by 28-byte elements.
 	/// </summary>
-	public static global::std.ei.iterator* coc(global::std.ei.iterator* a, int _Off)
+	public static global::std.vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeIteratorAddAssign(global::std.vector_SUBSPACECTREDGE.iterator* a, int _Off)
 	{
 		*(int*)a = *(int*)a + _Off * 28;
 		return a;
 	}
 
-	public static global::SUBSPACECTREDGE* cod(global::std.ei.const_iterator* a)
+	public static global::SUBSPACECTREDGE* SubspaceCtrEdgeConstIteratorDereference(global::std.vector_SUBSPACECTREDGE.const_iterator* a)
 	{
 		return (SUBSPACECTREDGE*)*(int*)a;
 	}
 
-	public static sbyte coh(global::std.em* a)
+	public static sbyte NumpunctDoDecimalPoint(global::std.numpunct_char* a)
 	{
 		return ((sbyte*)a)[12];
 	}
 
-	public static sbyte coi(global::std.em* a)
+	public static sbyte NumpunctDoThousandsSep(global::std.numpunct_char* a)
 	{
 		return ((sbyte*)a)[13];
 	}
 
-	public static global::std.e* coj(global::std.em* a, global::std.e* b)
+	public static global::std.basic_string_char* NumpunctDoGrouping(global::std.numpunct_char* a, global::std.basic_string_char* b)
 	{
-		bpg(b, (sbyte*)((int*)a)[2]);
+		StringConstruct(b, (sbyte*)((int*)a)[2]);
 		return b;
 	}
 
-	public static global::std.e* cok(global::std.em* a, global::std.e* b)
+	public static global::std.basic_string_char* NumpunctDoFalseName(global::std.numpunct_char* a, global::std.basic_string_char* b)
 	{
-		bpg(b, (sbyte*)((int*)a)[4]);
+		StringConstruct(b, (sbyte*)((int*)a)[4]);
 		return b;
 	}
 
-	public static global::std.e* col(global::std.em* a, global::std.e* b)
+	public static global::std.basic_string_char* NumpunctDoTrueName(global::std.numpunct_char* a, global::std.basic_string_char* b)
 	{
-		bpg(b, (sbyte*)((int*)a)[5]);
+		StringConstruct(b, (sbyte*)((int*)a)[5]);
 		return b;
 	}
 
 	/// <summary>
-	/// Raises efo when _Count would not fit below io after the current length (the int at offset
+	/// Raises StringBaseXlen when _Count would not fit below BasicStringNpos after the current length (the int at offset
 	/// 20). The buffer grows to the new length before the fill, and the length is set only after
 	/// the fill.
 	/// </summary>
-	public static global::std.e* con(global::std.e* a, uint _Count, sbyte _Ch)
+	public static global::std.basic_string_char* StringAppend(global::std.basic_string_char* a, uint _Count, sbyte _Ch)
 	{
-		if ((uint)((int)io - ((int*)a)[5]) <= _Count)
+		if ((uint)((int)BasicStringNpos - ((int*)a)[5]) <= _Count)
 		{
-			efo((std._String_base*)a);
+			StringBaseXlen((std._String_base*)a);
 		}
 		if (0 < _Count)
 		{
 			uint off = (uint)((int*)a)[5] + _Count;
-			if (bpy(a, off, false))
+			if (StringGrow(a, off, false))
 			{
-				bnx((sbyte*)((nint)ehq(a) + ((int*)a)[5]), _Count, _Ch);
-				bpx(a, off);
+				CharTraitsAssign((sbyte*)((nint)StringMyptr(a) + ((int*)a)[5]), _Count, _Ch);
+				StringEos(a, off);
 			}
 		}
 		return a;
 	}
 
 	/// <summary>
-	/// An _Off past the current length raises efn. The tail from _Off is moved _Count places right
+	/// An _Off past the current length raises StringBaseXran. The tail from _Off is moved _Count places right
 	/// before the gap is filled. For example, inserting 2 'x' at 1 in "abc" gives "axxbc".
 	/// </summary>
-	public static global::std.e* coo(global::std.e* a, uint _Off, uint _Count, sbyte _Ch)
+	public static global::std.basic_string_char* StringInsert(global::std.basic_string_char* a, uint _Off, uint _Count, sbyte _Ch)
 	{
 		if ((uint)((int*)a)[5] < _Off)
 		{
-			efn((std._String_base*)a);
+			StringBaseXran((std._String_base*)a);
 		}
-		if ((uint)((int)io - ((int*)a)[5]) <= _Count)
+		if ((uint)((int)BasicStringNpos - ((int*)a)[5]) <= _Count)
 		{
-			efo((std._String_base*)a);
+			StringBaseXlen((std._String_base*)a);
 		}
 		if (0 < _Count)
 		{
 			uint off = (uint)((int*)a)[5] + _Count;
-			if (bpy(a, off, false))
+			if (StringGrow(a, off, false))
 			{
-				bnz((sbyte*)((nint)ehq(a) + (int)_Off + (int)_Count), (sbyte*)((nint)ehq(a) + (int)_Off), (uint)((int*)a)[5] - _Off);
-				bnx((sbyte*)((nint)ehq(a) + (int)_Off), _Count, _Ch);
-				bpx(a, off);
+				CharTraitsMove((sbyte*)((nint)StringMyptr(a) + (int)_Off + (int)_Count), (sbyte*)((nint)StringMyptr(a) + (int)_Off), (uint)((int*)a)[5] - _Off);
+				CharTraitsAssign((sbyte*)((nint)StringMyptr(a) + (int)_Off), _Count, _Ch);
+				StringEos(a, off);
 			}
 		}
 		return a;
@@ -935,13 +935,13 @@ internal static unsafe partial class Module
 	/// The maximum element count for 16-byte elements: 268435455 * 16 = 4294967280 still fits in 32
 	/// bits. The zero test never holds, so num is always returned.
 	/// </summary>
-	public static uint cop(global::std.ee* a)
+	public static uint SubspaceCtrVerListAllocatorMaxSize(global::std.allocator_vector_SUBSPACECTRVER* a)
 	{
 		uint num = 268435455u;
 		return (0 >= num) ? 1u : num;
 	}
 
-	public static uint coq(global::std.ef* a)
+	public static uint SubspaceCtrEdgeListAllocatorMaxSize(global::std.allocator_vector_SUBSPACECTREDGE* a)
 	{
 		uint num = 268435455u;
 		return (0 >= num) ? 1u : num;
@@ -951,112 +951,112 @@ internal static unsafe partial class Module
 	/// 214748364 is the largest count whose 20-byte size fits in 32 bits, since 4294967295 / 20 =
 	/// 214748364.75.
 	/// </summary>
-	public static uint cor(global::std.eg* a)
+	public static uint EdgeRegItemAllocatorMaxSize(global::std.allocator_EdgeRegItem* a)
 	{
 		uint num = 214748364u;
 		return (0 >= num) ? 1u : num;
 	}
 
-	public static global::std.eb* cov(global::std.eb* a)
+	public static global::std.ostreambuf_iterator_char* OstreambufIteratorDereference(global::std.ostreambuf_iterator_char* a)
 	{
 		return a;
 	}
 
-	public static global::std.eb* cow(global::std.eb* a)
+	public static global::std.ostreambuf_iterator_char* OstreambufIteratorIncrement(global::std.ostreambuf_iterator_char* a)
 	{
 		return a;
 	}
 
-	public static global::std.dy.const_iterator* cox(global::std.dy.const_iterator* a, global::std.eh* _Ptr)
-	{
-		*(int*)a = (int)_Ptr;
-		return a;
-	}
-
-	public static global::std.dz.const_iterator* coy(global::std.dz.const_iterator* a, global::std.ei* _Ptr)
+	public static global::std.vector_vector_SUBSPACECTRVER.const_iterator* SubspaceCtrVerListConstIteratorConstruct(global::std.vector_vector_SUBSPACECTRVER.const_iterator* a, global::std.vector_SUBSPACECTRVER* _Ptr)
 	{
 		*(int*)a = (int)_Ptr;
 		return a;
 	}
 
-	public static global::std.dr.const_iterator* coz(global::std.dr.const_iterator* a, global::EdgeRegItem* _Ptr)
+	public static global::std.vector_vector_SUBSPACECTREDGE.const_iterator* SubspaceCtrEdgeListConstIteratorConstruct(global::std.vector_vector_SUBSPACECTREDGE.const_iterator* a, global::std.vector_SUBSPACECTREDGE* _Ptr)
 	{
 		*(int*)a = (int)_Ptr;
 		return a;
 	}
 
-	public static global::std.ei.const_iterator* cpa(global::std.ei.const_iterator* a, global::SUBSPACECTREDGE* _Ptr)
+	public static global::std.vector_EdgeRegItem.const_iterator* EdgeRegItemConstIteratorConstruct(global::std.vector_EdgeRegItem.const_iterator* a, global::EdgeRegItem* _Ptr)
+	{
+		*(int*)a = (int)_Ptr;
+		return a;
+	}
+
+	public static global::std.vector_SUBSPACECTREDGE.const_iterator* SubspaceCtrEdgeConstIteratorConstruct(global::std.vector_SUBSPACECTREDGE.const_iterator* a, global::SUBSPACECTREDGE* _Ptr)
 	{
 		*(int*)a = (int)_Ptr;
 		return a;
 	}
 
 	/// <summary>
-	/// Runs bqp on the ints at indices 2, 4 and 5, the same fields coj, cok and col pass to bpg.
+	/// Runs DebugHeapDelete on the ints at indices 2, 4 and 5, the same fields NumpunctDoGrouping, NumpunctDoFalseName and NumpunctDoTrueName pass to StringConstruct.
 	/// </summary>
-	public static void cpe(global::std.em* a)
+	public static void NumpunctTidy(global::std.numpunct_char* a)
 	{
-		bqp((void*)((int*)a)[2]);
-		bqp((void*)((int*)a)[4]);
-		bqp((void*)((int*)a)[5]);
+		DebugHeapDelete((void*)((int*)a)[2]);
+		DebugHeapDelete((void*)((int*)a)[4]);
+		DebugHeapDelete((void*)((int*)a)[5]);
 	}
 
-	public static global::std.e* con(global::std.e* a, global::std.e* _Right, uint _Roff, uint _Count)
+	public static global::std.basic_string_char* StringAppend(global::std.basic_string_char* a, global::std.basic_string_char* _Right, uint _Roff, uint _Count)
 	{
-		if (bpj(_Right) < _Roff)
+		if (StringSize(_Right) < _Roff)
 		{
-			efn((std._String_base*)a);
+			StringBaseXran((std._String_base*)a);
 		}
 		// _Count is clipped to what _Right holds after _Roff. For example, a length of 5, _Roff 3
 		// and _Count 10 copy 2 chars.
-		uint num = bpj(_Right) - _Roff;
+		uint num = StringSize(_Right) - _Roff;
 		if (num < _Count)
 		{
 			_Count = num;
 		}
-		if ((uint)((int)io - ((int*)a)[5]) <= _Count)
+		if ((uint)((int)BasicStringNpos - ((int*)a)[5]) <= _Count)
 		{
-			efo((std._String_base*)a);
+			StringBaseXlen((std._String_base*)a);
 		}
 		if (0 < _Count)
 		{
 			uint off = (uint)((int*)a)[5] + _Count;
-			if (bpy(a, off, false))
+			if (StringGrow(a, off, false))
 			{
-				bny((sbyte*)((nint)ehq(a) + ((int*)a)[5]), (sbyte*)((nint)bpp(_Right) + (int)_Roff), _Count);
-				bpx(a, off);
+				CharTraitsCopy((sbyte*)((nint)StringMyptr(a) + ((int*)a)[5]), (sbyte*)((nint)StringMyptrConst(_Right) + (int)_Roff), _Count);
+				StringEos(a, off);
 			}
 		}
 		return a;
 	}
 
 	/// <summary>
-	/// _Count must stay within cop's limit, or _Count * 16 wraps in 32 bits.
+	/// _Count must stay within SubspaceCtrVerListAllocatorMaxSize's limit, or _Count * 16 wraps in 32 bits.
 	/// </summary>
-	public static global::std.eh* cpl(uint _Count, global::std.eh* hint)
+	public static global::std.vector_SUBSPACECTRVER* AllocateSubspaceCtrVerLists(uint _Count, global::std.vector_SUBSPACECTRVER* hint)
 	{
-		return (std.eh*)@new(_Count * 16u);
+		return (std.vector_SUBSPACECTRVER*)@new(_Count * 16u);
 	}
 
-	public static global::std.ei* cpn(uint _Count, global::std.ei* hint)
+	public static global::std.vector_SUBSPACECTREDGE* AllocateSubspaceCtrEdgeLists(uint _Count, global::std.vector_SUBSPACECTREDGE* hint)
 	{
-		return (std.ei*)@new(_Count * 16u);
+		return (std.vector_SUBSPACECTREDGE*)@new(_Count * 16u);
 	}
 
-	public static global::EdgeRegItem* cpp(uint _Count, global::EdgeRegItem* hint)
+	public static global::EdgeRegItem* AllocateEdgeRegItems(uint _Count, global::EdgeRegItem* hint)
 	{
 		return (EdgeRegItem*)@new(_Count * 20u);
 	}
 
-	public static float* cph(global::std.cg* a, global::std.cg.const_iterator _First, global::std.cg.const_iterator _Last, float* _Ptr)
+	public static float* FloatVectorUninitializedCopy(global::std.vector_float* a, global::std.vector_float.const_iterator _First, global::std.vector_float.const_iterator _Last, float* _Ptr)
 	{
-		return cqa(_First, _Last, _Ptr, (std.cs*)a);
+		return UninitializedCopyFloats(_First, _Last, _Ptr, (std.allocator_float*)a);
 	}
 
 	/// <summary>
 	/// Returns the byte unchanged and ignores state and conversion.
 	/// </summary>
-	public static sbyte cps(sbyte _Byte, sbyte* state, global::_Cvtvec* conversion)
+	public static sbyte MakeLocaleChar(sbyte _Byte, sbyte* state, global::_Cvtvec* conversion)
 	{
 		return _Byte;
 	}

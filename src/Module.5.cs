@@ -6,109 +6,109 @@ internal static unsafe partial class Module
     /// <summary>
     /// This returns an empty tag that only selects an overload, and its arguments are never read.
     /// </summary>
-    public static std._Nonscalar_ptr_iterator_tag cqc(correspnCtrEdge** source, correspnCtrEdge** destination) => default;
+    public static std._Nonscalar_ptr_iterator_tag CorrespnCtrEdgePointerCategory(correspnCtrEdge** source, correspnCtrEdge** destination) => default;
 
-    public static void cpj(correspnCtrEdge* _First, correspnCtrEdge* _Last, std.er* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    public static void CorrespnCtrEdgesDestroyRange(correspnCtrEdge* _First, correspnCtrEdge* _Last, std.allocator_correspnCtrEdge* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (_First != _Last)
         {
-            cqj(_Al, _First);
+            CorrespnCtrEdgeAllocatorDestroyElement(_Al, _First);
             // Each correspnCtrEdge occupies 12 bytes, and this stride must match the element
             // layout.
             _First = (correspnCtrEdge*)((byte*)_First + 12);
         }
     }
 
-    public static std._Nonscalar_ptr_iterator_tag cqd(std.eh** source, std.eh** destination) => default;
+    public static std._Nonscalar_ptr_iterator_tag SubspaceCtrVerListPointerCategory(std.vector_SUBSPACECTRVER** source, std.vector_SUBSPACECTRVER** destination) => default;
 
-    public static void cpk(std.eh* _First, std.eh* _Last, std.ee* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    public static void SubspaceCtrVerListsDestroyRange(std.vector_SUBSPACECTRVER* _First, std.vector_SUBSPACECTRVER* _Last, std.allocator_vector_SUBSPACECTRVER* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (_First != _Last)
         {
-            cqk(_Al, _First);
+            SubspaceCtrVerListAllocatorDestroyElement(_Al, _First);
             // The stride is 16 bytes per element, matching the >> 4 used in the capacity count.
-            _First = (std.eh*)((byte*)_First + 16);
+            _First = (std.vector_SUBSPACECTRVER*)((byte*)_First + 16);
         }
     }
 
-    public static std._Nonscalar_ptr_iterator_tag cqe(std.ei** source, std.ei** destination) => default;
+    public static std._Nonscalar_ptr_iterator_tag SubspaceCtrEdgeListPointerCategory(std.vector_SUBSPACECTREDGE** source, std.vector_SUBSPACECTREDGE** destination) => default;
 
-    public static void cpm(std.ei* _First, std.ei* _Last, std.ef* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    public static void SubspaceCtrEdgeListsDestroyRange(std.vector_SUBSPACECTREDGE* _First, std.vector_SUBSPACECTREDGE* _Last, std.allocator_vector_SUBSPACECTREDGE* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (_First != _Last)
         {
-            cql(_Al, _First);
-            _First = (std.ei*)((byte*)_First + 16);
+            SubspaceCtrEdgeListAllocatorDestroyElement(_Al, _First);
+            _First = (std.vector_SUBSPACECTREDGE*)((byte*)_First + 16);
         }
     }
 
-    public static std._Nonscalar_ptr_iterator_tag cqf(EdgeRegItem** source, EdgeRegItem** destination) => default;
+    public static std._Nonscalar_ptr_iterator_tag EdgeRegItemPointerCategory(EdgeRegItem** source, EdgeRegItem** destination) => default;
 
-    public static void cpo(EdgeRegItem* _First, EdgeRegItem* _Last, std.eg* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    public static void EdgeRegItemsDestroyRange(EdgeRegItem* _First, EdgeRegItem* _Last, std.allocator_EdgeRegItem* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (_First != _Last)
         {
-            cqm(_Al, _First);
+            EdgeRegItemAllocatorDestroyElement(_Al, _First);
             // Each EdgeRegItem occupies 20 bytes.
             _First = (EdgeRegItem*)((byte*)_First + 20);
         }
     }
 
-    public static std._Nonscalar_ptr_iterator_tag cqg(SUBSPACECTRVER** source, SUBSPACECTRVER** destination) => default;
+    public static std._Nonscalar_ptr_iterator_tag SubspaceCtrVerPointerCategory(SUBSPACECTRVER** source, SUBSPACECTRVER** destination) => default;
 
-    public static void cpq(SUBSPACECTRVER* _First, SUBSPACECTRVER* _Last, std.es* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    public static void SubspaceCtrVersDestroyRange(SUBSPACECTRVER* _First, SUBSPACECTRVER* _Last, std.allocator_SUBSPACECTRVER* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (_First != _Last)
         {
-            cqn(_Al, _First);
+            SubspaceCtrVerAllocatorDestroyElement(_Al, _First);
             _First = (SUBSPACECTRVER*)((byte*)_First + 20);
         }
     }
 
-    public static std._Nonscalar_ptr_iterator_tag cqh(SUBSPACECTREDGE** source, SUBSPACECTREDGE** destination) => default;
+    public static std._Nonscalar_ptr_iterator_tag SubspaceCtrEdgePointerCategory(SUBSPACECTREDGE** source, SUBSPACECTREDGE** destination) => default;
 
-    public static void cpr(SUBSPACECTREDGE* _First, SUBSPACECTREDGE* _Last, std.et* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    public static void SubspaceCtrEdgesDestroyRange(SUBSPACECTREDGE* _First, SUBSPACECTREDGE* _Last, std.allocator_SUBSPACECTREDGE* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (_First != _Last)
         {
-            cqo(_Al, _First);
-            // Each SUBSPACECTREDGE occupies 28 bytes, the same stride used in cuu and cwg.
+            SubspaceCtrEdgeAllocatorDestroyElement(_Al, _First);
+            // Each SUBSPACECTREDGE occupies 28 bytes, the same stride used in SubspaceCtrEdgesAllocate and SubspaceCtrEdgeConstIteratorIncrement.
             _First = (SUBSPACECTREDGE*)((byte*)_First + 28);
         }
     }
 
-    public static void cqj(std.er* allocator, correspnCtrEdge* _Ptr) => cqr(_Ptr);
+    public static void CorrespnCtrEdgeAllocatorDestroyElement(std.allocator_correspnCtrEdge* allocator, correspnCtrEdge* _Ptr) => DestroyCorrespnCtrEdge(_Ptr);
 
-    public static void cqk(std.ee* allocator, std.eh* _Ptr) => cqs(_Ptr);
+    public static void SubspaceCtrVerListAllocatorDestroyElement(std.allocator_vector_SUBSPACECTRVER* allocator, std.vector_SUBSPACECTRVER* _Ptr) => DestroySubspaceCtrVerList(_Ptr);
 
-    public static void cql(std.ef* allocator, std.ei* _Ptr) => cqt(_Ptr);
+    public static void SubspaceCtrEdgeListAllocatorDestroyElement(std.allocator_vector_SUBSPACECTREDGE* allocator, std.vector_SUBSPACECTREDGE* _Ptr) => DestroySubspaceCtrEdgeList(_Ptr);
 
-    public static void cqm(std.eg* allocator, EdgeRegItem* _Ptr) => cqu(_Ptr);
+    public static void EdgeRegItemAllocatorDestroyElement(std.allocator_EdgeRegItem* allocator, EdgeRegItem* _Ptr) => DestroyEdgeRegItem(_Ptr);
 
-    public static void cqn(std.es* allocator, SUBSPACECTRVER* _Ptr) => cqv(_Ptr);
+    public static void SubspaceCtrVerAllocatorDestroyElement(std.allocator_SUBSPACECTRVER* allocator, SUBSPACECTRVER* _Ptr) => DestroySubspaceCtrVer(_Ptr);
 
-    public static void cqo(std.et* allocator, SUBSPACECTREDGE* _Ptr) => cqw(_Ptr);
+    public static void SubspaceCtrEdgeAllocatorDestroyElement(std.allocator_SUBSPACECTREDGE* allocator, SUBSPACECTREDGE* _Ptr) => DestroySubspaceCtrEdge(_Ptr);
 
-    public static std._Nonscalar_ptr_iterator_tag cqp(std.cg.const_iterator* source, float** destination) => default;
+    public static std._Nonscalar_ptr_iterator_tag FloatConstIteratorCategory(std.vector_float.const_iterator* source, float** destination) => default;
 
     /// <summary>
-    /// Destroying this element type does nothing, so the range loop in cpj only walks the pointers.
+    /// Destroying this element type does nothing, so the range loop in CorrespnCtrEdgesDestroyRange only walks the pointers.
     /// </summary>
-    public static void cqr(correspnCtrEdge* _Ptr)
+    public static void DestroyCorrespnCtrEdge(correspnCtrEdge* _Ptr)
     {
     }
 
-    public static void cqs(std.eh* _Ptr) => cqx(_Ptr, 0);
+    public static void DestroySubspaceCtrVerList(std.vector_SUBSPACECTRVER* _Ptr) => SubspaceCtrVersScalarDeletingDestructor(_Ptr, 0);
 
-    public static void cqt(std.ei* _Ptr) => cqy(_Ptr, 0);
+    public static void DestroySubspaceCtrEdgeList(std.vector_SUBSPACECTREDGE* _Ptr) => SubspaceCtrEdgesScalarDeletingDestructor(_Ptr, 0);
 
-    public static void cqu(EdgeRegItem* _Ptr) => cqz(_Ptr, 0);
+    public static void DestroyEdgeRegItem(EdgeRegItem* _Ptr) => EdgeRegItemScalarDeletingDestructor(_Ptr, 0);
 
-    public static void cqv(SUBSPACECTRVER* _Ptr)
+    public static void DestroySubspaceCtrVer(SUBSPACECTRVER* _Ptr)
     {
     }
 
-    public static void cqw(SUBSPACECTREDGE* _Ptr)
+    public static void DestroySubspaceCtrEdge(SUBSPACECTREDGE* _Ptr)
     {
     }
 
@@ -116,9 +116,9 @@ internal static unsafe partial class Module
     /// The vector's contents are always destroyed. Bit 0 of flags additionally frees the object.
     /// The returned pointer is dangling once that bit is set.
     /// </summary>
-    public static void* cqx(std.eh* vector, uint flags)
+    public static void* SubspaceCtrVersScalarDeletingDestructor(std.vector_SUBSPACECTRVER* vector, uint flags)
     {
-        crc(vector);
+        SubspaceCtrVersDestruct(vector);
         if (0 != (flags & 1))
         {
             delete((void*)vector);
@@ -127,9 +127,9 @@ internal static unsafe partial class Module
         return (void*)vector;
     }
 
-    public static void* cqy(std.ei* vector, uint flags)
+    public static void* SubspaceCtrEdgesScalarDeletingDestructor(std.vector_SUBSPACECTREDGE* vector, uint flags)
     {
-        crd(vector);
+        SubspaceCtrEdgesDestruct(vector);
         if (0 != (flags & 1))
         {
             delete((void*)vector);
@@ -138,10 +138,10 @@ internal static unsafe partial class Module
         return (void*)vector;
     }
 
-    public static void* cqz(EdgeRegItem* item, uint flags)
+    public static void* EdgeRegItemScalarDeletingDestructor(EdgeRegItem* item, uint flags)
     {
         // The item is always destroyed. It is freed only when bit 0 of flags is set.
-        cki(item);
+        EdgeRegItemDestruct(item);
         if (0 != (flags & 1))
         {
             delete((void*)item);
@@ -150,21 +150,21 @@ internal static unsafe partial class Module
         return (void*)item;
     }
 
-    public static void cra(std.cs* allocator, float* _Ptr, float* _Val) => crf(_Ptr, _Val);
+    public static void FloatAllocatorConstructElement(std.allocator_float* allocator, float* _Ptr, float* _Val) => ConstructFloat(_Ptr, _Val);
 
-    public static void crb(std.cs* allocator, float* _Ptr) => crg(_Ptr);
+    public static void FloatAllocatorDestroyElement(std.allocator_float* allocator, float* _Ptr) => DestroyFloat(_Ptr);
 
-    public static void crc(std.eh* vector) => cma(vector);
+    public static void SubspaceCtrVersDestruct(std.vector_SUBSPACECTRVER* vector) => SubspaceCtrVersTidy(vector);
 
-    public static void crd(std.ei* vector) => cmc(vector);
+    public static void SubspaceCtrEdgesDestruct(std.vector_SUBSPACECTREDGE* vector) => SubspaceCtrEdgesTidy(vector);
 
-    public static std.cg.const_iterator* cre(std.cg.const_iterator* iterator)
+    public static std.vector_float.const_iterator* FloatConstIteratorIncrement(std.vector_float.const_iterator* iterator)
     {
         *(int*)iterator += 4;
         return iterator;
     }
 
-    public static void crf(float* _Ptr, float* _Val)
+    public static void ConstructFloat(float* _Ptr, float* _Val)
     {
         // The float is constructed in place at _Ptr. The value is written only when the returned
         // memory is non-null.
@@ -175,11 +175,11 @@ internal static unsafe partial class Module
         }
     }
 
-    public static void crg(float* _Ptr)
+    public static void DestroyFloat(float* _Ptr)
     {
     }
 
-    public static void crj(Ctr2SufManager* manager)
+    public static void DrawEmptyBlueLines(Ctr2SufManager* manager)
     {
         // The capability disabled here is enabled again at the end, so later drawing keeps its
         // state.
@@ -191,39 +191,39 @@ internal static unsafe partial class Module
         glEnable(2896u);
     }
 
-    public static std.eh.iterator* crz(std.eh* vector, std.eh.iterator* result)
+    public static std.vector_SUBSPACECTRVER.iterator* SubspaceCtrVersBegin(std.vector_SUBSPACECTRVER* vector, std.vector_SUBSPACECTRVER.iterator* result)
     {
         // This returns an iterator at the first element, read from offset 4.
-        return csv(result, ((SUBSPACECTRVER*)*(int*)((byte*)vector + 4)));
+        return SubspaceCtrVerIteratorConstruct(result, ((SUBSPACECTRVER*)*(int*)((byte*)vector + 4)));
     }
 
-    public static SUBSPACECTRVER* csb(std.eh.iterator* iterator)
+    public static SUBSPACECTRVER* SubspaceCtrVerIteratorDereference(std.vector_SUBSPACECTRVER.iterator* iterator)
     {
-        SUBSPACECTRVER* element = csx((std.eh.const_iterator*)iterator);
+        SUBSPACECTRVER* element = SubspaceCtrVerConstIteratorDereference((std.vector_SUBSPACECTRVER.const_iterator*)iterator);
         return element;
     }
 
-    public static std.dy.iterator* csd(std.dy* vector, std.dy.iterator* result)
+    public static std.vector_vector_SUBSPACECTRVER.iterator* SubspaceCtrVerListsEnd(std.vector_vector_SUBSPACECTRVER* vector, std.vector_vector_SUBSPACECTRVER.iterator* result)
     {
         // This returns an iterator at the last pointer, read from offset 8, which is one past the
         // final element.
-        cns(result, ((std.eh*)*(int*)((byte*)vector + 8)));
+        SubspaceCtrVerListIteratorConstruct(result, ((std.vector_SUBSPACECTRVER*)*(int*)((byte*)vector + 8)));
         return result;
     }
 
-    public static std.dz.iterator* csg(std.dz* vector, std.dz.iterator* result)
+    public static std.vector_vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeListsEnd(std.vector_vector_SUBSPACECTREDGE* vector, std.vector_vector_SUBSPACECTREDGE.iterator* result)
     {
-        cnv(result, ((std.ei*)*(int*)((byte*)vector + 8)));
+        SubspaceCtrEdgeListIteratorConstruct(result, ((std.vector_SUBSPACECTREDGE*)*(int*)((byte*)vector + 8)));
         return result;
     }
 
-    public static std.eh.iterator* csj(std.eh* vector, std.eh.iterator* result)
+    public static std.vector_SUBSPACECTRVER.iterator* SubspaceCtrVersEnd(std.vector_SUBSPACECTRVER* vector, std.vector_SUBSPACECTRVER.iterator* result)
     {
-        return csv(result, ((SUBSPACECTRVER*)*(int*)((byte*)vector + 8)));
+        return SubspaceCtrVerIteratorConstruct(result, ((SUBSPACECTRVER*)*(int*)((byte*)vector + 8)));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool csl(std.eh* vector, uint _Capacity)
+    public static bool SubspaceCtrVersBuy(std.vector_SUBSPACECTRVER* vector, uint _Capacity)
     {
         // The vector keeps its first, last and end pointers at byte offsets 4, 8 and 12. Offset 0
         // is not read here.
@@ -238,15 +238,15 @@ internal static unsafe partial class Module
             return false;
         }
 
-        // The element count is compared against ctd before allocating, which keeps _Capacity * 20
-        // inside 32 bits in cur.
-        if (ctd(vector) < _Capacity)
+        // The element count is compared against SubspaceCtrVersMaxSize before allocating, which keeps _Capacity * 20
+        // inside 32 bits in SubspaceCtrVersAllocate.
+        if (SubspaceCtrVersMaxSize(vector) < _Capacity)
         {
-            ctf(vector);
+            SubspaceCtrVersXlen(vector);
         }
         else
         {
-            *myFirst = (int)(ctg((std.es*)vector, _Capacity));
+            *myFirst = (int)(SubspaceCtrVerAllocatorAllocate((std.allocator_SUBSPACECTRVER*)vector, _Capacity));
             *myLast = (int)(((SUBSPACECTRVER*)*myFirst));
             *myEnd = (int)((SUBSPACECTRVER*)((byte*)*myFirst + _Capacity * 20));
         }
@@ -255,23 +255,23 @@ internal static unsafe partial class Module
     }
 
     [SpecialName]
-    public static std.ey* csn(std.ey* allocator, std.es* _Al)
+    public static std._Vector_val_SUBSPACECTRVER* SubspaceCtrVersValueConstruct(std._Vector_val_SUBSPACECTRVER* allocator, std.allocator_SUBSPACECTRVER* _Al)
     {
-        cso((std.es*)allocator, _Al);
+        SubspaceCtrVerAllocatorConstruct((std.allocator_SUBSPACECTRVER*)allocator, _Al);
         return allocator;
     }
 
     [SpecialName]
-    public static std.es* cso(std.es* allocator) => allocator;
+    public static std.allocator_SUBSPACECTRVER* SubspaceCtrVerAllocatorConstruct(std.allocator_SUBSPACECTRVER* allocator) => allocator;
 
-    public static std.ei.iterator* csp(std.ei* vector, std.ei.iterator* result)
+    public static std.vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgesEnd(std.vector_SUBSPACECTREDGE* vector, std.vector_SUBSPACECTREDGE.iterator* result)
     {
-        cob(result, ((SUBSPACECTREDGE*)*(int*)((byte*)vector + 8)));
+        SubspaceCtrEdgeIteratorConstruct(result, ((SUBSPACECTREDGE*)*(int*)((byte*)vector + 8)));
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool csr(std.ei* vector, uint _Capacity)
+    public static bool SubspaceCtrEdgesBuy(std.vector_SUBSPACECTREDGE* vector, uint _Capacity)
     {
         int* myFirst = (int*)((byte*)vector + 4);
         int* myLast = (int*)((byte*)vector + 8);
@@ -284,13 +284,13 @@ internal static unsafe partial class Module
             return false;
         }
 
-        if (cti(vector) < _Capacity)
+        if (SubspaceCtrEdgesMaxSize(vector) < _Capacity)
         {
-            ctk(vector);
+            SubspaceCtrEdgesXlen(vector);
         }
         else
         {
-            *myFirst = (int)(ctl((std.et*)vector, _Capacity));
+            *myFirst = (int)(SubspaceCtrEdgeAllocatorAllocate((std.allocator_SUBSPACECTREDGE*)vector, _Capacity));
             *myLast = (int)(((SUBSPACECTREDGE*)*myFirst));
             *myEnd = (int)((SUBSPACECTREDGE*)((byte*)*myFirst + _Capacity * 28));
         }
@@ -299,35 +299,35 @@ internal static unsafe partial class Module
     }
 
     [SpecialName]
-    public static std.ez* cst(std.ez* allocator, std.et* _Al)
+    public static std._Vector_val_SUBSPACECTREDGE* SubspaceCtrEdgesValueConstruct(std._Vector_val_SUBSPACECTREDGE* allocator, std.allocator_SUBSPACECTREDGE* _Al)
     {
-        csu((std.et*)allocator, _Al);
+        SubspaceCtrEdgeAllocatorConstruct((std.allocator_SUBSPACECTREDGE*)allocator, _Al);
         return allocator;
     }
 
     [SpecialName]
-    public static std.et* csu(std.et* allocator) => allocator;
+    public static std.allocator_SUBSPACECTREDGE* SubspaceCtrEdgeAllocatorConstruct(std.allocator_SUBSPACECTREDGE* allocator) => allocator;
 
     [SpecialName]
-    public static std.eh.iterator* csv(std.eh.iterator* iterator, SUBSPACECTRVER* _Ptr)
+    public static std.vector_SUBSPACECTRVER.iterator* SubspaceCtrVerIteratorConstruct(std.vector_SUBSPACECTRVER.iterator* iterator, SUBSPACECTRVER* _Ptr)
     {
-        cto((std.eh.const_iterator*)iterator, _Ptr);
+        SubspaceCtrVerConstIteratorConstruct((std.vector_SUBSPACECTRVER.const_iterator*)iterator, _Ptr);
         return iterator;
     }
 
-    public static std.eh.iterator* csw(std.eh.iterator* iterator, int _Off)
+    public static std.vector_SUBSPACECTRVER.iterator* SubspaceCtrVerIteratorAddAssign(std.vector_SUBSPACECTRVER.iterator* iterator, int _Off)
     {
         *(int*)iterator += _Off * 20;
         return iterator;
     }
 
-    public static SUBSPACECTRVER* csx(std.eh.const_iterator* iterator)
+    public static SUBSPACECTRVER* SubspaceCtrVerConstIteratorDereference(std.vector_SUBSPACECTRVER.const_iterator* iterator)
     {
         SUBSPACECTRVER* element = ((SUBSPACECTRVER*)*(int*)iterator);
         return element;
     }
 
-    public static uint csy(std.dy* vector)
+    public static uint SubspaceCtrVerListsCapacity(std.vector_vector_SUBSPACECTRVER* vector)
     {
         byte* myFirst = ((byte*)*(int*)((byte*)vector + 4));
         if (myFirst == null)
@@ -340,14 +340,14 @@ internal static unsafe partial class Module
         return (uint)((((byte*)*(int*)((byte*)vector + 12)) - myFirst) >> 4);
     }
 
-    public static std.eh* csz(std.dy* vector, std.eh* _Ptr, uint _Count, std.eh* _Val)
+    public static std.vector_SUBSPACECTRVER* SubspaceCtrVerListsUninitializedFill(std.vector_vector_SUBSPACECTRVER* vector, std.vector_SUBSPACECTRVER* _Ptr, uint _Count, std.vector_SUBSPACECTRVER* _Val)
     {
-        cun(_Ptr, _Count, _Val, (std.ee*)vector);
+        UninitializedFillSubspaceCtrVerLists(_Ptr, _Count, _Val, (std.allocator_vector_SUBSPACECTRVER*)vector);
         // The return value points just past the _Count elements that were filled.
-        return (std.eh*)((byte*)_Ptr + _Count * 16);
+        return (std.vector_SUBSPACECTRVER*)((byte*)_Ptr + _Count * 16);
     }
 
-    public static uint cta(std.dz* vector)
+    public static uint SubspaceCtrEdgeListsCapacity(std.vector_vector_SUBSPACECTREDGE* vector)
     {
         byte* myFirst = ((byte*)*(int*)((byte*)vector + 4));
         if (myFirst == null)
@@ -358,13 +358,13 @@ internal static unsafe partial class Module
         return (uint)((((byte*)*(int*)((byte*)vector + 12)) - myFirst) >> 4);
     }
 
-    public static std.ei* ctb(std.dz* vector, std.ei* _Ptr, uint _Count, std.ei* _Val)
+    public static std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListsUninitializedFill(std.vector_vector_SUBSPACECTREDGE* vector, std.vector_SUBSPACECTREDGE* _Ptr, uint _Count, std.vector_SUBSPACECTREDGE* _Val)
     {
-        cuo(_Ptr, _Count, _Val, (std.ef*)vector);
-        return (std.ei*)((byte*)_Ptr + _Count * 16);
+        UninitializedFillSubspaceCtrEdgeLists(_Ptr, _Count, _Val, (std.allocator_vector_SUBSPACECTREDGE*)vector);
+        return (std.vector_SUBSPACECTREDGE*)((byte*)_Ptr + _Count * 16);
     }
 
-    public static uint ctc(std.eh* vector)
+    public static uint SubspaceCtrVersCapacity(std.vector_SUBSPACECTRVER* vector)
     {
         byte* myFirst = ((byte*)*(int*)((byte*)vector + 4));
         if (myFirst == null)
@@ -376,30 +376,30 @@ internal static unsafe partial class Module
         return (uint)((((byte*)*(int*)((byte*)vector + 12)) - myFirst) / 20);
     }
 
-    public static uint ctd(std.eh* vector)
+    public static uint SubspaceCtrVersMaxSize(std.vector_SUBSPACECTRVER* vector)
     {
-        uint maxCount = ctr((std.es*)vector);
+        uint maxCount = SubspaceCtrVerAllocatorMaxSize((std.allocator_SUBSPACECTRVER*)vector);
 
         return maxCount;
     }
 
-    public static SUBSPACECTRVER* cte(std.eh* vector, SUBSPACECTRVER* _Ptr, uint _Count, SUBSPACECTRVER* _Val)
+    public static SUBSPACECTRVER* SubspaceCtrVersUninitializedFill(std.vector_SUBSPACECTRVER* vector, SUBSPACECTRVER* _Ptr, uint _Count, SUBSPACECTRVER* _Val)
     {
-        cuq(_Ptr, _Count, _Val, (std.es*)vector);
+        UninitializedFillSubspaceCtrVers(_Ptr, _Count, _Val, (std.allocator_SUBSPACECTRVER*)vector);
         return (SUBSPACECTRVER*)((byte*)_Ptr + _Count * 20);
     }
 
     [SpecialName]
-    public static std.es* cso(std.es* allocator, std.es* other) => allocator;
+    public static std.allocator_SUBSPACECTRVER* SubspaceCtrVerAllocatorConstruct(std.allocator_SUBSPACECTRVER* allocator, std.allocator_SUBSPACECTRVER* other) => allocator;
 
-    public static SUBSPACECTRVER* ctg(std.es* allocator, uint _Count)
+    public static SUBSPACECTRVER* SubspaceCtrVerAllocatorAllocate(std.allocator_SUBSPACECTRVER* allocator, uint _Count)
     {
-        SUBSPACECTRVER* memory = cur(_Count, null);
+        SUBSPACECTRVER* memory = SubspaceCtrVersAllocate(_Count, null);
 
         return memory;
     }
 
-    public static uint cth(std.ei* vector)
+    public static uint SubspaceCtrEdgesCapacity(std.vector_SUBSPACECTREDGE* vector)
     {
         byte* myFirst = ((byte*)*(int*)((byte*)vector + 4));
         if (myFirst == null)
@@ -411,59 +411,59 @@ internal static unsafe partial class Module
         return (uint)((((byte*)*(int*)((byte*)vector + 12)) - myFirst) / 28);
     }
 
-    public static uint cti(std.ei* vector)
+    public static uint SubspaceCtrEdgesMaxSize(std.vector_SUBSPACECTREDGE* vector)
     {
-        uint maxCount = cts((std.et*)vector);
+        uint maxCount = SubspaceCtrEdgeAllocatorMaxSize((std.allocator_SUBSPACECTREDGE*)vector);
 
         return maxCount;
     }
 
-    public static SUBSPACECTREDGE* ctj(std.ei* vector, SUBSPACECTREDGE* _Ptr, uint _Count, SUBSPACECTREDGE* _Val)
+    public static SUBSPACECTREDGE* SubspaceCtrEdgesUninitializedFill(std.vector_SUBSPACECTREDGE* vector, SUBSPACECTREDGE* _Ptr, uint _Count, SUBSPACECTREDGE* _Val)
     {
-        cut(_Ptr, _Count, _Val, (std.et*)vector);
+        UninitializedFillSubspaceCtrEdges(_Ptr, _Count, _Val, (std.allocator_SUBSPACECTREDGE*)vector);
         return (SUBSPACECTREDGE*)((byte*)_Ptr + _Count * 28);
     }
 
     [SpecialName]
-    public static std.et* csu(std.et* allocator, std.et* other) => allocator;
+    public static std.allocator_SUBSPACECTREDGE* SubspaceCtrEdgeAllocatorConstruct(std.allocator_SUBSPACECTREDGE* allocator, std.allocator_SUBSPACECTREDGE* other) => allocator;
 
-    public static SUBSPACECTREDGE* ctl(std.et* allocator, uint _Count)
+    public static SUBSPACECTREDGE* SubspaceCtrEdgeAllocatorAllocate(std.allocator_SUBSPACECTREDGE* allocator, uint _Count)
     {
-        SUBSPACECTREDGE* memory = cuu(_Count, null);
+        SUBSPACECTREDGE* memory = SubspaceCtrEdgesAllocate(_Count, null);
 
         return memory;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ctm(std.dy.const_iterator* iterator, std.dy.const_iterator* _Right) => !ctt(iterator, _Right);
+    public static bool SubspaceCtrVerListConstIteratorNotEqual(std.vector_vector_SUBSPACECTRVER.const_iterator* iterator, std.vector_vector_SUBSPACECTRVER.const_iterator* _Right) => !SubspaceCtrVerListConstIteratorEqual(iterator, _Right);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ctn(std.dz.const_iterator* iterator, std.dz.const_iterator* _Right) => !ctu(iterator, _Right);
+    public static bool SubspaceCtrEdgeListConstIteratorNotEqual(std.vector_vector_SUBSPACECTREDGE.const_iterator* iterator, std.vector_vector_SUBSPACECTREDGE.const_iterator* _Right) => !SubspaceCtrEdgeListConstIteratorEqual(iterator, _Right);
 
     [SpecialName]
-    public static std.eh.const_iterator* cto(std.eh.const_iterator* iterator, SUBSPACECTRVER* _Ptr)
+    public static std.vector_SUBSPACECTRVER.const_iterator* SubspaceCtrVerConstIteratorConstruct(std.vector_SUBSPACECTRVER.const_iterator* iterator, SUBSPACECTRVER* _Ptr)
     {
         *(int*)iterator = (int)(_Ptr);
         return iterator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ctp(std.eh.const_iterator* iterator, std.eh.const_iterator* _Right) => !ctv(iterator, _Right);
+    public static bool SubspaceCtrVerConstIteratorNotEqual(std.vector_SUBSPACECTRVER.const_iterator* iterator, std.vector_SUBSPACECTRVER.const_iterator* _Right) => !SubspaceCtrVerConstIteratorEqual(iterator, _Right);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ctq(std.ei.const_iterator* iterator, std.ei.const_iterator* _Right) => !ctw(iterator, _Right);
+    public static bool SubspaceCtrEdgeConstIteratorNotEqual(std.vector_SUBSPACECTREDGE.const_iterator* iterator, std.vector_SUBSPACECTREDGE.const_iterator* _Right) => !SubspaceCtrEdgeConstIteratorEqual(iterator, _Right);
 
-    public static std.eh.const_iterator* crz(std.eh* vector, std.eh.const_iterator* result)
+    public static std.vector_SUBSPACECTRVER.const_iterator* SubspaceCtrVersBegin(std.vector_SUBSPACECTRVER* vector, std.vector_SUBSPACECTRVER.const_iterator* result)
     {
-        return cto(result, ((SUBSPACECTRVER*)*(int*)((byte*)vector + 4)));
+        return SubspaceCtrVerConstIteratorConstruct(result, ((SUBSPACECTRVER*)*(int*)((byte*)vector + 4)));
     }
 
-    public static std.eh.const_iterator* csj(std.eh* vector, std.eh.const_iterator* result)
+    public static std.vector_SUBSPACECTRVER.const_iterator* SubspaceCtrVersEnd(std.vector_SUBSPACECTRVER* vector, std.vector_SUBSPACECTRVER.const_iterator* result)
     {
-        return cto(result, ((SUBSPACECTRVER*)*(int*)((byte*)vector + 8)));
+        return SubspaceCtrVerConstIteratorConstruct(result, ((SUBSPACECTRVER*)*(int*)((byte*)vector + 8)));
     }
 
-    public static uint ctr(std.es* allocator)
+    public static uint SubspaceCtrVerAllocatorMaxSize(std.allocator_SUBSPACECTRVER* allocator)
     {
         // This cap keeps the byte size of a 20-byte element array within uint: 214748364 * 20 =
         // 4294967280, which is below 2^32. The comparison always picks maxCount.
@@ -471,19 +471,19 @@ internal static unsafe partial class Module
         return 0u < maxCount ? maxCount : 1u;
     }
 
-    public static std.ei.const_iterator* cmb(std.ei* vector, std.ei.const_iterator* result)
+    public static std.vector_SUBSPACECTREDGE.const_iterator* SubspaceCtrEdgesBegin(std.vector_SUBSPACECTREDGE* vector, std.vector_SUBSPACECTREDGE.const_iterator* result)
     {
-        cpa(result, ((SUBSPACECTREDGE*)*(int*)((byte*)vector + 4)));
+        SubspaceCtrEdgeConstIteratorConstruct(result, ((SUBSPACECTREDGE*)*(int*)((byte*)vector + 4)));
         return result;
     }
 
-    public static std.ei.const_iterator* csp(std.ei* vector, std.ei.const_iterator* result)
+    public static std.vector_SUBSPACECTREDGE.const_iterator* SubspaceCtrEdgesEnd(std.vector_SUBSPACECTREDGE* vector, std.vector_SUBSPACECTREDGE.const_iterator* result)
     {
-        cpa(result, ((SUBSPACECTREDGE*)*(int*)((byte*)vector + 8)));
+        SubspaceCtrEdgeConstIteratorConstruct(result, ((SUBSPACECTREDGE*)*(int*)((byte*)vector + 8)));
         return result;
     }
 
-    public static uint cts(std.et* allocator)
+    public static uint SubspaceCtrEdgeAllocatorMaxSize(std.allocator_SUBSPACECTREDGE* allocator)
     {
         // This cap keeps the byte size of a 28-byte edge array within uint: 153391689 * 28 =
         // 4294967292, which is below 2^32.
@@ -492,90 +492,90 @@ internal static unsafe partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ctt(std.dy.const_iterator* iterator, std.dy.const_iterator* _Right) => ((void*)*(int*)iterator) == ((void*)*(int*)_Right);
+    public static bool SubspaceCtrVerListConstIteratorEqual(std.vector_vector_SUBSPACECTRVER.const_iterator* iterator, std.vector_vector_SUBSPACECTRVER.const_iterator* _Right) => ((void*)*(int*)iterator) == ((void*)*(int*)_Right);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ctu(std.dz.const_iterator* iterator, std.dz.const_iterator* _Right) => ((void*)*(int*)iterator) == ((void*)*(int*)_Right);
+    public static bool SubspaceCtrEdgeListConstIteratorEqual(std.vector_vector_SUBSPACECTREDGE.const_iterator* iterator, std.vector_vector_SUBSPACECTREDGE.const_iterator* _Right) => ((void*)*(int*)iterator) == ((void*)*(int*)_Right);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ctv(std.eh.const_iterator* iterator, std.eh.const_iterator* _Right) => ((void*)*(int*)iterator) == ((void*)*(int*)_Right);
+    public static bool SubspaceCtrVerConstIteratorEqual(std.vector_SUBSPACECTRVER.const_iterator* iterator, std.vector_SUBSPACECTRVER.const_iterator* _Right) => ((void*)*(int*)iterator) == ((void*)*(int*)_Right);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ctw(std.ei.const_iterator* iterator, std.ei.const_iterator* _Right) => ((void*)*(int*)iterator) == ((void*)*(int*)_Right);
+    public static bool SubspaceCtrEdgeConstIteratorEqual(std.vector_SUBSPACECTREDGE.const_iterator* iterator, std.vector_SUBSPACECTREDGE.const_iterator* _Right) => ((void*)*(int*)iterator) == ((void*)*(int*)_Right);
 
-    public static std.eh* cty(std.dy* vector, std.eh* _First, std.eh* _Last, std.eh* _Ptr)
+    public static std.vector_SUBSPACECTRVER* SubspaceCtrVerListsUninitializedMove(std.vector_vector_SUBSPACECTRVER* vector, std.vector_SUBSPACECTRVER* _First, std.vector_SUBSPACECTRVER* _Last, std.vector_SUBSPACECTRVER* _Ptr)
     {
-        std.eh* end = cuy(_First, _Last, _Ptr, (std.ee*)vector);
+        std.vector_SUBSPACECTRVER* end = UninitializedMoveSubspaceCtrVerLists(_First, _Last, _Ptr, (std.allocator_vector_SUBSPACECTRVER*)vector);
 
         return end;
     }
 
-    public static void ctz(std.eh* _First, std.eh* _Last, std.eh* _Val)
+    public static void SubspaceCtrVerListsFillRange(std.vector_SUBSPACECTRVER* _First, std.vector_SUBSPACECTRVER* _Last, std.vector_SUBSPACECTRVER* _Val)
     {
         // Every element in the range is assigned a copy of _Val.
         while (_First != _Last)
         {
-            cuv(_First, _Val);
-            _First = (std.eh*)((byte*)_First + 16);
+            SubspaceCtrVersAssign(_First, _Val);
+            _First = (std.vector_SUBSPACECTRVER*)((byte*)_First + 16);
         }
     }
 
-    public static std.ei* cuc(std.dz* vector, std.ei* _First, std.ei* _Last, std.ei* _Ptr) => cvb(_First, _Last, _Ptr, (std.ef*)vector);
+    public static std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListsUninitializedMove(std.vector_vector_SUBSPACECTREDGE* vector, std.vector_SUBSPACECTREDGE* _First, std.vector_SUBSPACECTREDGE* _Last, std.vector_SUBSPACECTREDGE* _Ptr) => UninitializedMoveSubspaceCtrEdgeLists(_First, _Last, _Ptr, (std.allocator_vector_SUBSPACECTREDGE*)vector);
 
-    public static void cud(std.ei* _First, std.ei* _Last, std.ei* _Val)
+    public static void SubspaceCtrEdgeListsFillRange(std.vector_SUBSPACECTREDGE* _First, std.vector_SUBSPACECTREDGE* _Last, std.vector_SUBSPACECTREDGE* _Val)
     {
         while (_First != _Last)
         {
-            cuw(_First, _Val);
-            _First = (std.ei*)((byte*)_First + 16);
+            SubspaceCtrEdgesAssign(_First, _Val);
+            _First = (std.vector_SUBSPACECTREDGE*)((byte*)_First + 16);
         }
     }
 
-    public static SUBSPACECTRVER* cug(std.eh* vector, SUBSPACECTRVER* _First, SUBSPACECTRVER* _Last, SUBSPACECTRVER* _Ptr)
+    public static SUBSPACECTRVER* SubspaceCtrVersUninitializedMove(std.vector_SUBSPACECTRVER* vector, SUBSPACECTRVER* _First, SUBSPACECTRVER* _Last, SUBSPACECTRVER* _Ptr)
     {
-        SUBSPACECTRVER* end = cve(_First, _Last, _Ptr, (std.es*)vector);
+        SUBSPACECTRVER* end = UninitializedMoveSubspaceCtrVers(_First, _Last, _Ptr, (std.allocator_SUBSPACECTRVER*)vector);
 
         return end;
     }
 
-    public static SUBSPACECTREDGE* cuk(std.ei* vector, SUBSPACECTREDGE* _First, SUBSPACECTREDGE* _Last, SUBSPACECTREDGE* _Ptr)
+    public static SUBSPACECTREDGE* SubspaceCtrEdgesUninitializedMove(std.vector_SUBSPACECTREDGE* vector, SUBSPACECTREDGE* _First, SUBSPACECTREDGE* _Last, SUBSPACECTREDGE* _Ptr)
     {
-        SUBSPACECTREDGE* end = cvh(_First, _Last, _Ptr, (std.et*)vector);
+        SUBSPACECTREDGE* end = UninitializedMoveSubspaceCtrEdges(_First, _Last, _Ptr, (std.allocator_SUBSPACECTREDGE*)vector);
 
         return end;
     }
 
-    public static SUBSPACECTRVER* cup(std.eh* vector, std.eh.const_iterator _First, std.eh.const_iterator _Last, SUBSPACECTRVER* _Ptr)
+    public static SUBSPACECTRVER* SubspaceCtrVersUninitializedCopy(std.vector_SUBSPACECTRVER* vector, std.vector_SUBSPACECTRVER.const_iterator _First, std.vector_SUBSPACECTRVER.const_iterator _Last, SUBSPACECTRVER* _Ptr)
     {
-        SUBSPACECTRVER* end = cvl(_First, _Last, _Ptr, (std.es*)vector);
+        SUBSPACECTRVER* end = UninitializedCopySubspaceCtrVers(_First, _Last, _Ptr, (std.allocator_SUBSPACECTRVER*)vector);
 
         return end;
     }
 
-    public static SUBSPACECTRVER* cur(uint _Count, SUBSPACECTRVER* typeHint)
+    public static SUBSPACECTRVER* SubspaceCtrVersAllocate(uint _Count, SUBSPACECTRVER* typeHint)
     {
-        // The multiplication has no overflow check of its own. Callers bound _Count with ctd
+        // The multiplication has no overflow check of its own. Callers bound _Count with SubspaceCtrVersMaxSize
         // first.
         SUBSPACECTRVER* memory = (SUBSPACECTRVER*)@new(_Count * 20u);
 
         return memory;
     }
 
-    public static SUBSPACECTREDGE* cus(std.ei* vector, std.ei.const_iterator _First, std.ei.const_iterator _Last, SUBSPACECTREDGE* _Ptr)
+    public static SUBSPACECTREDGE* SubspaceCtrEdgesUninitializedCopy(std.vector_SUBSPACECTREDGE* vector, std.vector_SUBSPACECTREDGE.const_iterator _First, std.vector_SUBSPACECTREDGE.const_iterator _Last, SUBSPACECTREDGE* _Ptr)
     {
-        SUBSPACECTREDGE* end = cvn(_First, _Last, _Ptr, (std.et*)vector);
+        SUBSPACECTREDGE* end = UninitializedCopySubspaceCtrEdges(_First, _Last, _Ptr, (std.allocator_SUBSPACECTREDGE*)vector);
 
         return end;
     }
 
-    public static SUBSPACECTREDGE* cuu(uint _Count, SUBSPACECTREDGE* typeHint)
+    public static SUBSPACECTREDGE* SubspaceCtrEdgesAllocate(uint _Count, SUBSPACECTREDGE* typeHint)
     {
         SUBSPACECTREDGE* memory = (SUBSPACECTREDGE*)@new(_Count * 28u);
 
         return memory;
     }
 
-    public static std.eh* cuv(std.eh* vector, std.eh* _Right)
+    public static std.vector_SUBSPACECTRVER* SubspaceCtrVersAssign(std.vector_SUBSPACECTRVER* vector, std.vector_SUBSPACECTRVER* _Right)
     {
         // Assigning a vector to itself must be skipped, because the shrink and reallocate paths
         // would destroy the very elements being read.
@@ -586,45 +586,45 @@ internal static unsafe partial class Module
             int* myEnd = (int*)((byte*)vector + 12);
             SUBSPACECTRVER* rightFirst = ((SUBSPACECTRVER*)*(int*)((byte*)_Right + 4));
             SUBSPACECTRVER* rightLast = ((SUBSPACECTRVER*)*(int*)((byte*)_Right + 8));
-            if (clf(_Right) == 0)
+            if (SubspaceCtrVersSize(_Right) == 0)
             {
-                clg(vector);
+                SubspaceCtrVersClear(vector);
             }
             else
             {
                 // Here the source fits within the live elements. They are assigned over the front,
                 // then the leftover tail from copyEnd to myLast is destroyed and myLast is pulled
                 // back, so no stale element stays counted.
-                if (clf(_Right) <= clf(vector))
+                if (SubspaceCtrVersSize(_Right) <= SubspaceCtrVersSize(vector))
                 {
-                    SUBSPACECTRVER* copyEnd = cuf(rightFirst, rightLast, ((SUBSPACECTRVER*)*myFirst));
-                    cni(vector, copyEnd, ((SUBSPACECTRVER*)*myLast));
-                    *myLast = (int)((SUBSPACECTRVER*)((byte*)*myFirst + clf(_Right) * 20));
+                    SUBSPACECTRVER* copyEnd = CopySubspaceCtrVers(rightFirst, rightLast, ((SUBSPACECTRVER*)*myFirst));
+                    SubspaceCtrVersDestroy(vector, copyEnd, ((SUBSPACECTRVER*)*myLast));
+                    *myLast = (int)((SUBSPACECTRVER*)((byte*)*myFirst + SubspaceCtrVersSize(_Right) * 20));
                 }
-                else if (clf(_Right) <= ctc(vector))
+                else if (SubspaceCtrVersSize(_Right) <= SubspaceCtrVersCapacity(vector))
                 {
                     // Here the vector's size is less than the source's but its capacity can hold
                     // the source. The first size elements are assigned over the live ones, and the
                     // rest are constructed into the unused tail starting at myLast. For example,
                     // with size 3, capacity 8 and a source of 5, three elements are assigned and
                     // two are constructed.
-                    SUBSPACECTRVER* middle = (SUBSPACECTRVER*)((byte*)rightFirst + clf(vector) * 20);
-                    cuf(rightFirst, middle, ((SUBSPACECTRVER*)*myFirst));
-                    *myLast = (int)(cug(vector, middle, rightLast, ((SUBSPACECTRVER*)*myLast)));
+                    SUBSPACECTRVER* middle = (SUBSPACECTRVER*)((byte*)rightFirst + SubspaceCtrVersSize(vector) * 20);
+                    CopySubspaceCtrVers(rightFirst, middle, ((SUBSPACECTRVER*)*myFirst));
+                    *myLast = (int)(SubspaceCtrVersUninitializedMove(vector, middle, rightLast, ((SUBSPACECTRVER*)*myLast)));
                 }
                 else
                 {
                     // Here the source exceeds the capacity. The old elements are destroyed and the
-                    // whole block is freed before reallocating, so nothing leaks. If csl returns
+                    // whole block is freed before reallocating, so nothing leaks. If SubspaceCtrVersBuy returns
                     // false, all three pointers stay null and the vector is left empty.
                     if (((SUBSPACECTRVER*)*myFirst) != null)
                     {
-                        cni(vector, ((SUBSPACECTRVER*)*myFirst), ((SUBSPACECTRVER*)*myLast));
-                        cnj((std.es*)vector, ((SUBSPACECTRVER*)*myFirst), (uint)(((byte*)*myEnd - (byte*)*myFirst) / 20));
+                        SubspaceCtrVersDestroy(vector, ((SUBSPACECTRVER*)*myFirst), ((SUBSPACECTRVER*)*myLast));
+                        SubspaceCtrVerAllocatorDeallocate((std.allocator_SUBSPACECTRVER*)vector, ((SUBSPACECTRVER*)*myFirst), (uint)(((byte*)*myEnd - (byte*)*myFirst) / 20));
                     }
-                    if (csl(vector, clf(_Right)))
+                    if (SubspaceCtrVersBuy(vector, SubspaceCtrVersSize(_Right)))
                     {
-                        *myLast = (int)(cug(vector, rightFirst, rightLast, ((SUBSPACECTRVER*)*myFirst)));
+                        *myLast = (int)(SubspaceCtrVersUninitializedMove(vector, rightFirst, rightLast, ((SUBSPACECTRVER*)*myFirst)));
                     }
                 }
             }
@@ -632,7 +632,7 @@ internal static unsafe partial class Module
         return vector;
     }
 
-    public static std.ei* cuw(std.ei* vector, std.ei* _Right)
+    public static std.vector_SUBSPACECTREDGE* SubspaceCtrEdgesAssign(std.vector_SUBSPACECTREDGE* vector, std.vector_SUBSPACECTREDGE* _Right)
     {
         if (vector != _Right)
         {
@@ -641,37 +641,37 @@ internal static unsafe partial class Module
             int* myEnd = (int*)((byte*)vector + 12);
             SUBSPACECTREDGE* rightFirst = ((SUBSPACECTREDGE*)*(int*)((byte*)_Right + 4));
             SUBSPACECTREDGE* rightLast = ((SUBSPACECTREDGE*)*(int*)((byte*)_Right + 8));
-            if (clh(_Right) == 0)
+            if (SubspaceCtrEdgesSize(_Right) == 0)
             {
-                clj(vector);
+                SubspaceCtrEdgesClear(vector);
             }
             else
             {
                 // Same three-way assignment as the vertex version: assign over the live part,
                 // construct into spare capacity, or free and reallocate. The byte arithmetic uses
                 // the 28-byte edge stride.
-                if (clh(_Right) <= clh(vector))
+                if (SubspaceCtrEdgesSize(_Right) <= SubspaceCtrEdgesSize(vector))
                 {
-                    SUBSPACECTREDGE* copyEnd = cuj(rightFirst, rightLast, ((SUBSPACECTREDGE*)*myFirst));
-                    cnk(vector, copyEnd, ((SUBSPACECTREDGE*)*myLast));
-                    *myLast = (int)((SUBSPACECTREDGE*)((byte*)*myFirst + clh(_Right) * 28));
+                    SUBSPACECTREDGE* copyEnd = CopySubspaceCtrEdges(rightFirst, rightLast, ((SUBSPACECTREDGE*)*myFirst));
+                    SubspaceCtrEdgesDestroy(vector, copyEnd, ((SUBSPACECTREDGE*)*myLast));
+                    *myLast = (int)((SUBSPACECTREDGE*)((byte*)*myFirst + SubspaceCtrEdgesSize(_Right) * 28));
                 }
-                else if (clh(_Right) <= cth(vector))
+                else if (SubspaceCtrEdgesSize(_Right) <= SubspaceCtrEdgesCapacity(vector))
                 {
-                    SUBSPACECTREDGE* middle = (SUBSPACECTREDGE*)((byte*)rightFirst + clh(vector) * 28);
-                    cuj(rightFirst, middle, ((SUBSPACECTREDGE*)*myFirst));
-                    *myLast = (int)(cuk(vector, middle, rightLast, ((SUBSPACECTREDGE*)*myLast)));
+                    SUBSPACECTREDGE* middle = (SUBSPACECTREDGE*)((byte*)rightFirst + SubspaceCtrEdgesSize(vector) * 28);
+                    CopySubspaceCtrEdges(rightFirst, middle, ((SUBSPACECTREDGE*)*myFirst));
+                    *myLast = (int)(SubspaceCtrEdgesUninitializedMove(vector, middle, rightLast, ((SUBSPACECTREDGE*)*myLast)));
                 }
                 else
                 {
                     if (((SUBSPACECTREDGE*)*myFirst) != null)
                     {
-                        cnk(vector, ((SUBSPACECTREDGE*)*myFirst), ((SUBSPACECTREDGE*)*myLast));
-                        cnl((std.et*)vector, ((SUBSPACECTREDGE*)*myFirst), (uint)(((byte*)*myEnd - (byte*)*myFirst) / 28));
+                        SubspaceCtrEdgesDestroy(vector, ((SUBSPACECTREDGE*)*myFirst), ((SUBSPACECTREDGE*)*myLast));
+                        SubspaceCtrEdgeAllocatorDeallocate((std.allocator_SUBSPACECTREDGE*)vector, ((SUBSPACECTREDGE*)*myFirst), (uint)(((byte*)*myEnd - (byte*)*myFirst) / 28));
                     }
-                    if (csr(vector, clh(_Right)))
+                    if (SubspaceCtrEdgesBuy(vector, SubspaceCtrEdgesSize(_Right)))
                     {
-                        *myLast = (int)(cuk(vector, rightFirst, rightLast, ((SUBSPACECTREDGE*)*myFirst)));
+                        *myLast = (int)(SubspaceCtrEdgesUninitializedMove(vector, rightFirst, rightLast, ((SUBSPACECTREDGE*)*myFirst)));
                     }
                 }
             }
@@ -681,14 +681,14 @@ internal static unsafe partial class Module
 
     /// <summary>
     /// This copies forward by assignment. The destination elements must already be constructed,
-    /// because cuv reads their current pointers.
+    /// because SubspaceCtrVersAssign reads their current pointers.
     /// </summary>
-    public static std.eh* cux(std.eh* _First, std.eh* _Last, std.eh* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+    public static std.vector_SUBSPACECTRVER* SubspaceCtrVerListsCopy(std.vector_SUBSPACECTRVER* _First, std.vector_SUBSPACECTRVER* _Last, std.vector_SUBSPACECTRVER* _Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
-        for (; _First != _Last; _Dest = (std.eh*)((byte*)_Dest + 16))
+        for (; _First != _Last; _Dest = (std.vector_SUBSPACECTRVER*)((byte*)_Dest + 16))
         {
-            cuv(_Dest, _First);
-            _First = (std.eh*)((byte*)_First + 16);
+            SubspaceCtrVersAssign(_Dest, _First);
+            _First = (std.vector_SUBSPACECTRVER*)((byte*)_First + 16);
         }
         return _Dest;
     }
@@ -698,86 +698,86 @@ internal static unsafe partial class Module
     /// address, each element is read before it is overwritten. The return value is the first
     /// destination element written.
     /// </summary>
-    public static std.eh* cuz(std.eh* _First, std.eh* _Last, std.eh* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+    public static std.vector_SUBSPACECTRVER* SubspaceCtrVerListsCopyBackward(std.vector_SUBSPACECTRVER* _First, std.vector_SUBSPACECTRVER* _Last, std.vector_SUBSPACECTRVER* _Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (_First != _Last)
         {
-            _Last = (std.eh*)((byte*)_Last - 16);
-            _Dest = (std.eh*)((byte*)_Dest - 16);
-            cuv(_Dest, _Last);
+            _Last = (std.vector_SUBSPACECTRVER*)((byte*)_Last - 16);
+            _Dest = (std.vector_SUBSPACECTRVER*)((byte*)_Dest - 16);
+            SubspaceCtrVersAssign(_Dest, _Last);
         }
         return _Dest;
     }
 
-    public static std.ei* cva(std.ei* _First, std.ei* _Last, std.ei* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+    public static std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListsCopy(std.vector_SUBSPACECTREDGE* _First, std.vector_SUBSPACECTREDGE* _Last, std.vector_SUBSPACECTREDGE* _Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
-        for (; _First != _Last; _Dest = (std.ei*)((byte*)_Dest + 16))
+        for (; _First != _Last; _Dest = (std.vector_SUBSPACECTREDGE*)((byte*)_Dest + 16))
         {
-            cuw(_Dest, _First);
-            _First = (std.ei*)((byte*)_First + 16);
+            SubspaceCtrEdgesAssign(_Dest, _First);
+            _First = (std.vector_SUBSPACECTREDGE*)((byte*)_First + 16);
         }
         return _Dest;
     }
 
-    public static std.ei* cvc(std.ei* _First, std.ei* _Last, std.ei* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+    public static std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListsCopyBackward(std.vector_SUBSPACECTREDGE* _First, std.vector_SUBSPACECTREDGE* _Last, std.vector_SUBSPACECTREDGE* _Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (_First != _Last)
         {
-            _Last = (std.ei*)((byte*)_Last - 16);
-            _Dest = (std.ei*)((byte*)_Dest - 16);
-            cuw(_Dest, _Last);
+            _Last = (std.vector_SUBSPACECTREDGE*)((byte*)_Last - 16);
+            _Dest = (std.vector_SUBSPACECTREDGE*)((byte*)_Dest - 16);
+            SubspaceCtrEdgesAssign(_Dest, _Last);
         }
         return _Dest;
     }
 
-    public static void cvp(std.ee* allocator, std.eh* _Ptr, std.eh* _Val) => cwb(_Ptr, _Val);
+    public static void SubspaceCtrVerListAllocatorConstructElement(std.allocator_vector_SUBSPACECTRVER* allocator, std.vector_SUBSPACECTRVER* _Ptr, std.vector_SUBSPACECTRVER* _Val) => ConstructSubspaceCtrVerList(_Ptr, _Val);
 
-    public static void cvq(std.ef* allocator, std.ei* _Ptr, std.ei* _Val) => cwc(_Ptr, _Val);
+    public static void SubspaceCtrEdgeListAllocatorConstructElement(std.allocator_vector_SUBSPACECTREDGE* allocator, std.vector_SUBSPACECTREDGE* _Ptr, std.vector_SUBSPACECTREDGE* _Val) => ConstructSubspaceCtrEdgeList(_Ptr, _Val);
 
-    public static void cvr(std.es* allocator, SUBSPACECTRVER* _Ptr, SUBSPACECTRVER* _Val) => cwd(_Ptr, _Val);
+    public static void SubspaceCtrVerAllocatorConstructElement(std.allocator_SUBSPACECTRVER* allocator, SUBSPACECTRVER* _Ptr, SUBSPACECTRVER* _Val) => ConstructSubspaceCtrVer(_Ptr, _Val);
 
-    public static void cvs(std.et* allocator, SUBSPACECTREDGE* _Ptr, SUBSPACECTREDGE* _Val) => cwe(_Ptr, _Val);
+    public static void SubspaceCtrEdgeAllocatorConstructElement(std.allocator_SUBSPACECTREDGE* allocator, SUBSPACECTREDGE* _Ptr, SUBSPACECTREDGE* _Val) => ConstructSubspaceCtrEdge(_Ptr, _Val);
 
-    public static std._Nonscalar_ptr_iterator_tag cvx(std.eh.const_iterator* source, SUBSPACECTRVER** destination) => default;
+    public static std._Nonscalar_ptr_iterator_tag SubspaceCtrVerConstIteratorCategory(std.vector_SUBSPACECTRVER.const_iterator* source, SUBSPACECTRVER** destination) => default;
 
-    public static std._Nonscalar_ptr_iterator_tag cvz(std.ei.const_iterator* source, SUBSPACECTREDGE** destination) => default;
+    public static std._Nonscalar_ptr_iterator_tag SubspaceCtrEdgeConstIteratorCategory(std.vector_SUBSPACECTREDGE.const_iterator* source, SUBSPACECTREDGE** destination) => default;
 
-    public static std.eh.const_iterator* cwf(std.eh.const_iterator* iterator)
+    public static std.vector_SUBSPACECTRVER.const_iterator* SubspaceCtrVerConstIteratorIncrement(std.vector_SUBSPACECTRVER.const_iterator* iterator)
     {
         *(int*)iterator += 20;
         return iterator;
     }
 
-    public static std.ei.const_iterator* cwg(std.ei.const_iterator* iterator)
+    public static std.vector_SUBSPACECTREDGE.const_iterator* SubspaceCtrEdgeConstIteratorIncrement(std.vector_SUBSPACECTREDGE.const_iterator* iterator)
     {
         *(int*)iterator += 28;
         return iterator;
     }
 
-    public static sbyte cwk(int* _Meta)
+    public static sbyte CharTraitsToCharType(int* _Meta)
     {
         // Only the low 8 bits of the int survive this cast.
         sbyte result = (sbyte)(*_Meta);
         return result;
     }
 
-    public static int cwl(int* _Meta)
+    public static int CharTraitsNotEof(int* _Meta)
     {
         int result;
 
-        // The result never equals bqu(). If the value collides with it, the result is 1 when bqu()
+        // The result never equals CharTraitsEof(). If the value collides with it, the result is 1 when CharTraitsEof()
         // is 0 and 0 otherwise.
-        if (*_Meta != bqu())
+        if (*_Meta != CharTraitsEof())
             result = *_Meta;
         else
-            result = bqu() == 0 ? 1 : 0;
+            result = CharTraitsEof() == 0 ? 1 : 0;
         return result;
     }
 
     [SpecialName]
-    public static std._DebugHeapString* bog(std._DebugHeapString* text)
+    public static std._DebugHeapString* DebugHeapStringConstruct(std._DebugHeapString* text)
     {
-        bpk((std.ac*)text);
+        DebugHeapBasicStringConstruct((std.basic_string_char_DebugHeapAllocator*)text);
         return text;
     }
 
@@ -785,13 +785,13 @@ internal static unsafe partial class Module
     /// These always report a one-to-one conversion of one byte per char.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool cwq(std.codecvt_base* codecvt) => true;
+    public static bool Codecvt_Base_DoAlwaysNoconv(std.codecvt_base* codecvt) => true;
 
-    public static int cwr(std.codecvt_base* codecvt) => 1;
+    public static int Codecvt_Base_DoMaxLength(std.codecvt_base* codecvt) => 1;
 
-    public static int cws(std.codecvt_base* codecvt) => 1;
+    public static int Codecvt_Base_DoEncoding(std.codecvt_base* codecvt) => 1;
 
-    public static void cxd(std.g* ctype)
+    public static void CtypeTidy(std.ctype_char* ctype)
     {
         // The sign of the field at offset 20 decides how the table is released: positive goes
         // through free, negative through DeleteArray, and zero releases nothing.
@@ -807,12 +807,12 @@ internal static unsafe partial class Module
     /// The char goes through byte, so negative sbyte values reach _Tolower as 128..255 rather than
     /// as negative numbers.
     /// </summary>
-    public static sbyte cxe(std.g* ctype, sbyte _Ch) => (sbyte)_Tolower((byte)_Ch, (_Ctypevec*)((byte*)ctype + 8));
+    public static sbyte CtypeDoToLower(std.ctype_char* ctype, sbyte _Ch) => (sbyte)_Tolower((byte)_Ch, (_Ctypevec*)((byte*)ctype + 8));
 
     /// <summary>
     /// The range is converted in place. The return value is always _Last.
     /// </summary>
-    public static sbyte* cxe(std.g* ctype, sbyte* _First, sbyte* _Last)
+    public static sbyte* CtypeDoToLower(std.ctype_char* ctype, sbyte* _First, sbyte* _Last)
     {
         for (; _First != _Last; _First += 1)
         {
@@ -821,7 +821,7 @@ internal static unsafe partial class Module
         return _First;
     }
 
-    public static sbyte cxf(std.g* ctype, sbyte _Ch)
+    public static sbyte CtypeDoToUpper(std.ctype_char* ctype, sbyte _Ch)
     {
         sbyte result = (sbyte)_Toupper((byte)_Ch, (_Ctypevec*)((byte*)ctype + 8));
         return result;
@@ -831,7 +831,7 @@ internal static unsafe partial class Module
     /// The range is converted to upper case in place. It returns _Last, and an empty range changes
     /// nothing.
     /// </summary>
-    public static sbyte* cxf(std.g* ctype, sbyte* _First, sbyte* _Last)
+    public static sbyte* CtypeDoToUpper(std.ctype_char* ctype, sbyte* _First, sbyte* _Last)
     {
         for (; _First != _Last; _First += 1)
         {
@@ -843,13 +843,13 @@ internal static unsafe partial class Module
     /// <summary>
     /// Widening a char returns it unchanged.
     /// </summary>
-    public static sbyte cxg(std.g* ctype, sbyte _Byte)
+    public static sbyte CtypeDoWiden(std.ctype_char* ctype, sbyte _Byte)
     {
         sbyte result = _Byte;
         return result;
     }
 
-    public static sbyte* cxg(std.g* ctype, sbyte* _First, sbyte* _Last, sbyte* _Dest)
+    public static sbyte* CtypeDoWiden(std.ctype_char* ctype, sbyte* _First, sbyte* _Last, sbyte* _Dest)
     {
         // Widening is a plain byte copy of _Last - _First bytes. The destination must hold that
         // many bytes.
@@ -857,22 +857,22 @@ internal static unsafe partial class Module
         return _Last;
     }
 
-    public static sbyte cxh(std.g* ctype, sbyte _Ch, sbyte defaultChar)
+    public static sbyte CtypeDoNarrow(std.ctype_char* ctype, sbyte _Ch, sbyte defaultChar)
     {
         // Narrowing returns the char unchanged, so defaultChar is never used.
         sbyte result = _Ch;
         return result;
     }
 
-    public static sbyte* cxh(std.g* ctype, sbyte* _First, sbyte* _Last, sbyte defaultChar, sbyte* _Dest)
+    public static sbyte* CtypeDoNarrow(std.ctype_char* ctype, sbyte* _First, sbyte* _Last, sbyte defaultChar, sbyte* _Dest)
     {
         memcpy((void*)_Dest, (void*)_First, (uint)(_Last - _First));
         return _Last;
     }
 
     /// <summary>
-    /// Only bit 0 of the value returned by bqv is tested.
+    /// Only bit 0 of the value returned by Ios_Base_RdState is tested.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool cxj(std.ios_base* stream) => (bqv(stream) & 1) != 0;
+    public static bool Ios_Base_Eof(std.ios_base* stream) => (Ios_Base_RdState(stream) & 1) != 0;
 }

@@ -30,24 +30,24 @@ internal static unsafe partial class Module
     private static readonly delegate*<Fl_Widget*, void*, void>[] WidgetCallbacks =
     {
         null,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&buq,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&bus,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&buu,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&buw,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&buy,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&bva,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&bvc,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&bve,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&bvg,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&bvi,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Check_Button*, void*, void>)&bvk,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Check_Button*, void*, void>)&bvm,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Check_Button*, void*, void>)&bvo,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Round_Button*, void*, void>)&bvq,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Round_Button*, void*, void>)&bvs,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Button*, void*, void>)&bvu,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Button*, void*, void>)&bvw,
-        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Round_Button*, void*, void>)&bvy,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&OpenContourFilesCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&OpenRadialContourFilesCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&OpenContourFilesWithPlaneListsCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&AddContourFilesCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&ShowNonManifoldVerticesCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&SaveMeshCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&ShowContourVerticesCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&ShowJunctionPointsCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&ComputeSurfacesCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Menu_*, void*, void>)&ExitCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Check_Button*, void*, void>)&OutlinesCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Check_Button*, void*, void>)&WireframeCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Check_Button*, void*, void>)&ContoursCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Round_Button*, void*, void>)&OneSubspaceModeOnCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Round_Button*, void*, void>)&OneSubspaceModeOffCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Button*, void*, void>)&NextPartCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Button*, void*, void>)&SmoothMoreCallback,
+        (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Round_Button*, void*, void>)&CommonLineCaseOnCallback,
         (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Round_Button*, void*, void>)&CommonLineCaseOffCallback,
         (delegate*<Fl_Widget*, void*, void>)(delegate*<Fl_Value_Input*, void*, void>)&CurrentSubspaceCallback,
     };
@@ -106,8 +106,8 @@ internal static unsafe partial class Module
         StandIn_Connect(&WidgetCallbackEntry, &GLWindowDrawEntry, &GLWindowHandleEntry);
         Fl_Window* window = (Fl_Window*)@new(124u);
         Fl_Window_Construct(window, 1000, 700, LowRegionString("Ctr2Suf: surfaces from contours"));
-        btq((Fl_Widget*)window, 241);
-        bua((Fl_Widget*)window, _this);
+        Fl_Widget_Type((Fl_Widget*)window, 241);
+        Fl_Widget_UserData((Fl_Widget*)window, _this);
         *(int*)_this = (int)window;
 
         // FL_SUBMENU 64, FL_MENU_DIVIDER 128, FL_CTRL 0x40000.
@@ -152,9 +152,9 @@ internal static unsafe partial class Module
         *(int*)((nint)_this + 20) = (int)NewControl((Fl_Widget*)Fl_Round_Button_Construct((Fl_Round_Button*)@new(76u), 790, 200, 180, 25, LowRegionString("All space")), 15);
         *(int*)((nint)_this + 16) = (int)NewControl((Fl_Widget*)Fl_Round_Button_Construct((Fl_Round_Button*)@new(76u), 790, 230, 180, 25, LowRegionString("One subspace")), 14);
         Fl_Widget* input = NewControl((Fl_Widget*)Fl_Value_Input_Construct((Fl_Value_Input*)@new(120u), 870, 265, 80, 25, LowRegionString("Subspace")), 20);
-        bul((Fl_Valuator*)input, 1);
-        buk((Fl_Valuator*)input, 0.0);
-        egj(input);
+        Fl_Valuator_Step((Fl_Valuator*)input, 1);
+        Fl_Valuator_Maximum((Fl_Valuator*)input, 0.0);
+        Fl_Widget_Deactivate(input);
         *(int*)((nint)_this + 24) = (int)input;
         Fl_Button_Value((Fl_Button*)(*(int*)((nint)_this + 20)), 1);
         Fl_Group_End(group);
@@ -171,7 +171,7 @@ internal static unsafe partial class Module
         Fl_Group_End(group);
 
         Fl_Group_End(panel);
-        buc((Fl_Group*)window, (Fl_Widget*)view);
+        Fl_Group_Resizable((Fl_Group*)window, (Fl_Widget*)view);
         Fl_Group_End((Fl_Group*)window);
         return _this;
     }
@@ -183,8 +183,8 @@ internal static unsafe partial class Module
     {
         Fl_Group* group = (Fl_Group*)@new(88u);
         Fl_Group_Construct(group, x, y, w, h, LowRegionString(label));
-        bts((Fl_Widget*)group, 12);
-        btr((Fl_Widget*)group, 1 | 4);
+        Fl_Widget_Box((Fl_Widget*)group, 12);
+        Fl_Widget_Align((Fl_Widget*)group, 1 | 4);
         return group;
     }
 
@@ -207,7 +207,7 @@ internal static unsafe partial class Module
     {
         Fl_Gl_Window_Construct((Fl_Gl_Window*)_this, x, y, w, h, label);
         Ctr2SufManager* manager = (Ctr2SufManager*)@new(480u);
-        ciz(manager);
+        Ctr2SufManagerReset(manager);
         *(int*)((nint)_this + 152) = (int)manager;
         *(int*)((nint)_this + 156) = 1;
         *(int*)((nint)_this + 160) = 100;
@@ -231,7 +231,7 @@ internal static unsafe partial class Module
     /// The one-time GL set-up: a light grey background, depth test, one light from the viewer on
     /// both sides of the surfaces, and colour material so that glColor colours them.
     /// </summary>
-    public static void bpb(GLWindow* _this)
+    public static void GLWindowInitializeGL(GLWindow* _this)
     {
         float* ambient = stackalloc float[] { 0.25f, 0.25f, 0.25f, 1f };
         float* diffuse = stackalloc float[] { 0.8f, 0.8f, 0.8f, 1f };
@@ -256,11 +256,11 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// Asks for one more draw of the GL view (bpd counts it off).
+    /// Asks for one more draw of the GL view (GLWindowDraw counts it off).
     /// </summary>
     public static void RedrawWindow()
     {
-        ig += 1;
+        PendingRedraws += 1;
         if (MainGLWindow != 0)
         {
             Fl_Widget_Redraw((Fl_Widget*)MainGLWindow);
@@ -279,18 +279,18 @@ internal static unsafe partial class Module
         switch (e)
         {
             case 1:
-                LastMouseX = bor();
-                LastMouseY = bos();
+                LastMouseX = Fl_EventX();
+                LastMouseY = Fl_EventY();
                 return 1;
             case 2:
                 return 1;
             case 5:
             {
-                int dx = bor() - LastMouseX;
-                int dy = bos() - LastMouseY;
-                LastMouseX = bor();
-                LastMouseY = bos();
-                if (bou() != 0)
+                int dx = Fl_EventX() - LastMouseX;
+                int dy = Fl_EventY() - LastMouseY;
+                LastMouseX = Fl_EventX();
+                LastMouseY = Fl_EventY();
+                if (Fl_EventButton1() != 0)
                 {
                     float angle = (float)Math.Sqrt(dx * dx + dy * dy) * 0.5f;
                     if (angle > 0f)
@@ -304,12 +304,12 @@ internal static unsafe partial class Module
                         glPopMatrix();
                     }
                 }
-                else if (bov() != 0)
+                else if (Fl_EventButton2() != 0)
                 {
                     *(int*)((nint)_this + 164) += dx;
                     *(int*)((nint)_this + 168) += dy;
                 }
-                else if (bow() != 0)
+                else if (Fl_EventButton3() != 0)
                 {
                     *(int*)((nint)_this + 172) += dy;
                 }
@@ -364,7 +364,7 @@ internal static unsafe partial class Module
     {
         try
         {
-            bpd((GLWindow*)glwindow);
+            GLWindowDraw((GLWindow*)glwindow);
         }
         catch (Exception e)
         {
@@ -374,15 +374,15 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// Takes FLTK's event state, x and y (bns, bnr, bnt) and the wheel's step before the GL view
+    /// Takes FLTK's event state, x and y (Fl_E_State, Fl_E_X, Fl_E_Y) and the wheel's step before the GL view
     /// handles the event.
     /// </summary>
     [UnmanagedCallersOnly]
     public static int GLWindowHandleEntry(int glwindow, int e, int state, int x, int y, int dy)
     {
-        bns = state;
-        bnr = x;
-        bnt = y;
+        Fl_E_State = state;
+        Fl_E_X = x;
+        Fl_E_Y = y;
         MouseWheelStep = dy;
         try
         {
@@ -398,13 +398,13 @@ internal static unsafe partial class Module
     /// <summary>
     /// Makes the widget usable (clears FLTK's INACTIVE flag, bit 0 of the flags at 44).
     /// </summary>
-    public static void egi(Fl_Widget* _this)
+    public static void Fl_Widget_Activate(Fl_Widget* _this)
     {
         *(int*)((nint)_this + 44) &= ~1;
         Fl_Widget_Redraw(_this);
     }
 
-    public static void egj(Fl_Widget* _this)
+    public static void Fl_Widget_Deactivate(Fl_Widget* _this)
     {
         *(int*)((nint)_this + 44) |= 1;
         Fl_Widget_Redraw(_this);
@@ -412,7 +412,7 @@ internal static unsafe partial class Module
 
     public static void CommonLineCaseOffCallback(Fl_Round_Button* _this, void* __unnamed001)
     {
-        bvz((MainFrm*)bua((Fl_Widget*)btp((Fl_Widget*)btp((Fl_Widget*)btp((Fl_Widget*)_this)))), _this, __unnamed001);
+        CommonLineCaseOffSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, __unnamed001);
     }
 
     /// <summary>
@@ -420,13 +420,13 @@ internal static unsafe partial class Module
     /// </summary>
     public static void CurrentSubspaceChanged(MainFrm* _this, Fl_Value_Input* __unnamed001, void* __unnamed002)
     {
-        bsm((GLWindow*)(*(int*)((nint)_this + 4)), (int)bum((Fl_Valuator*)(*(int*)((nint)_this + 24))));
+        GLWindowSetCurrentSubspace((GLWindow*)(*(int*)((nint)_this + 4)), (int)Fl_Valuator_Value((Fl_Valuator*)(*(int*)((nint)_this + 24))));
         RedrawWindow();
     }
 
     public static void CurrentSubspaceCallback(Fl_Value_Input* _this, void* __unnamed001)
     {
-        CurrentSubspaceChanged((MainFrm*)bua((Fl_Widget*)btp((Fl_Widget*)btp((Fl_Widget*)btp((Fl_Widget*)_this)))), _this, __unnamed001);
+        CurrentSubspaceChanged((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, __unnamed001);
     }
 
     /// <summary>
@@ -481,67 +481,67 @@ internal static unsafe partial class Module
         DeleteArray(fnames);
     }
 
-    public static void bup(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void OpenContourFilesSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
-        OpenChosenFiles(_this, "Open contour files", &brg);
+        OpenChosenFiles(_this, "Open contour files", &GLWindowOpenContourFiles);
     }
 
-    public static void bur(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void OpenRadialContourFilesSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
-        OpenChosenFiles(_this, "Open radial contour files", &brh);
+        OpenChosenFiles(_this, "Open radial contour files", &GLWindowOpenRadialContourFiles);
     }
 
-    public static void but(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void OpenContourFilesWithPlaneListsSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
         OpenChosenFiles(_this, "Open contour files with plane lists", &OpenContourFilesWithPlaneLists);
     }
 
-    public static void buv(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void AddContourFilesSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
-        OpenChosenFiles(_this, "Add contour files", &brj);
+        OpenChosenFiles(_this, "Add contour files", &GLWindowAddContourFiles);
     }
 
-    public static void bux(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void ShowNonManifoldVerticesSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
-        brk((GLWindow*)(*(int*)((nint)_this + 4)));
+        GLWindowToggleNonManifoldVertices((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
-    public static void buz(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void SaveMeshSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
         sbyte* fname = fl_file_chooser(LowRegionString("Save mesh"), LowRegionString("*.ply"), null, 0);
         if (fname != null)
         {
-            brl((GLWindow*)(*(int*)((nint)_this + 4)), fname);
+            GLWindowSaveMesh((GLWindow*)(*(int*)((nint)_this + 4)), fname);
         }
     }
 
-    public static void bvb(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void ShowContourVerticesSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
-        brm((GLWindow*)(*(int*)((nint)_this + 4)));
+        GLWindowToggleContourVertices((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
-    public static void bvd(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void ShowJunctionPointsSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
-        brn((GLWindow*)(*(int*)((nint)_this + 4)));
+        GLWindowToggleJunctionPoints((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
     /// <summary>
-    /// Compute; in one-subspace mode the value input then runs over the new subspaces (bsf).
+    /// Compute; in one-subspace mode the value input then runs over the new subspaces (ApplyOneSubspaceMode).
     /// </summary>
-    public static void bvf(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void ComputeSurfacesSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
         GLWindow* view = (GLWindow*)(*(int*)((nint)_this + 4));
-        bro(view);
+        GLWindowComputeSurfaces(view);
         if (*(sbyte*)(*(int*)((nint)view + 152) + 468) != 0)
         {
-            bsf(view, true);
+            ApplyOneSubspaceMode(view, true);
         }
     }
 
     /// <summary>
     /// Exit: hides the window, which ends Fl_Run and so the program.
     /// </summary>
-    public static void bvh(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void ExitSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
     {
         Fl_Widget_Hide((Fl_Widget*)(*(int*)_this));
     }

@@ -3,21 +3,21 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// The computation's first half: the box around the contours cut by every contour plane into
-/// convex subspaces, and each subspace's faces, contour edges and medial axis (dik).
+/// convex subspaces, and each subspace's faces, contour edges and medial axis (DescribeSubspace).
 ///
-/// A convex cell is kept as three lists: its faces' polygons (std.dl, three floats a vertex, in
-/// order around the face), its faces' planes (std.cg, four floats a face: outward normal n and d,
-/// the inside being n.x &lt;= d) and its faces' tags (std.aj: the contour plane, -1 - k for side k
+/// A convex cell is kept as three lists: its faces' polygons (std.vector_vector_float, three floats a vertex, in
+/// order around the face), its faces' planes (std.vector_float, four floats a face: outward normal n and d,
+/// the inside being n.x &lt;= d) and its faces' tags (std.vector_int: the contour plane, -1 - k for side k
 /// of the box, or SheetTag - g for the face where a region meets that of face g).
 ///
-/// The manager keeps for dik (cjz hands them on): the plane count 168 and the plain arrays of dgg
+/// The manager keeps for DescribeSubspace (Ctr2SufManagerDescribeSubspace hands them on): the plane count 168 and the plain arrays of MakePlainContourArrays
 /// (parameters 172, vertex counts 256, vertices 260, edge counts 264, edges 268, plane-list
-/// positions 272), the plane lists 276 (a std.ak), the computation's box 280 (six floats), each
+/// positions 272), the plane lists 276 (a std.vector_vector_int), the computation's box 280 (six floats), each
 /// subspace's side of every plane 284 (+1 or -1, plane count ints a subspace), each contour
 /// vertex's side of every plane 288 (per plane, vertex count times plane count marks from
 /// ClassifyVertices), the first whole-data vertex and edge of each plane 292 and 296, and the
 /// subspace count 300 (also at 476). The handle at 20 holds one SubspaceRecordSize record a
-/// subspace: what dik gave for it and the surface built in it.
+/// subspace: what DescribeSubspace gave for it and the surface built in it.
 /// </summary>
 internal static unsafe partial class Module
 {
@@ -26,16 +26,16 @@ internal static unsafe partial class Module
 
     // --- Convex polygons and cells ---
 
-    public static float PlaneDistance(float* plane, float* pt) => don(plane, pt) - plane[3];
+    public static float PlaneDistance(float* plane, float* pt) => DotProduct(plane, pt) - plane[3];
 
     /// <summary>
     /// True when the two points lie closer than toler.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool pointEqualSphere(float* pos1, float* pos2, float toler) => dot(pos1, pos2) < toler;
+    public static bool pointEqualSphere(float* pos1, float* pos2, float toler) => PointDistance(pos1, pos2) < toler;
 
     /// <summary>
-    /// Keeps the part of the convex polygon (n points) where n.x &lt;= d (points within ro of the
+    /// Keeps the part of the convex polygon (n points) where n.x &lt;= d (points within PlaneDistanceTolerance of the
     /// plane count as on it) and writes it to output; returns its point count.
     /// </summary>
     public static int ClipPolygonByPlane(float* poly, int n, float* plane, float* output)
@@ -47,13 +47,13 @@ internal static unsafe partial class Module
             float* next = poly + ((i + 1) % n) * 3;
             float dc = PlaneDistance(plane, cur);
             float dn = PlaneDistance(plane, next);
-            if (dc <= ro)
+            if (dc <= PlaneDistanceTolerance)
             {
                 memcpy(output + m * 3, cur, 12u);
                 m++;
             }
 
-            if ((dc < -ro && dn > ro) || (dc > ro && dn < -ro))
+            if ((dc < -PlaneDistanceTolerance && dn > PlaneDistanceTolerance) || (dc > PlaneDistanceTolerance && dn < -PlaneDistanceTolerance))
             {
                 interPt_PlaneEdge(plane, cur, next, output + m * 3);
                 m++;
@@ -63,28 +63,28 @@ internal static unsafe partial class Module
         return m;
     }
 
-    public static void NewCell(std.dl** faces, std.cg** planes, std.aj** tags)
+    public static void NewCell(std.vector_vector_float** faces, std.vector_float** planes, std.vector_int** tags)
     {
-        *faces = (std.dl*)@new(16u);
-        *planes = (std.cg*)@new(16u);
-        *tags = (std.aj*)@new(16u);
+        *faces = (std.vector_vector_float*)@new(16u);
+        *planes = (std.vector_float*)@new(16u);
+        *tags = (std.vector_int*)@new(16u);
     }
 
-    public static void DeleteCell(std.dl* faces, std.cg* planes, std.aj* tags)
+    public static void DeleteCell(std.vector_vector_float* faces, std.vector_float* planes, std.vector_int* tags)
     {
         FloatVectorVectorDestruct(faces);
         FloatVectorDestruct(planes);
-        bxy(tags);
+        IntVectorTidy(tags);
         delete(faces);
         delete(planes);
         delete(tags);
     }
 
-    public static uint CellFaceCount(std.aj* tags) => byb(tags);
+    public static uint CellFaceCount(std.vector_int* tags) => IntVectorSize(tags);
 
-    public static void AddCellFace(std.dl* faces, std.cg* planes, std.aj* tags, float* poly, int n, float* plane, int tag)
+    public static void AddCellFace(std.vector_vector_float* faces, std.vector_float* planes, std.vector_int* tags, float* poly, int n, float* plane, int tag)
     {
-        std.cg* face = FloatVectorVectorAppend(faces);
+        std.vector_float* face = FloatVectorVectorAppend(faces);
         for (int i = 0; i < n * 3; i++)
         {
             FloatVectorPushBack(face, poly[i]);
@@ -95,13 +95,13 @@ internal static unsafe partial class Module
             FloatVectorPushBack(planes, plane[i]);
         }
 
-        bye(tags, &tag);
+        IntVectorPushBack(tags, &tag);
     }
 
     /// <summary>
     /// The box (min 0..2, max 3..5) as a cell of six faces, tagged -1 - k for side k.
     /// </summary>
-    public static void BoxCell(float* box, std.dl* faces, std.cg* planes, std.aj* tags)
+    public static void BoxCell(float* box, std.vector_vector_float* faces, std.vector_float* planes, std.vector_int* tags)
     {
         float* poly = stackalloc float[12];
         float* plane = stackalloc float[4];
@@ -128,17 +128,17 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// True when some corner of the cell lies beyond the plane by more than ro, so that the part
+    /// True when some corner of the cell lies beyond the plane by more than PlaneDistanceTolerance, so that the part
     /// of the cell on that side is not empty.
     /// </summary>
-    public static bool CellReachesBeyond(std.dl* faces, float* plane)
+    public static bool CellReachesBeyond(std.vector_vector_float* faces, float* plane)
     {
-        for (uint f = 0; f < cjb(faces); f++)
+        for (uint f = 0; f < FloatVectorVectorSize(faces); f++)
         {
-            std.cg* face = cjc(faces, f);
-            for (uint v = 0; v < bxu(face); v += 3u)
+            std.vector_float* face = FloatVectorVectorAt(faces, f);
+            for (uint v = 0; v < FloatVectorSize(face); v += 3u)
             {
-                if (PlaneDistance(plane, bxv(face, v)) > ro)
+                if (PlaneDistance(plane, FloatVectorAt(face, v)) > PlaneDistanceTolerance)
                 {
                     return true;
                 }
@@ -153,19 +153,19 @@ internal static unsafe partial class Module
     /// the points on the plane close the cut with a new face tagged tag. Returns the new cell in
     /// the out lists.
     /// </summary>
-    public static void ClipCell(std.dl* faces, std.cg* planes, std.aj* tags, float* plane, int tag, std.dl* outfaces, std.cg* outplanes, std.aj* outtags)
+    public static void ClipCell(std.vector_vector_float* faces, std.vector_float* planes, std.vector_int* tags, float* plane, int tag, std.vector_vector_float* outfaces, std.vector_float* outplanes, std.vector_int* outtags)
     {
-        std.cg* cut = (std.cg*)@new(16u);
+        std.vector_float* cut = (std.vector_float*)@new(16u);
         uint facenum = CellFaceCount(tags);
         for (uint f = 0; f < facenum; f++)
         {
-            std.cg* face = cjc(faces, f);
-            int n = (int)(bxu(face) / 3u);
+            std.vector_float* face = FloatVectorVectorAt(faces, f);
+            int n = (int)(FloatVectorSize(face) / 3u);
             float* output = (float*)NewArray((uint)(n * 2 + 2) * 12u);
-            int m = ClipPolygonByPlane(bxv(face, 0u), n, plane, output);
+            int m = ClipPolygonByPlane(FloatVectorAt(face, 0u), n, plane, output);
             for (int i = 0; i < m; i++)
             {
-                if (Math.Abs(PlaneDistance(plane, output + i * 3)) <= ro)
+                if (Math.Abs(PlaneDistance(plane, output + i * 3)) <= PlaneDistanceTolerance)
                 {
                     AddDistinctPoint(cut, output + i * 3);
                 }
@@ -173,17 +173,17 @@ internal static unsafe partial class Module
 
             if (m >= 3)
             {
-                AddCellFace(outfaces, outplanes, outtags, output, m, bxv(planes, f * 4u), *byd(tags, f));
+                AddCellFace(outfaces, outplanes, outtags, output, m, FloatVectorAt(planes, f * 4u), *IntVectorAt(tags, f));
             }
 
             DeleteArray(output);
         }
 
-        int cutnum = (int)(bxu(cut) / 3u);
+        int cutnum = (int)(FloatVectorSize(cut) / 3u);
         if (cutnum >= 3)
         {
-            OrderAroundNormal(bxv(cut, 0u), cutnum, plane);
-            AddCellFace(outfaces, outplanes, outtags, bxv(cut, 0u), cutnum, plane, tag);
+            OrderAroundNormal(FloatVectorAt(cut, 0u), cutnum, plane);
+            AddCellFace(outfaces, outplanes, outtags, FloatVectorAt(cut, 0u), cutnum, plane, tag);
         }
 
         FloatVectorDestruct(cut);
@@ -191,14 +191,14 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// Appends the point unless one within apl is there already; returns its index.
+    /// Appends the point unless one within PointEqualTolerance is there already; returns its index.
     /// </summary>
-    public static int AddDistinctPoint(std.cg* points, float* pt)
+    public static int AddDistinctPoint(std.vector_float* points, float* pt)
     {
-        int n = (int)(bxu(points) / 3u);
+        int n = (int)(FloatVectorSize(points) / 3u);
         for (int i = 0; i < n; i++)
         {
-            if (pointEqualSphere(bxv(points, (uint)(i * 3)), pt, apl * 10f))
+            if (pointEqualSphere(FloatVectorAt(points, (uint)(i * 3)), pt, PointEqualTolerance * 10f))
             {
                 return i;
             }
@@ -237,9 +237,9 @@ internal static unsafe partial class Module
         PlaneAxes(normal, xaxis, yaxis);
         for (int i = 0; i < n; i++)
         {
-            dop(centre, pts + i * 3, vec);
-            local[0] = don(vec, xaxis);
-            local[1] = don(vec, yaxis);
+            VectorFromTo(centre, pts + i * 3, vec);
+            local[0] = DotProduct(vec, xaxis);
+            local[1] = DotProduct(vec, yaxis);
             angles[i] = getAngleVecX2D(local, unit);
         }
 
@@ -268,8 +268,8 @@ internal static unsafe partial class Module
     {
         float* other = stackalloc float[] { 0f, 0f, 0f };
         other[getMajorDirec(normal) == 0 ? 1 : 0] = 1f;
-        dox(other, normal, xaxis);
-        dox(normal, xaxis, yaxis);
+        UnitCrossProduct(other, normal, xaxis);
+        UnitCrossProduct(normal, xaxis, yaxis);
     }
 
     /// <summary>
@@ -280,13 +280,13 @@ internal static unsafe partial class Module
     {
         for (int p = 0; p < planenum; p++)
         {
-            float cosine = don(faceplane, param + p * 4);
-            if (dol(cosine, 1f, aol) && dol(faceplane[3], param[p * 4 + 3], ro * 10f))
+            float cosine = DotProduct(faceplane, param + p * 4);
+            if (NearlyEqual(cosine, 1f, ParallelCosineTolerance) && NearlyEqual(faceplane[3], param[p * 4 + 3], PlaneDistanceTolerance * 10f))
             {
                 return p;
             }
 
-            if (dol(cosine, -1f, aol) && dol(faceplane[3], -param[p * 4 + 3], ro * 10f))
+            if (NearlyEqual(cosine, -1f, ParallelCosineTolerance) && NearlyEqual(faceplane[3], -param[p * 4 + 3], PlaneDistanceTolerance * 10f))
             {
                 return p;
             }
@@ -306,7 +306,7 @@ internal static unsafe partial class Module
             result[i] = planeg[i] - planef[i];
         }
 
-        float len = dot(result);
+        float len = VectorLength(result);
         for (int i = 0; i < 4; i++)
         {
             result[i] /= len;
@@ -317,12 +317,12 @@ internal static unsafe partial class Module
 
     /// <summary>
     /// Compute: with nothing loaded it says so and does nothing. Otherwise it frees what the last
-    /// computation made, makes the plain arrays (dgh), marks each contour vertex's side of every
-    /// plane, cuts the box into subspaces, describes each one (cjz, dik) and builds the surfaces.
+    /// computation made, makes the plain arrays (MakePlainArrays), marks each contour vertex's side of every
+    /// plane, cuts the box into subspaces, describes each one (Ctr2SufManagerDescribeSubspace, DescribeSubspace) and builds the surfaces.
     /// </summary>
-    public static void ckj(Ctr2SufManager* a)
+    public static void ComputeSubspacesAndSurfaces(Ctr2SufManager* a)
     {
-        if (*(sbyte*)((nint)a + 112) == 0 || bxu((std.cg*)((nint)a + 40)) < 4u)
+        if (*(sbyte*)((nint)a + 112) == 0 || FloatVectorSize((std.vector_float*)((nint)a + 40)) < 4u)
         {
             WriteConsoleLine("Nothing to compute: open contour files first.");
             return;
@@ -336,7 +336,7 @@ internal static unsafe partial class Module
         int** ctredges = (int**)((nint)a + 72);
         int* ctredgenum;
         int** ver2planelistpos = (int**)((nint)a + 116);
-        dgh(&planenum, &param, &ctrvers, &ctrvernum, &ctredges, &ctredgenum, &ver2planelistpos, (std.ak*)((nint)a + 132));
+        MakePlainArrays(&planenum, &param, &ctrvers, &ctrvernum, &ctredges, &ctredgenum, &ver2planelistpos, (std.vector_vector_int*)((nint)a + 132));
         *(int*)((nint)a + 168) = planenum;
         *(int*)((nint)a + 172) = (int)param;
         *(int*)((nint)a + 256) = (int)ctrvernum;
@@ -373,7 +373,7 @@ internal static unsafe partial class Module
         *(int*)((nint)a + 476) = subspacenum;
         for (int s = 0; s < subspacenum; s++)
         {
-            // Each record: the counts and the 4-byte addresses of dik's arrays in the order of its
+            // Each record: the counts and the 4-byte addresses of DescribeSubspace's arrays in the order of its
             // parameters, doubleface2sheet at 14 and 15, then the sheet count (20).
             int* r = (int*)(records + s * SubspaceRecordSize);
             float* subver;
@@ -389,7 +389,7 @@ internal static unsafe partial class Module
             int** seamonsheet;
             float* sheettab;
             int* ver2jpt;
-            cjz(a, s, r, &subver, r + 2, &subedge, r + 4, &subfaceedgenum, &subface, &subparam, &subver2wver, &subedge2wedge, r + 10, &majpt, r + 12, &maseam, (MapArraySR*)(r + 14), &seamonsheetnum, &seamonsheet, &sheettab, &ver2jpt);
+            Ctr2SufManagerDescribeSubspace(a, s, r, &subver, r + 2, &subedge, r + 4, &subfaceedgenum, &subface, &subparam, &subver2wver, &subedge2wedge, r + 10, &majpt, r + 12, &maseam, (MapArraySR*)(r + 14), &seamonsheetnum, &seamonsheet, &sheettab, &ver2jpt);
             r[1] = (int)subver;
             r[3] = (int)subedge;
             r[5] = (int)subfaceedgenum;
@@ -419,7 +419,7 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// Each contour vertex's side of every plane (ClassifyVertices, within ro): 0 on its own plane,
+    /// Each contour vertex's side of every plane (ClassifyVertices, within PlaneDistanceTolerance): 0 on its own plane,
     /// on the planes its plane list names, and in the common-line case (216) on every radial plane
     /// when it lies on the common line.
     /// </summary>
@@ -428,10 +428,10 @@ internal static unsafe partial class Module
         int* marks = (int*)NewArray((uint)(planenum * 4) + 4u);
         int* firstvertex = (int*)NewArray((uint)(planenum * 4) + 4u);
         int* firstedge = (int*)NewArray((uint)(planenum * 4) + 4u);
-        std.ak* lists = (std.ak*)((nint)a + 132);
-        std.cg* ssver = (std.cg*)@new(16u);
-        std.aj* overlist = (std.aj*)@new(16u);
-        std.aj* vermark = (std.aj*)@new(16u);
+        std.vector_vector_int* lists = (std.vector_vector_int*)((nint)a + 132);
+        std.vector_float* ssver = (std.vector_float*)@new(16u);
+        std.vector_int* overlist = (std.vector_int*)@new(16u);
+        std.vector_int* vermark = (std.vector_int*)@new(16u);
         bool commonline = *(sbyte*)((nint)a + 216) != 0 && *(int*)((nint)a + 148) > 1;
         float* centre = (float*)((nint)a + 24);
         int vertices = 0;
@@ -446,7 +446,7 @@ internal static unsafe partial class Module
             edges += ((int*)(*(int*)((nint)a + 264)))[p];
             marks[p] = (int)NewArray((uint)(vernum * planenum * 4) + 4u);
             FloatVectorTidy(ssver);
-            bxy(overlist);
+            IntVectorTidy(overlist);
             for (int v = 0; v < vernum * 3; v++)
             {
                 FloatVectorPushBack(ssver, vers[v]);
@@ -454,31 +454,31 @@ internal static unsafe partial class Module
 
             for (int v = 0; v < vernum; v++)
             {
-                bye(overlist, &v);
+                IntVectorPushBack(overlist, &v);
             }
 
             for (int q = 0; q < planenum; q++)
             {
-                bxy(vermark);
-                bya(vermark, (uint)vernum, q == p ? 0 : 1);
+                IntVectorTidy(vermark);
+                IntVectorResize(vermark, (uint)vernum, q == p ? 0 : 1);
                 for (int v = 0; v < vernum; v++)
                 {
                     int list = ((int*)ver2planelistpos[p])[v];
-                    if (list >= 0 && (uint)list < IntVectorVectorSize(lists) && findPosInArray(byd(byi(lists, (uint)list), 0u), (int)byb(byi(lists, (uint)list)), q) >= 0)
+                    if (list >= 0 && (uint)list < IntVectorVectorSize(lists) && findPosInArray(IntVectorAt(IntVectorVectorAt(lists, (uint)list), 0u), (int)IntVectorSize(IntVectorVectorAt(lists, (uint)list)), q) >= 0)
                     {
-                        *byd(vermark, (uint)v) = 0;
+                        *IntVectorAt(vermark, (uint)v) = 0;
                     }
 
                     if (commonline && q < *(int*)((nint)a + 148) && p < *(int*)((nint)a + 148) && DistanceToLine(vers + v * 3, (float*)((nint)a + 176), (float*)((nint)a + 152)) < centre[3] * 0.001f)
                     {
-                        *byd(vermark, (uint)v) = 0;
+                        *IntVectorAt(vermark, (uint)v) = 0;
                     }
                 }
 
                 ClassifyVertices(null, param + q * 4, ssver, overlist, vermark);
                 for (int v = 0; v < vernum; v++)
                 {
-                    ((int*)marks[p])[v * planenum + q] = *byd(vermark, (uint)v);
+                    ((int*)marks[p])[v * planenum + q] = *IntVectorAt(vermark, (uint)v);
                 }
             }
         }
@@ -487,8 +487,8 @@ internal static unsafe partial class Module
         *(int*)((nint)a + 292) = (int)firstvertex;
         *(int*)((nint)a + 296) = (int)firstedge;
         FloatVectorDestruct(ssver);
-        bxy(overlist);
-        bxy(vermark);
+        IntVectorTidy(overlist);
+        IntVectorTidy(vermark);
         delete(ssver);
         delete(overlist);
         delete(vermark);
@@ -501,11 +501,11 @@ internal static unsafe partial class Module
     public static void PartitionSpace(Ctr2SufManager* a, int planenum, float* param, float* box)
     {
         // Each live cell: its three lists and its sides so far, in parallel lists of addresses.
-        std.aj* cells = (std.aj*)@new(16u);
-        std.aj* sides = (std.aj*)@new(16u);
-        std.dl* faces;
-        std.cg* planes;
-        std.aj* tags;
+        std.vector_int* cells = (std.vector_int*)@new(16u);
+        std.vector_int* sides = (std.vector_int*)@new(16u);
+        std.vector_vector_float* faces;
+        std.vector_float* planes;
+        std.vector_int* tags;
         NewCell(&faces, &planes, &tags);
         BoxCell(box, faces, planes, tags);
         PushCell(cells, faces, planes, tags);
@@ -513,8 +513,8 @@ internal static unsafe partial class Module
         float* opposite = stackalloc float[4];
         for (int p = 0; p < planenum; p++)
         {
-            std.aj* nextcells = (std.aj*)@new(16u);
-            std.aj* nextsides = (std.aj*)@new(16u);
+            std.vector_int* nextcells = (std.vector_int*)@new(16u);
+            std.vector_int* nextsides = (std.vector_int*)@new(16u);
             for (int side = 0; side < 2; side++)
             {
                 int sign = (side == 0) ? -1 : 1;
@@ -524,11 +524,11 @@ internal static unsafe partial class Module
                     opposite[i] = -flipped[i];
                 }
 
-                for (uint c = 0; c < byb(cells) / 3u; c++)
+                for (uint c = 0; c < IntVectorSize(cells) / 3u; c++)
                 {
-                    std.dl* cfaces = (std.dl*)*byd(cells, c * 3u);
-                    std.cg* cplanes = (std.cg*)*byd(cells, c * 3u + 1u);
-                    std.aj* ctags = (std.aj*)*byd(cells, c * 3u + 2u);
+                    std.vector_vector_float* cfaces = (std.vector_vector_float*)*IntVectorAt(cells, c * 3u);
+                    std.vector_float* cplanes = (std.vector_float*)*IntVectorAt(cells, c * 3u + 1u);
+                    std.vector_int* ctags = (std.vector_int*)*IntVectorAt(cells, c * 3u + 2u);
                     // The kept part is not empty when some corner lies beyond the plane on its side.
                     if (!CellReachesBeyond(cfaces, opposite))
                     {
@@ -546,61 +546,61 @@ internal static unsafe partial class Module
                     PushCell(nextcells, faces, planes, tags);
                     for (uint q = 0; q < (uint)p; q++)
                     {
-                        bye(nextsides, byd(sides, c * (uint)planenum + q));
+                        IntVectorPushBack(nextsides, IntVectorAt(sides, c * (uint)planenum + q));
                     }
 
-                    bye(nextsides, &sign);
+                    IntVectorPushBack(nextsides, &sign);
                     for (int q = p + 1; q < planenum; q++)
                     {
                         int none = 0;
-                        bye(nextsides, &none);
+                        IntVectorPushBack(nextsides, &none);
                     }
                 }
             }
 
-            for (uint c = 0; c < byb(cells) / 3u; c++)
+            for (uint c = 0; c < IntVectorSize(cells) / 3u; c++)
             {
-                DeleteCell((std.dl*)*byd(cells, c * 3u), (std.cg*)*byd(cells, c * 3u + 1u), (std.aj*)*byd(cells, c * 3u + 2u));
+                DeleteCell((std.vector_vector_float*)*IntVectorAt(cells, c * 3u), (std.vector_float*)*IntVectorAt(cells, c * 3u + 1u), (std.vector_int*)*IntVectorAt(cells, c * 3u + 2u));
             }
 
-            bxy(cells);
-            bxy(sides);
+            IntVectorTidy(cells);
+            IntVectorTidy(sides);
             delete(cells);
             delete(sides);
             cells = nextcells;
             sides = nextsides;
         }
 
-        int cellnum = (int)(byb(cells) / 3u);
+        int cellnum = (int)(IntVectorSize(cells) / 3u);
         int* signs = (int*)NewArray((uint)(cellnum * planenum * 4) + 4u);
-        memcpy(signs, byd(sides, 0u), (uint)(cellnum * planenum * 4));
+        memcpy(signs, IntVectorAt(sides, 0u), (uint)(cellnum * planenum * 4));
         *(int*)((nint)a + 284) = (int)signs;
         *(int*)((nint)a + 300) = cellnum;
         for (uint c = 0; c < (uint)cellnum; c++)
         {
-            DeleteCell((std.dl*)*byd(cells, c * 3u), (std.cg*)*byd(cells, c * 3u + 1u), (std.aj*)*byd(cells, c * 3u + 2u));
+            DeleteCell((std.vector_vector_float*)*IntVectorAt(cells, c * 3u), (std.vector_float*)*IntVectorAt(cells, c * 3u + 1u), (std.vector_int*)*IntVectorAt(cells, c * 3u + 2u));
         }
 
-        bxy(cells);
-        bxy(sides);
+        IntVectorTidy(cells);
+        IntVectorTidy(sides);
         delete(cells);
         delete(sides);
     }
 
-    public static void PushCell(std.aj* cells, std.dl* faces, std.cg* planes, std.aj* tags)
+    public static void PushCell(std.vector_int* cells, std.vector_vector_float* faces, std.vector_float* planes, std.vector_int* tags)
     {
         int f = (int)faces;
         int p = (int)planes;
         int t = (int)tags;
-        bye(cells, &f);
-        bye(cells, &p);
-        bye(cells, &t);
+        IntVectorPushBack(cells, &f);
+        IntVectorPushBack(cells, &p);
+        IntVectorPushBack(cells, &t);
     }
 
     /// <summary>
     /// The subspace spaci's cell: the box cut by every plane on the subspace's side of it.
     /// </summary>
-    public static void SubspaceCell(int planenum, float* param, float* box, int* signs, std.dl** faces, std.cg** planes, std.aj** tags)
+    public static void SubspaceCell(int planenum, float* param, float* box, int* signs, std.vector_vector_float** faces, std.vector_float** planes, std.vector_int** tags)
     {
         NewCell(faces, planes, tags);
         BoxCell(box, *faces, *planes, *tags);
@@ -612,9 +612,9 @@ internal static unsafe partial class Module
                 half[i] = param[p * 4 + i] * -signs[p];
             }
 
-            std.dl* nfaces;
-            std.cg* nplanes;
-            std.aj* ntags;
+            std.vector_vector_float* nfaces;
+            std.vector_float* nplanes;
+            std.vector_int* ntags;
             NewCell(&nfaces, &nplanes, &ntags);
             ClipCell(*faces, *planes, *tags, half, p, nfaces, nplanes, ntags);
             DeleteCell(*faces, *planes, *tags);
@@ -625,7 +625,7 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// Describes the subspace spaci from the whole data (the manager's fields that cjz hands on):
+    /// Describes the subspace spaci from the whole data (the manager's fields that Ctr2SufManagerDescribeSubspace hands on):
     /// its faces (the parts of the planes and of the box that bound it: subfacenum, each one's
     /// plane in subparam, its contour edges in subface), its contour edges (the parts of the
     /// contour edges on its faces, split where planes cross them: subver, subedge with four ints
@@ -637,31 +637,31 @@ internal static unsafe partial class Module
     /// The faces that the medial axis separates are the subspace's contour faces, or all its
     /// faces when fewer than two carry contours. The arrays of arrays hold 4-byte addresses.
     /// </summary>
-    public static void dik(int planenum, int param, int ctrvernum, int ctrvers, int ctredgenum, int ctredges, int ver2planelistpos, int ver2planelist, int box, int subspacesigns, int vermarks, int firstvertex, int firstedge, int subspacenum, int spaci, int* subvernum, float** subver, int* subedgenum, int** subedge, int* subfacenum, int** subfaceedgenum, int*** subface, float** subparam, int** subver2wver, int** subedge2wedge, int* majptnum, float** majpt, int* maseamnum, int** maseam, MapArraySR* doubleface2sheet, int** seamonsheetnum, int*** seamonsheet, float** sheettab, int** ver2jpt)
+    public static void DescribeSubspace(int planenum, int param, int ctrvernum, int ctrvers, int ctredgenum, int ctredges, int ver2planelistpos, int ver2planelist, int box, int subspacesigns, int vermarks, int firstvertex, int firstedge, int subspacenum, int spaci, int* subvernum, float** subver, int* subedgenum, int** subedge, int* subfacenum, int** subfaceedgenum, int*** subface, float** subparam, int** subver2wver, int** subedge2wedge, int* majptnum, float** majpt, int* maseamnum, int** maseam, MapArraySR* doubleface2sheet, int** seamonsheetnum, int*** seamonsheet, float** sheettab, int** ver2jpt)
     {
         float* planeparam = (float*)param;
-        std.dl* faces;
-        std.cg* planes;
-        std.aj* tags;
+        std.vector_vector_float* faces;
+        std.vector_float* planes;
+        std.vector_int* tags;
         SubspaceCell(planenum, planeparam, (float*)box, (int*)subspacesigns + spaci * planenum, &faces, &planes, &tags);
         int facenum = (int)CellFaceCount(tags);
         *subfacenum = facenum;
         *subparam = (float*)NewArray((uint)(facenum * 16) + 4u);
-        memcpy(*subparam, bxv(planes, 0u), (uint)(facenum * 16));
+        memcpy(*subparam, FloatVectorAt(planes, 0u), (uint)(facenum * 16));
 
         // The contour edges on each contour face, clipped to the subspace.
-        std.cg* vers = (std.cg*)@new(16u);
-        std.aj* vermap = (std.aj*)@new(16u);
-        std.aj* edges = (std.aj*)@new(16u);
-        std.aj* edgemap = (std.aj*)@new(16u);
-        std.ak* facelists = (std.ak*)@new(16u);
-        byg(facelists, (uint)facenum);
+        std.vector_float* vers = (std.vector_float*)@new(16u);
+        std.vector_int* vermap = (std.vector_int*)@new(16u);
+        std.vector_int* edges = (std.vector_int*)@new(16u);
+        std.vector_int* edgemap = (std.vector_int*)@new(16u);
+        std.vector_vector_int* facelists = (std.vector_vector_int*)@new(16u);
+        IntVectorVectorResize(facelists, (uint)facenum);
         int* signs = (int*)subspacesigns + spaci * planenum;
         float* pt = stackalloc float[3];
         int* sub = stackalloc int[4];
         for (int f = 0; f < facenum; f++)
         {
-            int p = *byd(tags, (uint)f);
+            int p = *IntVectorAt(tags, (uint)f);
             if (p < 0)
             {
                 continue;
@@ -718,17 +718,17 @@ internal static unsafe partial class Module
                 for (int end = 0; end < 2; end++)
                 {
                     float t = (end == 0) ? t0 : t1;
-                    dor(pvers + v0 * 3, pvers + v1 * 3, t, pt);
+                    InterpolatePoint(pvers + v0 * 3, pvers + v1 * 3, t, pt);
                     int whole = (t == 0f) ? ((int*)firstvertex)[p] + v0 : (t == 1f) ? ((int*)firstvertex)[p] + v1 : -1;
-                    int before = (int)(bxu(vers) / 3u);
+                    int before = (int)(FloatVectorSize(vers) / 3u);
                     sub[end] = AddDistinctPoint(vers, pt);
                     if (sub[end] == before)
                     {
-                        bye(vermap, &whole);
+                        IntVectorPushBack(vermap, &whole);
                     }
                     else if (whole >= 0)
                     {
-                        *byd(vermap, (uint)sub[end]) = whole;
+                        *IntVectorAt(vermap, (uint)sub[end]) = whole;
                     }
                 }
 
@@ -739,39 +739,39 @@ internal static unsafe partial class Module
 
                 sub[2] = pedges[e * 4 + 2];
                 sub[3] = pedges[e * 4 + 3];
-                int index = (int)(byb(edges) / 4u);
+                int index = (int)(IntVectorSize(edges) / 4u);
                 int wholeedge = ((int*)firstedge)[p] + e;
                 for (int i = 0; i < 4; i++)
                 {
-                    bye(edges, sub + i);
+                    IntVectorPushBack(edges, sub + i);
                 }
 
-                bye(edgemap, &wholeedge);
-                bye(byi(facelists, (uint)f), &index);
+                IntVectorPushBack(edgemap, &wholeedge);
+                IntVectorPushBack(IntVectorVectorAt(facelists, (uint)f), &index);
             }
         }
 
-        *subvernum = (int)(bxu(vers) / 3u);
+        *subvernum = (int)(FloatVectorSize(vers) / 3u);
         *subver = CopyFloats(vers);
         *subver2wver = CopyInts(vermap);
-        *subedgenum = (int)(byb(edges) / 4u);
+        *subedgenum = (int)(IntVectorSize(edges) / 4u);
         *subedge = CopyInts(edges);
         *subedge2wedge = CopyInts(edgemap);
         *subfaceedgenum = (int*)NewArray((uint)(facenum * 4) + 4u);
         int* facearrays = (int*)NewArray((uint)(facenum * 4) + 4u);
         for (int f = 0; f < facenum; f++)
         {
-            (*subfaceedgenum)[f] = (int)byb(byi(facelists, (uint)f));
-            facearrays[f] = (int)CopyInts(byi(facelists, (uint)f));
+            (*subfaceedgenum)[f] = (int)IntVectorSize(IntVectorVectorAt(facelists, (uint)f));
+            facearrays[f] = (int)CopyInts(IntVectorVectorAt(facelists, (uint)f));
         }
 
         *subface = (int**)facearrays;
         GenerateMedialAxis(faces, planes, tags, facenum, *subver, *subvernum, majptnum, majpt, maseamnum, maseam, doubleface2sheet, seamonsheetnum, seamonsheet, sheettab, ver2jpt);
 
         FloatVectorDestruct(vers);
-        bxy(vermap);
-        bxy(edges);
-        bxy(edgemap);
+        IntVectorTidy(vermap);
+        IntVectorTidy(edges);
+        IntVectorTidy(edgemap);
         IntVectorVectorDestruct(facelists);
         delete(vers);
         delete(vermap);
@@ -781,17 +781,17 @@ internal static unsafe partial class Module
         DeleteCell(faces, planes, tags);
     }
 
-    public static float* CopyFloats(std.cg* vector)
+    public static float* CopyFloats(std.vector_float* vector)
     {
-        float* copy = (float*)NewArray(bxu(vector) * 4u + 4u);
-        memcpy(copy, bxv(vector, 0u), bxu(vector) * 4u);
+        float* copy = (float*)NewArray(FloatVectorSize(vector) * 4u + 4u);
+        memcpy(copy, FloatVectorAt(vector, 0u), FloatVectorSize(vector) * 4u);
         return copy;
     }
 
-    public static int* CopyInts(std.aj* vector)
+    public static int* CopyInts(std.vector_int* vector)
     {
-        int* copy = (int*)NewArray(byb(vector) * 4u + 4u);
-        memcpy(copy, byd(vector, 0u), byb(vector) * 4u);
+        int* copy = (int*)NewArray(IntVectorSize(vector) * 4u + 4u);
+        memcpy(copy, IntVectorAt(vector, 0u), IntVectorSize(vector) * 4u);
         return copy;
     }
 
@@ -801,12 +801,12 @@ internal static unsafe partial class Module
     /// </summary>
     public static bool FaceSeparates(int tag, int contourfaces) => tag >= 0 || contourfaces < 2;
 
-    public static int ContourFaceCount(std.aj* tags)
+    public static int ContourFaceCount(std.vector_int* tags)
     {
         int count = 0;
-        for (uint f = 0; f < byb(tags); f++)
+        for (uint f = 0; f < IntVectorSize(tags); f++)
         {
-            if (*byd(tags, f) >= 0)
+            if (*IntVectorAt(tags, f) >= 0)
             {
                 count++;
             }
@@ -819,7 +819,7 @@ internal static unsafe partial class Module
     /// The region of face f: the points of the cell as near to f as to any other separating face,
     /// a convex cell whose faces tagged SheetTag - g are where it meets the region of face g.
     /// </summary>
-    public static void FaceRegion(std.dl* faces, std.cg* planes, std.aj* tags, int f, std.dl** rfaces, std.cg** rplanes, std.aj** rtags)
+    public static void FaceRegion(std.vector_vector_float* faces, std.vector_float* planes, std.vector_int* tags, int f, std.vector_vector_float** rfaces, std.vector_float** rplanes, std.vector_int** rtags)
     {
         int facenum = (int)CellFaceCount(tags);
         int contourfaces = ContourFaceCount(tags);
@@ -827,20 +827,20 @@ internal static unsafe partial class Module
         NewCell(rfaces, rplanes, rtags);
         for (int g = 0; g < facenum; g++)
         {
-            AddCellFace(*rfaces, *rplanes, *rtags, bxv(cjc(faces, (uint)g), 0u), (int)(bxu(cjc(faces, (uint)g)) / 3u), bxv(planes, (uint)(g * 4)), *byd(tags, (uint)g));
+            AddCellFace(*rfaces, *rplanes, *rtags, FloatVectorAt(FloatVectorVectorAt(faces, (uint)g), 0u), (int)(FloatVectorSize(FloatVectorVectorAt(faces, (uint)g)) / 3u), FloatVectorAt(planes, (uint)(g * 4)), *IntVectorAt(tags, (uint)g));
         }
 
         for (int g = 0; g < facenum; g++)
         {
-            if (g == f || !FaceSeparates(*byd(tags, (uint)g), contourfaces))
+            if (g == f || !FaceSeparates(*IntVectorAt(tags, (uint)g), contourfaces))
             {
                 continue;
             }
 
-            BisectorHalfSpace(bxv(planes, (uint)(f * 4)), bxv(planes, (uint)(g * 4)), half);
-            std.dl* nfaces;
-            std.cg* nplanes;
-            std.aj* ntags;
+            BisectorHalfSpace(FloatVectorAt(planes, (uint)(f * 4)), FloatVectorAt(planes, (uint)(g * 4)), half);
+            std.vector_vector_float* nfaces;
+            std.vector_float* nplanes;
+            std.vector_int* ntags;
             NewCell(&nfaces, &nplanes, &ntags);
             ClipCell(*rfaces, *rplanes, *rtags, half, SheetTag - g, nfaces, nplanes, ntags);
             DeleteCell(*rfaces, *rplanes, *rtags);
@@ -857,12 +857,12 @@ internal static unsafe partial class Module
     /// seams) and their sides the seams (maseam: start and end junction; each seam found again
     /// from its junction and direction by FindSeamAtJunction).
     /// </summary>
-    public static void GenerateMedialAxis(std.dl* faces, std.cg* planes, std.aj* tags, int facenum, float* subver, int subvernum, int* majptnum, float** majpt, int* maseamnum, int** maseam, MapArraySR* doubleface2sheet, int** seamonsheetnum, int*** seamonsheet, float** sheettab, int** ver2jpt)
+    public static void GenerateMedialAxis(std.vector_vector_float* faces, std.vector_float* planes, std.vector_int* tags, int facenum, float* subver, int subvernum, int* majptnum, float** majpt, int* maseamnum, int** maseam, MapArraySR* doubleface2sheet, int** seamonsheetnum, int*** seamonsheet, float** sheettab, int** ver2jpt)
     {
-        std.ge* junctions = (std.ge*)@new(16u);
-        std.gd* seams = (std.gd*)@new(16u);
-        std.cg* sheetplanes = (std.cg*)@new(16u);
-        std.ak* sheetseams = (std.ak*)@new(16u);
+        std.vector_MAJunctionPoint* junctions = (std.vector_MAJunctionPoint*)@new(16u);
+        std.vector_MASeam* seams = (std.vector_MASeam*)@new(16u);
+        std.vector_float* sheetplanes = (std.vector_float*)@new(16u);
+        std.vector_vector_int* sheetseams = (std.vector_vector_int*)@new(16u);
         int* table = (int*)NewArray((uint)(facenum * facenum * 4) + 4u);
         for (int i = 0; i < facenum * facenum; i++)
         {
@@ -874,44 +874,44 @@ internal static unsafe partial class Module
         float* dir = stackalloc float[3];
         for (int f = 0; f < facenum; f++)
         {
-            if (!FaceSeparates(*byd(tags, (uint)f), contourfaces))
+            if (!FaceSeparates(*IntVectorAt(tags, (uint)f), contourfaces))
             {
                 continue;
             }
 
-            std.dl* rfaces;
-            std.cg* rplanes;
-            std.aj* rtags;
+            std.vector_vector_float* rfaces;
+            std.vector_float* rplanes;
+            std.vector_int* rtags;
             FaceRegion(faces, planes, tags, f, &rfaces, &rplanes, &rtags);
             for (uint rf = 0; rf < CellFaceCount(rtags); rf++)
             {
-                int g = SheetTag - *byd(rtags, rf);
+                int g = SheetTag - *IntVectorAt(rtags, rf);
                 if (g <= f || g >= facenum)
                 {
                     continue;
                 }
 
-                std.cg* poly = cjc(rfaces, rf);
-                int n = (int)(bxu(poly) / 3u);
-                if (n < 3 || PolygonArea(bxv(poly, 0u), n) <= apl * apl)
+                std.vector_float* poly = FloatVectorVectorAt(rfaces, rf);
+                int n = (int)(FloatVectorSize(poly) / 3u);
+                if (n < 3 || PolygonArea(FloatVectorAt(poly, 0u), n) <= PointEqualTolerance * PointEqualTolerance)
                 {
                     continue;
                 }
 
-                int sheet = (int)(bxu(sheetplanes) / 4u);
+                int sheet = (int)(FloatVectorSize(sheetplanes) / 4u);
                 table[f * facenum + g] = sheet;
                 table[g * facenum + f] = sheet;
-                BisectorHalfSpace(bxv(planes, (uint)(f * 4)), bxv(planes, (uint)(g * 4)), sheetplane);
+                BisectorHalfSpace(FloatVectorAt(planes, (uint)(f * 4)), FloatVectorAt(planes, (uint)(g * 4)), sheetplane);
                 for (int i = 0; i < 4; i++)
                 {
                     FloatVectorPushBack(sheetplanes, sheetplane[i]);
                 }
 
-                std.aj* onsheet = byi(sheetseams, GrowIntVectorVector(sheetseams, (uint)sheet + 1u));
+                std.vector_int* onsheet = IntVectorVectorAt(sheetseams, GrowIntVectorVector(sheetseams, (uint)sheet + 1u));
                 int* corner = (int*)NewArray((uint)(n * 4));
                 for (int i = 0; i < n; i++)
                 {
-                    corner[i] = AddJunctionPoint(junctions, bxv(poly, (uint)(i * 3)), planes, tags, facenum);
+                    corner[i] = AddJunctionPoint(junctions, FloatVectorAt(poly, (uint)(i * 3)), planes, tags, facenum);
                 }
 
                 for (int i = 0; i < n; i++)
@@ -923,19 +923,19 @@ internal static unsafe partial class Module
                         continue;
                     }
 
-                    dop((float*)div(junctions, (uint)j0), (float*)div(junctions, (uint)j1), dir);
-                    dou(dir);
+                    VectorFromTo((float*)JunctionPointsAt(junctions, (uint)j0), (float*)JunctionPointsAt(junctions, (uint)j1), dir);
+                    NormalizeVector(dir);
                     int seam = FindSeamAtJunction(j0, dir, junctions, seams);
-                    if (seam < 0 || *(int*)djb(seams, (uint)seam) + *(int*)((nint)djb(seams, (uint)seam) + 4) != j0 + j1 || (*(int*)djb(seams, (uint)seam) != j0 && *(int*)djb(seams, (uint)seam) != j1))
+                    if (seam < 0 || *(int*)SeamsAt(seams, (uint)seam) + *(int*)((nint)SeamsAt(seams, (uint)seam) + 4) != j0 + j1 || (*(int*)SeamsAt(seams, (uint)seam) != j0 && *(int*)SeamsAt(seams, (uint)seam) != j1))
                     {
                         seam = AddSeam(junctions, seams, j0, j1, dir);
                     }
 
-                    MASeam* found = djb(seams, (uint)seam);
-                    bye((std.aj*)((nint)found + 20), &sheet);
-                    *(int*)((nint)found + 36) = (int)byb((std.aj*)((nint)found + 20));
+                    MASeam* found = SeamsAt(seams, (uint)seam);
+                    IntVectorPushBack((std.vector_int*)((nint)found + 20), &sheet);
+                    *(int*)((nint)found + 36) = (int)IntVectorSize((std.vector_int*)((nint)found + 20));
                     *(int*)((nint)found + 40) = (*(int*)((nint)found + 36) == 1) ? 1 : 0;
-                    bye(onsheet, &seam);
+                    IntVectorPushBack(onsheet, &seam);
                 }
 
                 DeleteArray(corner);
@@ -951,7 +951,7 @@ internal static unsafe partial class Module
         *majpt = (float*)NewArray((uint)(jptnum * 12) + 4u);
         for (int j = 0; j < jptnum; j++)
         {
-            memcpy(*majpt + j * 3, div(junctions, (uint)j), 12u);
+            memcpy(*majpt + j * 3, JunctionPointsAt(junctions, (uint)j), 12u);
         }
 
         int seamnum = (int)SeamsSize(seams);
@@ -959,18 +959,18 @@ internal static unsafe partial class Module
         *maseam = (int*)NewArray((uint)(seamnum * 8) + 4u);
         for (int s = 0; s < seamnum; s++)
         {
-            (*maseam)[s * 2] = *(int*)djb(seams, (uint)s);
-            (*maseam)[s * 2 + 1] = *(int*)((nint)djb(seams, (uint)s) + 4);
+            (*maseam)[s * 2] = *(int*)SeamsAt(seams, (uint)s);
+            (*maseam)[s * 2 + 1] = *(int*)((nint)SeamsAt(seams, (uint)s) + 4);
         }
 
-        int sheetnum = (int)(bxu(sheetplanes) / 4u);
+        int sheetnum = (int)(FloatVectorSize(sheetplanes) / 4u);
         GrowIntVectorVector(sheetseams, (uint)sheetnum);
         *seamonsheetnum = (int*)NewArray((uint)(sheetnum * 4) + 4u);
         int* sheetarrays = (int*)NewArray((uint)(sheetnum * 4) + 4u);
         for (int s = 0; s < sheetnum; s++)
         {
-            (*seamonsheetnum)[s] = (int)byb(byi(sheetseams, (uint)s));
-            sheetarrays[s] = (int)CopyInts(byi(sheetseams, (uint)s));
+            (*seamonsheetnum)[s] = (int)IntVectorSize(IntVectorVectorAt(sheetseams, (uint)s));
+            sheetarrays[s] = (int)CopyInts(IntVectorVectorAt(sheetseams, (uint)s));
         }
 
         *seamonsheet = (int**)sheetarrays;
@@ -981,7 +981,7 @@ internal static unsafe partial class Module
             (*ver2jpt)[v] = -1;
             for (int j = 0; j < jptnum; j++)
             {
-                if (pointEqualSphere(subver + v * 3, *majpt + j * 3, apl * 10f))
+                if (pointEqualSphere(subver + v * 3, *majpt + j * 3, PointEqualTolerance * 10f))
                 {
                     (*ver2jpt)[v] = j;
                     break;
@@ -1003,7 +1003,7 @@ internal static unsafe partial class Module
     {
         float* sum = stackalloc float[3];
         PolygonNormal(poly, n, sum);
-        return dot(sum) / 2f;
+        return VectorLength(sum) / 2f;
     }
 
     /// <summary>
@@ -1017,52 +1017,52 @@ internal static unsafe partial class Module
         sum[0] = sum[1] = sum[2] = 0f;
         for (int i = 1; i + 1 < n; i++)
         {
-            dop(poly, poly + i * 3, e1);
-            dop(poly, poly + (i + 1) * 3, e2);
-            doy(e1, e2, cross);
-            dos(sum, cross, sum);
+            VectorFromTo(poly, poly + i * 3, e1);
+            VectorFromTo(poly, poly + (i + 1) * 3, e2);
+            CrossProduct(e1, e2, cross);
+            AddVector(sum, cross, sum);
         }
     }
 
     /// <summary>
-    /// The junction point at pt (one within ten times apl is the same point): a new one lists the
+    /// The junction point at pt (one within ten times PointEqualTolerance is the same point): a new one lists the
     /// faces it is equally near to, as near as to any.
     /// </summary>
-    public static int AddJunctionPoint(std.ge* junctions, float* pt, std.cg* planes, std.aj* tags, int facenum)
+    public static int AddJunctionPoint(std.vector_MAJunctionPoint* junctions, float* pt, std.vector_float* planes, std.vector_int* tags, int facenum)
     {
         int count = (int)JunctionPointsSize(junctions);
         for (int j = 0; j < count; j++)
         {
-            if (pointEqualSphere((float*)div(junctions, (uint)j), pt, apl * 10f))
+            if (pointEqualSphere((float*)JunctionPointsAt(junctions, (uint)j), pt, PointEqualTolerance * 10f))
             {
                 return j;
             }
         }
 
         MAJunctionPoint* point = (MAJunctionPoint*)@new(44u);
-        bxx((std.aj*)((nint)point + 12));
-        bxx((std.aj*)((nint)point + 28));
+        IntVectorConstruct((std.vector_int*)((nint)point + 12));
+        IntVectorConstruct((std.vector_int*)((nint)point + 28));
         memcpy(point, pt, 12u);
         int contourfaces = ContourFaceCount(tags);
         float nearest = float.MaxValue;
         for (int f = 0; f < facenum; f++)
         {
-            if (FaceSeparates(*byd(tags, (uint)f), contourfaces))
+            if (FaceSeparates(*IntVectorAt(tags, (uint)f), contourfaces))
             {
-                nearest = Math.Min(nearest, -PlaneDistance(bxv(planes, (uint)(f * 4)), pt));
+                nearest = Math.Min(nearest, -PlaneDistance(FloatVectorAt(planes, (uint)(f * 4)), pt));
             }
         }
 
         for (int f = 0; f < facenum; f++)
         {
-            if (FaceSeparates(*byd(tags, (uint)f), contourfaces) && dol(-PlaneDistance(bxv(planes, (uint)(f * 4)), pt), nearest, ro * 10f))
+            if (FaceSeparates(*IntVectorAt(tags, (uint)f), contourfaces) && NearlyEqual(-PlaneDistance(FloatVectorAt(planes, (uint)(f * 4)), pt), nearest, PlaneDistanceTolerance * 10f))
             {
-                bye((std.aj*)((nint)point + 12), &f);
+                IntVectorPushBack((std.vector_int*)((nint)point + 12), &f);
             }
         }
 
         JunctionPointsPushBack(junctions, point);
-        dib(point);
+        MAJunctionPointDestruct(point);
         delete(point);
         return count;
     }
@@ -1072,7 +1072,7 @@ internal static unsafe partial class Module
     /// sheets 20, how many sheets 36 and whether it lies on the cell's boundary 40), listed at j0
     /// as leaving (0) and at j1 as arriving (1).
     /// </summary>
-    public static int AddSeam(std.ge* junctions, std.gd* seams, int j0, int j1, float* dir)
+    public static int AddSeam(std.vector_MAJunctionPoint* junctions, std.vector_MASeam* seams, int j0, int j1, float* dir)
     {
         MASeam* seam = MASeamConstruct((MASeam*)@new(44u));
         *(int*)seam = j0;
@@ -1084,22 +1084,22 @@ internal static unsafe partial class Module
         delete(seam);
         int leaving = 0;
         int arriving = 1;
-        bye((std.aj*)((nint)div(junctions, (uint)j0) + 28), &index);
-        bye((std.aj*)((nint)div(junctions, (uint)j0) + 28), &leaving);
-        bye((std.aj*)((nint)div(junctions, (uint)j1) + 28), &index);
-        bye((std.aj*)((nint)div(junctions, (uint)j1) + 28), &arriving);
+        IntVectorPushBack((std.vector_int*)((nint)JunctionPointsAt(junctions, (uint)j0) + 28), &index);
+        IntVectorPushBack((std.vector_int*)((nint)JunctionPointsAt(junctions, (uint)j0) + 28), &leaving);
+        IntVectorPushBack((std.vector_int*)((nint)JunctionPointsAt(junctions, (uint)j1) + 28), &index);
+        IntVectorPushBack((std.vector_int*)((nint)JunctionPointsAt(junctions, (uint)j1) + 28), &arriving);
         return index;
     }
 
     /// <summary>
     /// Appends a copy of the junction point, growing the list by half past its capacity.
     /// </summary>
-    public static void JunctionPointsPushBack(std.ge* vector, MAJunctionPoint* point)
+    public static void JunctionPointsPushBack(std.vector_MAJunctionPoint* vector, MAJunctionPoint* point)
     {
         uint size = JunctionPointsSize(vector);
         if (size == JunctionPointsCapacity(vector))
         {
-            std.ge* grown = (std.ge*)@new(16u);
+            std.vector_MAJunctionPoint* grown = (std.vector_MAJunctionPoint*)@new(16u);
             JunctionPointsBuy(grown, size + size / 2u + 1u);
             MAJunctionPoint* first = (MAJunctionPoint*)*(int*)((nint)vector + 4);
             MAJunctionPoint* last = (MAJunctionPoint*)*(int*)((nint)vector + 8);
@@ -1112,12 +1112,12 @@ internal static unsafe partial class Module
         *(int*)((nint)vector + 8) = (int)JunctionPointsFill(vector, (MAJunctionPoint*)*(int*)((nint)vector + 8), 1u, point);
     }
 
-    public static void SeamsPushBack(std.gd* vector, MASeam* seam)
+    public static void SeamsPushBack(std.vector_MASeam* vector, MASeam* seam)
     {
         uint size = SeamsSize(vector);
         if (size == SeamsCapacity(vector))
         {
-            std.gd* grown = (std.gd*)@new(16u);
+            std.vector_MASeam* grown = (std.vector_MASeam*)@new(16u);
             SeamsBuy(grown, size + size / 2u + 1u);
             MASeam* first = (MASeam*)*(int*)((nint)vector + 4);
             MASeam* last = (MASeam*)*(int*)((nint)vector + 8);
@@ -1132,7 +1132,7 @@ internal static unsafe partial class Module
 
     /// <summary>
     /// Frees what the last computation made: each subspace's arrays, the plain arrays and the
-    /// partition, and the handle at 20 through cis; no subspaces are left.
+    /// partition, and the handle at 20 through FreeSubspaceRecords; no subspaces are left.
     /// </summary>
     public static void ReleaseComputation(Ctr2SufManager* a)
     {
@@ -1153,7 +1153,7 @@ internal static unsafe partial class Module
 
         }
 
-        cis(a);
+        FreeSubspaceRecords(a);
         foreach (int field in new[] { 172, 256, 264, 280, 284, 292, 296 })
         {
             if (*(int*)((nint)a + field) != 0)
@@ -1194,18 +1194,18 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// The one-subspace mode: on or off through bsl; the value input of the window's MainFrm (24)
-    /// then runs over the subspaces (maximum from bsn), and the view is redrawn.
+    /// The one-subspace mode: on or off through GLWindowSetOneSubspaceMode; the value input of the window's MainFrm (24)
+    /// then runs over the subspaces (maximum from GLWindowSubspaceCount), and the view is redrawn.
     /// </summary>
-    public static void bsf(GLWindow* _this, [MarshalAs(UnmanagedType.U1)] bool onespacemode)
+    public static void ApplyOneSubspaceMode(GLWindow* _this, [MarshalAs(UnmanagedType.U1)] bool onespacemode)
     {
-        bsl(_this, onespacemode);
-        Fl_Widget* window = (Fl_Widget*)btp((Fl_Widget*)_this);
-        if (window != null && bua(window) != null)
+        GLWindowSetOneSubspaceMode(_this, onespacemode);
+        Fl_Widget* window = (Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this);
+        if (window != null && Fl_Widget_UserData(window) != null)
         {
-            Fl_Valuator* input = (Fl_Valuator*)(*(int*)((nint)bua(window) + 24));
-            int count = bsn(_this);
-            buk(input, (count > 0) ? count - 1 : 0);
+            Fl_Valuator* input = (Fl_Valuator*)(*(int*)((nint)Fl_Widget_UserData(window) + 24));
+            int count = GLWindowSubspaceCount(_this);
+            Fl_Valuator_Maximum(input, (count > 0) ? count - 1 : 0);
             Fl_Valuator_Value(input, *(int*)(*(int*)((nint)_this + 152) + 472));
         }
 

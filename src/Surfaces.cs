@@ -11,13 +11,13 @@ using System.Runtime.InteropServices;
 ///
 /// The Mesh (416 bytes): face count 0, faces 4 (three vertices each), face materials 8 (front and
 /// back), face normals 12, vertex normals 16, outline edge count 20 and edges 24 (the contour and
-/// non-manifold edges, two vertices each; eem draws them), each face's subspace 28 and part 32,
+/// non-manifold edges, two vertices each; DrawMeshOutline draws them), each face's subspace 28 and part 32,
 /// vertex count 48, vertex kinds 52 (0 inner, 1 on a contour, 2 on a non-manifold curve), vertex
 /// coordinates 56; the lists behind them: vertices 60, faces 100, face materials 116, face
 /// subspaces 132, face parts 148, vertex kinds 164; the parts (material pairs, lower * 65536 +
-/// higher) 80 and the current part 96 (efb cycles it), the smoothing step 180 (edq), the smoothing
-/// neighbours 184 and weights 200 (edu); the display flags 316..322, the view 324..336, and the
-/// point lists 356, 380/388 and 400 that ees draws.
+/// higher) 80 and the current part 96 (MeshNextPart cycles it), the smoothing step 180 (SetMeshSmoothingStep), the smoothing
+/// neighbours 184 and weights 200 (MeshComputeSmoothingWeights); the display flags 316..322, the view 324..336, and the
+/// point lists 356, 380/388 and 400 that MeshDraw draws.
 /// </summary>
 internal static unsafe partial class Module
 {
@@ -31,16 +31,16 @@ internal static unsafe partial class Module
     /// <summary>
     /// The Mesh's destructor: its lists and arrays.
     /// </summary>
-    public static void efd(Mesh* a)
+    public static void MeshDestruct(Mesh* a)
     {
-        FloatVectorTidy((std.cg*)((nint)a + 60));
+        FloatVectorTidy((std.vector_float*)((nint)a + 60));
         foreach (int list in new[] { 80, 100, 116, 132, 148, 164, 356, 400 })
         {
-            bxy((std.aj*)((nint)a + list));
+            IntVectorTidy((std.vector_int*)((nint)a + list));
         }
 
-        IntVectorVectorTidy((std.ak*)((nint)a + 184));
-        FloatVectorTidy((std.cg*)((nint)a + 200));
+        IntVectorVectorTidy((std.vector_vector_int*)((nint)a + 184));
+        FloatVectorTidy((std.vector_float*)((nint)a + 200));
         foreach (int array in new[] { 12, 16, 24, 380 })
         {
             if (*(int*)((nint)a + array) != 0)
@@ -58,15 +58,15 @@ internal static unsafe partial class Module
     /// </summary>
     public static void MeshSync(Mesh* a)
     {
-        std.cg* vers = (std.cg*)((nint)a + 60);
-        *(int*)((nint)a + 48) = (int)(bxu(vers) / 3u);
-        *(int*)((nint)a + 56) = (bxu(vers) == 0u) ? 0 : (int)bxv(vers, 0u);
-        *(int*)((nint)a + 0) = (int)(byb((std.aj*)((nint)a + 100)) / 3u);
-        *(int*)((nint)a + 4) = (int)byd((std.aj*)((nint)a + 100), 0u);
-        *(int*)((nint)a + 8) = (int)byd((std.aj*)((nint)a + 116), 0u);
-        *(int*)((nint)a + 28) = (int)byd((std.aj*)((nint)a + 132), 0u);
-        *(int*)((nint)a + 32) = (int)byd((std.aj*)((nint)a + 148), 0u);
-        *(int*)((nint)a + 52) = (int)byd((std.aj*)((nint)a + 164), 0u);
+        std.vector_float* vers = (std.vector_float*)((nint)a + 60);
+        *(int*)((nint)a + 48) = (int)(FloatVectorSize(vers) / 3u);
+        *(int*)((nint)a + 56) = (FloatVectorSize(vers) == 0u) ? 0 : (int)FloatVectorAt(vers, 0u);
+        *(int*)((nint)a + 0) = (int)(IntVectorSize((std.vector_int*)((nint)a + 100)) / 3u);
+        *(int*)((nint)a + 4) = (int)IntVectorAt((std.vector_int*)((nint)a + 100), 0u);
+        *(int*)((nint)a + 8) = (int)IntVectorAt((std.vector_int*)((nint)a + 116), 0u);
+        *(int*)((nint)a + 28) = (int)IntVectorAt((std.vector_int*)((nint)a + 132), 0u);
+        *(int*)((nint)a + 32) = (int)IntVectorAt((std.vector_int*)((nint)a + 148), 0u);
+        *(int*)((nint)a + 52) = (int)IntVectorAt((std.vector_int*)((nint)a + 164), 0u);
         int vernum = *(int*)((nint)a + 48);
         int facenum = *(int*)a;
         foreach (int array in new[] { 12, 16 })
@@ -87,25 +87,25 @@ internal static unsafe partial class Module
         for (int f = 0; f < facenum; f++)
         {
             float* n = facenormals + f * 3;
-            dop(ver + faces[f * 3] * 3, ver + faces[f * 3 + 1] * 3, e1);
-            dop(ver + faces[f * 3] * 3, ver + faces[f * 3 + 2] * 3, e2);
-            doy(e1, e2, n);
+            VectorFromTo(ver + faces[f * 3] * 3, ver + faces[f * 3 + 1] * 3, e1);
+            VectorFromTo(ver + faces[f * 3] * 3, ver + faces[f * 3 + 2] * 3, e2);
+            CrossProduct(e1, e2, n);
             for (int k = 0; k < 3; k++)
             {
-                dos(vernormals + faces[f * 3 + k] * 3, n, vernormals + faces[f * 3 + k] * 3);
+                AddVector(vernormals + faces[f * 3 + k] * 3, n, vernormals + faces[f * 3 + k] * 3);
             }
 
-            if (dot(n) > 0f)
+            if (VectorLength(n) > 0f)
             {
-                dou(n);
+                NormalizeVector(n);
             }
         }
 
         for (int v = 0; v < vernum; v++)
         {
-            if (dot(vernormals + v * 3) > 0f)
+            if (VectorLength(vernormals + v * 3) > 0f)
             {
-                dou(vernormals + v * 3);
+                NormalizeVector(vernormals + v * 3);
             }
         }
 
@@ -133,18 +133,18 @@ internal static unsafe partial class Module
         // A direction unlikely to pass exactly through a vertex.
         float ux = 0.8191520f;
         float uy = 0.5735764f;
-        float qx = don(pt, xaxis);
-        float qy = don(pt, yaxis);
+        float qx = DotProduct(pt, xaxis);
+        float qy = DotProduct(pt, yaxis);
         float best = float.MaxValue;
         int material = 0;
         for (int e = 0; e < edgenum; e++)
         {
             float* v0 = vers + edges[e * 4] * 3;
             float* v1 = vers + edges[e * 4 + 1] * 3;
-            float ax = don(v0, xaxis) - qx;
-            float ay = don(v0, yaxis) - qy;
-            float bx = don(v1, xaxis) - qx;
-            float by = don(v1, yaxis) - qy;
+            float ax = DotProduct(v0, xaxis) - qx;
+            float ay = DotProduct(v0, yaxis) - qy;
+            float bx = DotProduct(v1, xaxis) - qx;
+            float by = DotProduct(v1, yaxis) - qy;
             float ex = bx - ax;
             float ey = by - ay;
             float denom = ux * ey - uy * ex;
@@ -176,37 +176,37 @@ internal static unsafe partial class Module
     public static void WallPlane(float* pa, float* pb, float* inward, float* plane)
     {
         float* edge = stackalloc float[3];
-        dop(pa, pb, edge);
-        doy(edge, inward, plane);
-        dou(plane);
-        plane[3] = don(plane, pa);
+        VectorFromTo(pa, pb, edge);
+        CrossProduct(edge, inward, plane);
+        NormalizeVector(plane);
+        plane[3] = DotProduct(plane, pa);
     }
 
     /// <summary>
     /// Adds a surface polygon: its points, then its start, count, front and back materials,
     /// subspace and the number of its points that are contour vertices (its first two for a wall).
     /// </summary>
-    public static void AddSurfacePolygon(std.cg* points, std.aj* polys, float* poly, int n, int front, int back, int subspace, int contourpoints)
+    public static void AddSurfacePolygon(std.vector_float* points, std.vector_int* polys, float* poly, int n, int front, int back, int subspace, int contourpoints)
     {
-        int start = (int)(bxu(points) / 3u);
+        int start = (int)(FloatVectorSize(points) / 3u);
         for (int i = 0; i < n * 3; i++)
         {
             FloatVectorPushBack(points, poly[i]);
         }
 
-        bye(polys, &start);
-        bye(polys, &n);
-        bye(polys, &front);
-        bye(polys, &back);
-        bye(polys, &subspace);
-        bye(polys, &contourpoints);
+        IntVectorPushBack(polys, &start);
+        IntVectorPushBack(polys, &n);
+        IntVectorPushBack(polys, &front);
+        IntVectorPushBack(polys, &back);
+        IntVectorPushBack(polys, &subspace);
+        IntVectorPushBack(polys, &contourpoints);
     }
 
     /// <summary>
     /// The surface of subspace s from its record: the walls of its separating contour faces' edges
     /// and the parts of its sheets with two materials.
     /// </summary>
-    public static void BuildSubspaceSurface(Ctr2SufManager* a, int s, std.cg* points, std.aj* polys)
+    public static void BuildSubspaceSurface(Ctr2SufManager* a, int s, std.vector_float* points, std.vector_int* polys)
     {
         int* r = (int*)(*(int*)((nint)a + 20) + s * SubspaceRecordSize);
         int planenum = *(int*)((nint)a + 168);
@@ -224,7 +224,7 @@ internal static unsafe partial class Module
         }
 
         float* box = (float*)*(int*)((nint)a + 280);
-        float reach = dot(box, box + 3) * 2f;
+        float reach = PointDistance(box, box + 3) * 2f;
         float* inward = stackalloc float[3];
         float* half = stackalloc float[4];
         float* poly = (float*)NewArray(4096u * 12u);
@@ -259,8 +259,8 @@ internal static unsafe partial class Module
                 float* pb = subver + e[1] * 3;
                 memcpy(poly, pa, 12u);
                 memcpy(poly + 3, pb, 12u);
-                dok(pb, inward, reach, poly + 6);
-                dok(pa, inward, reach, poly + 9);
+                PointOnRay(pb, inward, reach, poly + 6);
+                PointOnRay(pa, inward, reach, poly + 9);
                 int n = 4;
                 for (int g = 0; g < facenum && n >= 3; g++)
                 {
@@ -274,17 +274,17 @@ internal static unsafe partial class Module
                     }
                 }
 
-                if (n < 3 || PolygonArea(poly, n) <= apl * apl)
+                if (n < 3 || PolygonArea(poly, n) <= PointEqualTolerance * PointEqualTolerance)
                 {
                     continue;
                 }
 
                 // The front is the side the polygon's normal points to: the edge's left material
                 // when that side is its left within the plane.
-                dop(pa, pb, edge);
-                doy(param + source[f] * 4, edge, left);
-                doy(edge, inward, normal);
-                bool leftfront = don(normal, left) > 0f;
+                VectorFromTo(pa, pb, edge);
+                CrossProduct(param + source[f] * 4, edge, left);
+                CrossProduct(edge, inward, normal);
+                bool leftfront = DotProduct(normal, left) > 0f;
                 AddSurfacePolygon(points, polys, poly, n, leftfront ? e[2] : e[3], leftfront ? e[3] : e[2], s, 2);
             }
         }
@@ -318,7 +318,7 @@ internal static unsafe partial class Module
             // Front toward face f: against the sheet plane's normal.
             float* sheetplane = (float*)r[18] + sheet * 4;
             PolygonNormal(poly, n, normal);
-            if (don(normal, sheetplane) > 0f)
+            if (DotProduct(normal, sheetplane) > 0f)
             {
                 ReversePolygon(poly, n);
             }
@@ -343,7 +343,7 @@ internal static unsafe partial class Module
 
     /// <summary>
     /// The polygon of a sheet, in order: its seams chained into a cycle of seam uses (each use,
-    /// with its start and end junction, seam and direction in five ints), which eco turns into the
+    /// with its start and end junction, seam and direction in five ints), which GetRegionJunctionCycles turns into the
     /// cycle of junction points. Returns the point count.
     /// </summary>
     public static int SheetPolygon(int* r, int sheet, float* poly)
@@ -357,18 +357,18 @@ internal static unsafe partial class Module
             return 0;
         }
 
-        std.aj* uses = (std.aj*)@new(16u);
+        std.vector_int* uses = (std.vector_int*)@new(16u);
         sheetRegion* region = (sheetRegion*)@new(32u);
-        std.ak* cycles = (std.ak*)@new(16u);
-        byg((std.ak*)region, 1u);
-        byg((std.ak*)((nint)region + 16), 1u);
+        std.vector_vector_int* cycles = (std.vector_vector_int*)@new(16u);
+        IntVectorVectorResize((std.vector_vector_int*)region, 1u);
+        IntVectorVectorResize((std.vector_vector_int*)((nint)region + 16), 1u);
         int zero = 0;
-        bye(byi((std.ak*)((nint)region + 16), 0u), &zero);
+        IntVectorPushBack(IntVectorVectorAt((std.vector_vector_int*)((nint)region + 16), 0u), &zero);
         bool* used = stackalloc bool[count];
         int at = maseam[seams[0] * 2 + 1];
         int start = maseam[seams[0] * 2];
         used[0] = true;
-        AddSeamUse(uses, byi((std.ak*)region, 0u), start, at, seams[0]);
+        AddSeamUse(uses, IntVectorVectorAt((std.vector_vector_int*)region, 0u), start, at, seams[0]);
         for (int step = 1; step < count && at != start; step++)
         {
             int next = -1;
@@ -388,19 +388,19 @@ internal static unsafe partial class Module
             used[next] = true;
             int from = at;
             at = (maseam[seams[next] * 2] == at) ? maseam[seams[next] * 2 + 1] : maseam[seams[next] * 2];
-            AddSeamUse(uses, byi((std.ak*)region, 0u), from, at, seams[next]);
+            AddSeamUse(uses, IntVectorVectorAt((std.vector_vector_int*)region, 0u), from, at, seams[next]);
         }
 
-        eco(region, uses, 0, cycles);
-        int n = (int)byb(byi(cycles, 0u));
+        GetRegionJunctionCycles(region, uses, 0, cycles);
+        int n = (int)IntVectorSize(IntVectorVectorAt(cycles, 0u));
         for (int i = 0; i < n; i++)
         {
-            memcpy(poly + i * 3, majpt + *byd(byi(cycles, 0u), (uint)i) * 3, 12u);
+            memcpy(poly + i * 3, majpt + *IntVectorAt(IntVectorVectorAt(cycles, 0u), (uint)i) * 3, 12u);
         }
 
-        bxy(uses);
-        IntVectorVectorDestruct((std.ak*)region);
-        IntVectorVectorDestruct((std.ak*)((nint)region + 16));
+        IntVectorTidy(uses);
+        IntVectorVectorDestruct((std.vector_vector_int*)region);
+        IntVectorVectorDestruct((std.vector_vector_int*)((nint)region + 16));
         IntVectorVectorDestruct(cycles);
         delete(uses);
         delete(region);
@@ -408,16 +408,16 @@ internal static unsafe partial class Module
         return (at == start) ? n : 0;
     }
 
-    public static void AddSeamUse(std.aj* uses, std.aj* cycle, int from, int to, int seam)
+    public static void AddSeamUse(std.vector_int* uses, std.vector_int* cycle, int from, int to, int seam)
     {
-        int id = (int)(byb(uses) / 5u);
+        int id = (int)(IntVectorSize(uses) / 5u);
         int reversed = 0;
-        bye(uses, &from);
-        bye(uses, &to);
-        bye(uses, &seam);
-        bye(uses, &reversed);
-        bye(uses, &id);
-        bye(cycle, &id);
+        IntVectorPushBack(uses, &from);
+        IntVectorPushBack(uses, &to);
+        IntVectorPushBack(uses, &seam);
+        IntVectorPushBack(uses, &reversed);
+        IntVectorPushBack(uses, &id);
+        IntVectorPushBack(cycle, &id);
     }
 
     /// <summary>
@@ -425,11 +425,11 @@ internal static unsafe partial class Module
     /// each piece then carries one material from each face (MaterialOnPlane at its centre), and the
     /// pieces where they differ are surface, front toward face f.
     /// </summary>
-    public static void CutSheetAndKeepTwoMaterials(Ctr2SufManager* a, int* r, float* poly, int n, int f, int g, int* source, float* faceplanes, int s, std.cg* points, std.aj* polys)
+    public static void CutSheetAndKeepTwoMaterials(Ctr2SufManager* a, int* r, float* poly, int n, int f, int g, int* source, float* faceplanes, int s, std.vector_float* points, std.vector_int* polys)
     {
-        std.dl* pieces = (std.dl*)@new(16u);
-        std.dl* next = (std.dl*)@new(16u);
-        std.cg* first = FloatVectorVectorAppend(pieces);
+        std.vector_vector_float* pieces = (std.vector_vector_float*)@new(16u);
+        std.vector_vector_float* next = (std.vector_vector_float*)@new(16u);
+        std.vector_float* first = FloatVectorVectorAppend(pieces);
         for (int i = 0; i < n * 3; i++)
         {
             FloatVectorPushBack(first, poly[i]);
@@ -464,22 +464,22 @@ internal static unsafe partial class Module
                     flipped[k] = -wall[k];
                 }
 
-                for (uint p = 0; p < cjb(pieces); p++)
+                for (uint p = 0; p < FloatVectorVectorSize(pieces); p++)
                 {
-                    std.cg* piece = cjc(pieces, p);
-                    int m = (int)(bxu(piece) / 3u);
-                    if (!WallCrossesPiece(bxv(piece, 0u), m, wall, subver + e[0] * 3, subver + e[1] * 3))
+                    std.vector_float* piece = FloatVectorVectorAt(pieces, p);
+                    int m = (int)(FloatVectorSize(piece) / 3u);
+                    if (!WallCrossesPiece(FloatVectorAt(piece, 0u), m, wall, subver + e[0] * 3, subver + e[1] * 3))
                     {
-                        ddw(FloatVectorVectorAppend(next), piece);
+                        FloatVectorAssign(FloatVectorVectorAppend(next), piece);
                         continue;
                     }
 
                     for (int half = 0; half < 2; half++)
                     {
-                        int k = ClipPolygonByPlane(bxv(piece, 0u), m, (half == 0) ? wall : flipped, output);
-                        if (k >= 3 && PolygonArea(output, k) > apl * apl)
+                        int k = ClipPolygonByPlane(FloatVectorAt(piece, 0u), m, (half == 0) ? wall : flipped, output);
+                        if (k >= 3 && PolygonArea(output, k) > PointEqualTolerance * PointEqualTolerance)
                         {
-                            std.cg* part = FloatVectorVectorAppend(next);
+                            std.vector_float* part = FloatVectorVectorAppend(next);
                             for (int j = 0; j < k * 3; j++)
                             {
                                 FloatVectorPushBack(part, output[j]);
@@ -489,23 +489,23 @@ internal static unsafe partial class Module
                 }
 
                 FloatVectorVectorTidy(pieces);
-                std.dl* swap = pieces;
+                std.vector_vector_float* swap = pieces;
                 pieces = next;
                 next = swap;
             }
         }
 
         float* centre = stackalloc float[3];
-        for (uint p = 0; p < cjb(pieces); p++)
+        for (uint p = 0; p < FloatVectorVectorSize(pieces); p++)
         {
-            std.cg* piece = cjc(pieces, p);
-            int m = (int)(bxu(piece) / 3u);
+            std.vector_float* piece = FloatVectorVectorAt(pieces, p);
+            int m = (int)(FloatVectorSize(piece) / 3u);
             centre[0] = centre[1] = centre[2] = 0f;
             for (int i = 0; i < m; i++)
             {
                 for (int k = 0; k < 3; k++)
                 {
-                    centre[k] += *bxv(piece, (uint)(i * 3 + k)) / m;
+                    centre[k] += *FloatVectorAt(piece, (uint)(i * 3 + k)) / m;
                 }
             }
 
@@ -513,7 +513,7 @@ internal static unsafe partial class Module
             int back = (source[g] >= 0) ? MaterialOnPlane(a, source[g], centre) : 0;
             if (front != back)
             {
-                AddSurfacePolygon(points, polys, bxv(piece, 0u), m, front, back, s, 0);
+                AddSurfacePolygon(points, polys, FloatVectorAt(piece, 0u), m, front, back, s, 0);
             }
         }
 
@@ -533,8 +533,8 @@ internal static unsafe partial class Module
         float* edge = stackalloc float[3];
         float* rel = stackalloc float[3];
         float* cut = stackalloc float[3];
-        dop(pa, pb, edge);
-        float len2 = don(edge, edge);
+        VectorFromTo(pa, pb, edge);
+        float len2 = DotProduct(edge, edge);
         float smin = float.MaxValue;
         float smax = float.MinValue;
         for (int i = 0; i < m; i++)
@@ -543,11 +543,11 @@ internal static unsafe partial class Module
             float* next = piece + ((i + 1) % m) * 3;
             float dc = PlaneDistance(wall, cur);
             float dn = PlaneDistance(wall, next);
-            if (Math.Abs(dc) <= ro)
+            if (Math.Abs(dc) <= PlaneDistanceTolerance)
             {
                 memcpy(cut, cur, 12u);
             }
-            else if ((dc < 0f) != (dn < 0f) && Math.Abs(dn) > ro)
+            else if ((dc < 0f) != (dn < 0f) && Math.Abs(dn) > PlaneDistanceTolerance)
             {
                 interPt_PlaneEdge(wall, cur, next, cut);
             }
@@ -556,8 +556,8 @@ internal static unsafe partial class Module
                 continue;
             }
 
-            dop(pa, cut, rel);
-            float s = don(rel, edge) / len2;
+            VectorFromTo(pa, cut, rel);
+            float s = DotProduct(rel, edge) / len2;
             smin = Math.Min(smin, s);
             smax = Math.Max(smax, s);
         }
@@ -569,13 +569,13 @@ internal static unsafe partial class Module
 
     /// <summary>
     /// The second half of the computation: every subspace's surface polygons welded into a new
-    /// Mesh at 16 (points within ten times apl are one vertex, and a point lying on a polygon's
+    /// Mesh at 16 (points within ten times PointEqualTolerance are one vertex, and a point lying on a polygon's
     /// side is added to that side), cut into triangles, then refined and smoothed.
     /// </summary>
     public static void BuildSurfaces(Ctr2SufManager* a)
     {
-        std.cg* points = (std.cg*)@new(16u);
-        std.aj* polys = (std.aj*)@new(16u);
+        std.vector_float* points = (std.vector_float*)@new(16u);
+        std.vector_int* polys = (std.vector_int*)@new(16u);
         int subspacenum = *(int*)((nint)a + 476);
         for (int s = 0; s < subspacenum; s++)
         {
@@ -583,10 +583,10 @@ internal static unsafe partial class Module
         }
 
         Mesh* mesh = MeshConstruct((Mesh*)@new(416u));
-        std.aj* contourpairs = (std.aj*)@new(16u);
+        std.vector_int* contourpairs = (std.vector_int*)@new(16u);
         WeldSurfacePolygons(mesh, points, polys, contourpairs);
         FloatVectorDestruct(points);
-        bxy(polys);
+        IntVectorTidy(polys);
         delete(points);
         delete(polys);
         Mesh* old = (Mesh*)*(int*)((nint)a + 16);
@@ -601,16 +601,16 @@ internal static unsafe partial class Module
         {
             WriteConsoleLine("No surface: every subspace's faces carry one material only.");
             MeshSync(mesh);
-            bxy(contourpairs);
+            IntVectorTidy(contourpairs);
             delete(contourpairs);
             return;
         }
 
         RefineAndSmoothMesh(mesh, contourpairs, ContourEdgeLength(a), 0.1f, 0.5f, 4, 5);
-        bxy(contourpairs);
+        IntVectorTidy(contourpairs);
         delete(contourpairs);
         int open = OpenEdgeCount(mesh);
-        WriteConsoleLine("Surface: " + *(int*)((nint)mesh + 48) + " vertices, " + *(int*)mesh + " faces, " + byb((std.aj*)((nint)mesh + 80)) + " material pairs" + (open > 0 ? ", " + open + " open edges: these contours cannot close everywhere" : ", closed") + ".");
+        WriteConsoleLine("Surface: " + *(int*)((nint)mesh + 48) + " vertices, " + *(int*)mesh + " faces, " + IntVectorSize((std.vector_int*)((nint)mesh + 80)) + " material pairs" + (open > 0 ? ", " + open + " open edges: these contours cannot close everywhere" : ", closed") + ".");
     }
 
     public static float ContourEdgeLength(Ctr2SufManager* a)
@@ -624,7 +624,7 @@ internal static unsafe partial class Module
             int* edges = (int*)((int*)*(int*)((nint)a + 268))[p];
             for (int e = 0; e < ((int*)*(int*)((nint)a + 264))[p]; e++)
             {
-                sum += dot(vers + edges[e * 4] * 3, vers + edges[e * 4 + 1] * 3);
+                sum += PointDistance(vers + edges[e * 4] * 3, vers + edges[e * 4 + 1] * 3);
                 count++;
             }
         }
@@ -633,22 +633,22 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// Welds the polygons' points into the Mesh's vertices (points within ten times apl are one,
+    /// Welds the polygons' points into the Mesh's vertices (points within ten times PointEqualTolerance are one,
     /// found among the points sorted by x), contour points into contour vertices, adds each point
     /// that lies on a polygon's side to that side so that the parts meet edge to edge, and keeps
     /// each wall's side on its contour (two vertices) in contourpairs.
     /// </summary>
-    public static void WeldSurfacePolygons(Mesh* a, std.cg* points, std.aj* polys, std.aj* contourpairs)
+    public static void WeldSurfacePolygons(Mesh* a, std.vector_float* points, std.vector_int* polys, std.vector_int* contourpairs)
     {
-        int polynum = (int)(byb(polys) / 6u);
-        int pointnum = (int)(bxu(points) / 3u);
-        float toler = apl * 10f;
+        int polynum = (int)(IntVectorSize(polys) / 6u);
+        int pointnum = (int)(FloatVectorSize(points) / 3u);
+        float toler = PointEqualTolerance * 10f;
         int[] order = new int[pointnum];
         float[] xs = new float[pointnum];
         for (int i = 0; i < pointnum; i++)
         {
             order[i] = i;
-            xs[i] = *bxv(points, (uint)(i * 3));
+            xs[i] = *FloatVectorAt(points, (uint)(i * 3));
         }
 
         Array.Sort(xs, order);
@@ -657,7 +657,7 @@ internal static unsafe partial class Module
         memset(contour, 0, (uint)(pointnum * 4) + 4u);
         for (int p = 0; p < polynum; p++)
         {
-            int* info = byd(polys, (uint)(p * 6));
+            int* info = IntVectorAt(polys, (uint)(p * 6));
             for (int i = 0; i < info[5]; i++)
             {
                 contour[info[0] + i] = 1;
@@ -671,7 +671,7 @@ internal static unsafe partial class Module
             vertexof[i] = -1;
             for (int j = k - 1; j >= 0 && xs[k] - xs[j] < toler && vertexof[i] < 0; j--)
             {
-                if (pointEqualSphere(bxv(points, (uint)(order[j] * 3)), bxv(points, (uint)(i * 3)), toler))
+                if (pointEqualSphere(FloatVectorAt(points, (uint)(order[j] * 3)), FloatVectorAt(points, (uint)(i * 3)), toler))
                 {
                     vertexof[i] = vertexof[order[j]];
                 }
@@ -679,35 +679,35 @@ internal static unsafe partial class Module
 
             if (vertexof[i] < 0)
             {
-                vertexof[i] = AddMeshVertex(a, bxv(points, (uint)(i * 3)), 0);
+                vertexof[i] = AddMeshVertex(a, FloatVectorAt(points, (uint)(i * 3)), 0);
             }
 
             if (contour[i] != 0)
             {
-                *byd((std.aj*)((nint)a + 164), (uint)vertexof[i]) = 1;
+                *IntVectorAt((std.vector_int*)((nint)a + 164), (uint)vertexof[i]) = 1;
             }
         }
 
         // The vertices by x, to find those near a polygon's side.
-        std.cg* vers = (std.cg*)((nint)a + 60);
-        int vernum = (int)(bxu(vers) / 3u);
+        std.vector_float* vers = (std.vector_float*)((nint)a + 60);
+        int vernum = (int)(FloatVectorSize(vers) / 3u);
         int[] byx = new int[vernum];
         float[] vx = new float[vernum];
         for (int v = 0; v < vernum; v++)
         {
             byx[v] = v;
-            vx[v] = *bxv(vers, (uint)(v * 3));
+            vx[v] = *FloatVectorAt(vers, (uint)(v * 3));
         }
 
         Array.Sort(vx, byx);
         float* edge = stackalloc float[3];
         float* rel = stackalloc float[3];
         float* foot = stackalloc float[3];
-        std.aj* ring = (std.aj*)@new(16u);
+        std.vector_int* ring = (std.vector_int*)@new(16u);
         for (int p = 0; p < polynum; p++)
         {
-            int* info = byd(polys, (uint)(p * 6));
-            byf(ring);
+            int* info = IntVectorAt(polys, (uint)(p * 6));
+            IntVectorClear(ring);
             int n = 0;
             int* corners = (int*)NewArray((uint)(info[1] * 4) + 4u);
             for (int i = 0; i < info[1]; i++)
@@ -728,12 +728,12 @@ internal static unsafe partial class Module
             {
                 int u = corners[i];
                 int w = corners[(i + 1) % n];
-                bye(ring, &u);
-                float* pu = bxv(vers, (uint)(u * 3));
-                float* pw = bxv(vers, (uint)(w * 3));
-                dop(pu, pw, edge);
-                float len2 = don(edge, edge);
-                int inserted = (int)byb(ring);
+                IntVectorPushBack(ring, &u);
+                float* pu = FloatVectorAt(vers, (uint)(u * 3));
+                float* pw = FloatVectorAt(vers, (uint)(w * 3));
+                VectorFromTo(pu, pw, edge);
+                float len2 = DotProduct(edge, edge);
+                int inserted = (int)IntVectorSize(ring);
                 int first = Array.BinarySearch(vx, Math.Min(pu[0], pw[0]) - toler);
                 for (int k = (first < 0) ? ~first : first; k < vernum && vx[k] <= Math.Max(pu[0], pw[0]) + toler && len2 > 0f; k++)
                 {
@@ -743,28 +743,28 @@ internal static unsafe partial class Module
                         continue;
                     }
 
-                    float* pv = bxv(vers, (uint)(v * 3));
-                    dop(pu, pv, rel);
-                    float t = don(rel, edge) / len2;
+                    float* pv = FloatVectorAt(vers, (uint)(v * 3));
+                    VectorFromTo(pu, pv, rel);
+                    float t = DotProduct(rel, edge) / len2;
                     if (t <= 0.0001f || t >= 0.9999f)
                     {
                         continue;
                     }
 
-                    dok(pu, edge, t, foot);
+                    PointOnRay(pu, edge, t, foot);
                     if (!pointEqualSphere(foot, pv, toler))
                     {
                         continue;
                     }
 
                     // Keep the inserted points in order along the side.
-                    bye(ring, &v);
-                    for (int j = (int)byb(ring) - 1; j > inserted; j--)
+                    IntVectorPushBack(ring, &v);
+                    for (int j = (int)IntVectorSize(ring) - 1; j > inserted; j--)
                     {
-                        int* cur = byd(ring, (uint)j);
-                        int* prev = byd(ring, (uint)(j - 1));
-                        dop(pu, bxv(vers, (uint)(*prev * 3)), rel);
-                        if (don(rel, edge) / len2 <= t)
+                        int* cur = IntVectorAt(ring, (uint)j);
+                        int* prev = IntVectorAt(ring, (uint)(j - 1));
+                        VectorFromTo(pu, FloatVectorAt(vers, (uint)(*prev * 3)), rel);
+                        if (DotProduct(rel, edge) / len2 <= t)
                         {
                             break;
                         }
@@ -778,15 +778,15 @@ internal static unsafe partial class Module
 
             if (info[5] == 2 && n >= 2)
             {
-                bye(contourpairs, corners);
-                bye(contourpairs, corners + 1);
+                IntVectorPushBack(contourpairs, corners);
+                IntVectorPushBack(contourpairs, corners + 1);
             }
 
             DeleteArray(corners);
             TriangulateRing(a, ring, info);
         }
 
-        bxy(ring);
+        IntVectorTidy(ring);
         delete(ring);
         DeleteArray(vertexof);
         DeleteArray(contour);
@@ -795,14 +795,14 @@ internal static unsafe partial class Module
 
     public static int AddMeshVertex(Mesh* a, float* pt, int kind)
     {
-        std.cg* vers = (std.cg*)((nint)a + 60);
-        int n = (int)(bxu(vers) / 3u);
+        std.vector_float* vers = (std.vector_float*)((nint)a + 60);
+        int n = (int)(FloatVectorSize(vers) / 3u);
         for (int i = 0; i < 3; i++)
         {
             FloatVectorPushBack(vers, pt[i]);
         }
 
-        bye((std.aj*)((nint)a + 164), &kind);
+        IntVectorPushBack((std.vector_int*)((nint)a + 164), &kind);
         return n;
     }
 
@@ -810,33 +810,33 @@ internal static unsafe partial class Module
     /// Cuts a convex ring of vertices into triangles (from its first vertex, or from its centre
     /// when points lie along its sides) with the polygon's materials, subspace and part.
     /// </summary>
-    public static void TriangulateRing(Mesh* a, std.aj* ring, int* info)
+    public static void TriangulateRing(Mesh* a, std.vector_int* ring, int* info)
     {
-        int n = (int)byb(ring);
+        int n = (int)IntVectorSize(ring);
         if (n < 3)
         {
             return;
         }
 
         int pair = Math.Min(info[2], info[3]) * 65536 + Math.Max(info[2], info[3]);
-        std.aj* parts = (std.aj*)((nint)a + 80);
-        int part = findPosInArray(byd(parts, 0u), (int)byb(parts), pair);
+        std.vector_int* parts = (std.vector_int*)((nint)a + 80);
+        int part = findPosInArray(IntVectorAt(parts, 0u), (int)IntVectorSize(parts), pair);
         if (part < 0)
         {
-            part = (int)byb(parts);
-            bye(parts, &pair);
+            part = (int)IntVectorSize(parts);
+            IntVectorPushBack(parts, &pair);
         }
 
         int centre = -1;
         if (n > 3)
         {
-            std.cg* vers = (std.cg*)((nint)a + 60);
+            std.vector_float* vers = (std.vector_float*)((nint)a + 60);
             float* c = stackalloc float[] { 0f, 0f, 0f };
             for (int i = 0; i < n; i++)
             {
                 for (int k = 0; k < 3; k++)
                 {
-                    c[k] += *bxv(vers, (uint)(*byd(ring, (uint)i) * 3 + k)) / n;
+                    c[k] += *FloatVectorAt(vers, (uint)(*IntVectorAt(ring, (uint)i) * 3 + k)) / n;
                 }
             }
 
@@ -845,13 +845,13 @@ internal static unsafe partial class Module
 
         for (int i = 1; i + (centre < 0 ? 1 : 0) < n; i++)
         {
-            int v0 = (centre < 0) ? *byd(ring, 0u) : centre;
-            int v1 = *byd(ring, (uint)(centre < 0 ? i : i - 1));
-            int v2 = *byd(ring, (uint)(centre < 0 ? i + 1 : i % n));
+            int v0 = (centre < 0) ? *IntVectorAt(ring, 0u) : centre;
+            int v1 = *IntVectorAt(ring, (uint)(centre < 0 ? i : i - 1));
+            int v2 = *IntVectorAt(ring, (uint)(centre < 0 ? i + 1 : i % n));
             AddMeshFace(a, v0, v1, v2, info[2], info[3], info[4], part);
             if (centre >= 0 && i == n - 1)
             {
-                AddMeshFace(a, centre, *byd(ring, (uint)(n - 1)), *byd(ring, 0u), info[2], info[3], info[4], part);
+                AddMeshFace(a, centre, *IntVectorAt(ring, (uint)(n - 1)), *IntVectorAt(ring, 0u), info[2], info[3], info[4], part);
             }
         }
     }
@@ -872,45 +872,45 @@ internal static unsafe partial class Module
             back = swap;
         }
 
-        bye((std.aj*)((nint)a + 100), &v0);
-        bye((std.aj*)((nint)a + 100), &v1);
-        bye((std.aj*)((nint)a + 100), &v2);
-        bye((std.aj*)((nint)a + 116), &front);
-        bye((std.aj*)((nint)a + 116), &back);
-        bye((std.aj*)((nint)a + 132), &subspace);
-        bye((std.aj*)((nint)a + 148), &part);
+        IntVectorPushBack((std.vector_int*)((nint)a + 100), &v0);
+        IntVectorPushBack((std.vector_int*)((nint)a + 100), &v1);
+        IntVectorPushBack((std.vector_int*)((nint)a + 100), &v2);
+        IntVectorPushBack((std.vector_int*)((nint)a + 116), &front);
+        IntVectorPushBack((std.vector_int*)((nint)a + 116), &back);
+        IntVectorPushBack((std.vector_int*)((nint)a + 132), &subspace);
+        IntVectorPushBack((std.vector_int*)((nint)a + 148), &part);
     }
 
     public static int OpenEdgeCount(Mesh* a)
     {
         HashMap* hash = (HashMap*)@new(262144u);
-        edc(hash);
-        std.aj* counts = (std.aj*)@new(16u);
+        HashMapConstruct(hash);
+        std.vector_int* counts = (std.vector_int*)@new(16u);
         int* faces = (int*)*(int*)((nint)a + 4);
         for (int f = 0; f < *(int*)a; f++)
         {
             for (int k = 0; k < 3; k++)
             {
-                int index = edd(hash, faces[f * 3 + k], faces[f * 3 + (k + 1) % 3], (int)byb(counts));
-                if (index == (int)byb(counts))
+                int index = HashMapFindOrInsert(hash, faces[f * 3 + k], faces[f * 3 + (k + 1) % 3], (int)IntVectorSize(counts));
+                if (index == (int)IntVectorSize(counts))
                 {
                     int zero = 0;
-                    bye(counts, &zero);
+                    IntVectorPushBack(counts, &zero);
                 }
 
-                *byd(counts, (uint)index) += 1;
+                *IntVectorAt(counts, (uint)index) += 1;
             }
         }
 
         int open = 0;
-        for (uint e = 0; e < byb(counts); e++)
+        for (uint e = 0; e < IntVectorSize(counts); e++)
         {
-            open += (*byd(counts, e) == 1) ? 1 : 0;
+            open += (*IntVectorAt(counts, e) == 1) ? 1 : 0;
         }
 
-        edf(hash);
+        HashMapDestruct(hash);
         delete(hash);
-        bxy(counts);
+        IntVectorTidy(counts);
         delete(counts);
         return open;
     }
@@ -919,53 +919,53 @@ internal static unsafe partial class Module
 
     /// <summary>
     /// Builds the mesh's edges (ver2edgehash: each vertex pair to its edge), sorts them into
-    /// contour (the pairs in contourpairs), non-manifold and ordinary edges (edo), splits the non-manifold edges longer than
-    /// the contours' edge length (edk), and smooths the inner vertices with steps from alpha0 to
-    /// alphan (edw: times steps of stimes passes); contour vertices stay.
+    /// contour (the pairs in contourpairs), non-manifold and ordinary edges (MeshClassifyEdges), splits the non-manifold edges longer than
+    /// the contours' edge length (MeshSplitLongNonManifoldEdges), and smooths the inner vertices with steps from alpha0 to
+    /// alphan (MeshSmooth: times steps of stimes passes); contour vertices stay.
     /// </summary>
-    public static void RefineAndSmoothMesh(Mesh* a, std.aj* contourpairs, float edgelength, float alpha0, float alphan, int times, int stimes)
+    public static void RefineAndSmoothMesh(Mesh* a, std.vector_int* contourpairs, float edgelength, float alpha0, float alphan, int times, int stimes)
     {
         HashMap* hash = (HashMap*)@new(262144u);
         HashMap* contourhash = (HashMap*)@new(262144u);
-        edc(contourhash);
-        for (uint i = 0; i < byb(contourpairs); i += 2u)
+        HashMapConstruct(contourhash);
+        for (uint i = 0; i < IntVectorSize(contourpairs); i += 2u)
         {
-            edd(contourhash, *byd(contourpairs, i), *byd(contourpairs, i + 1u), 1);
+            HashMapFindOrInsert(contourhash, *IntVectorAt(contourpairs, i), *IntVectorAt(contourpairs, i + 1u), 1);
         }
 
-        std.aj* edgelist = (std.aj*)@new(16u);
-        std.ak* edge2facelist = (std.ak*)@new(16u);
-        std.aj* nmedgelist = (std.aj*)@new(16u);
-        std.aj* normedgelist = (std.aj*)@new(16u);
-        std.aj* ctredgelist = (std.aj*)@new(16u);
-        std.aj* edgetypelist = (std.aj*)@new(16u);
-        std.cg* verattrlist = (std.cg*)@new(16u);
-        std.cg* wlist = (std.cg*)@new(16u);
+        std.vector_int* edgelist = (std.vector_int*)@new(16u);
+        std.vector_vector_int* edge2facelist = (std.vector_vector_int*)@new(16u);
+        std.vector_int* nmedgelist = (std.vector_int*)@new(16u);
+        std.vector_int* normedgelist = (std.vector_int*)@new(16u);
+        std.vector_int* ctredgelist = (std.vector_int*)@new(16u);
+        std.vector_int* edgetypelist = (std.vector_int*)@new(16u);
+        std.vector_float* verattrlist = (std.vector_float*)@new(16u);
+        std.vector_float* wlist = (std.vector_float*)@new(16u);
         BuildMeshEdges(a, hash, contourhash, edgelist, edge2facelist, nmedgelist, normedgelist, ctredgelist);
-        edf(contourhash);
+        HashMapDestruct(contourhash);
         delete(contourhash);
-        edo(a, normedgelist, nmedgelist, ctredgelist, edgetypelist);
-        for (uint v = 0; v < bxu((std.cg*)((nint)a + 60)) / 3u; v++)
+        MeshClassifyEdges(a, normedgelist, nmedgelist, ctredgelist, edgetypelist);
+        for (uint v = 0; v < FloatVectorSize((std.vector_float*)((nint)a + 60)) / 3u; v++)
         {
             FloatVectorPushBack(verattrlist, edgelength);
         }
 
-        edk(a, (std.cg*)((nint)a + 60), verattrlist, edgelist, edge2facelist, nmedgelist, normedgelist, (std.aj*)((nint)a + 100), hash);
+        MeshSplitLongNonManifoldEdges(a, (std.vector_float*)((nint)a + 60), verattrlist, edgelist, edge2facelist, nmedgelist, normedgelist, (std.vector_int*)((nint)a + 100), hash);
         MeshSync(a);
 
-        // The outline (eem): the contour and non-manifold edges.
+        // The outline (DrawMeshOutline): the contour and non-manifold edges.
         if (*(int*)((nint)a + 24) != 0)
         {
             DeleteArray((void*)*(int*)((nint)a + 24));
         }
 
-        int outlinenum = (int)(byb(ctredgelist) + byb(nmedgelist));
+        int outlinenum = (int)(IntVectorSize(ctredgelist) + IntVectorSize(nmedgelist));
         int* outline = (int*)NewArray((uint)(outlinenum * 8) + 4u);
         for (int i = 0; i < outlinenum; i++)
         {
-            int e = (i < (int)byb(ctredgelist)) ? *byd(ctredgelist, (uint)i) : *byd(nmedgelist, (uint)(i - (int)byb(ctredgelist)));
-            outline[i * 2] = *byd(edgelist, (uint)(e * 2));
-            outline[i * 2 + 1] = *byd(edgelist, (uint)(e * 2 + 1));
+            int e = (i < (int)IntVectorSize(ctredgelist)) ? *IntVectorAt(ctredgelist, (uint)i) : *IntVectorAt(nmedgelist, (uint)(i - (int)IntVectorSize(ctredgelist)));
+            outline[i * 2] = *IntVectorAt(edgelist, (uint)(e * 2));
+            outline[i * 2 + 1] = *IntVectorAt(edgelist, (uint)(e * 2 + 1));
         }
 
         *(int*)((nint)a + 20) = outlinenum;
@@ -973,12 +973,12 @@ internal static unsafe partial class Module
 
         // The vertices on non-manifold curves, and their neighbours for smoothing: along the
         // curve for those, all of them for the inner vertices.
-        for (uint i = 0; i < byb(nmedgelist); i++)
+        for (uint i = 0; i < IntVectorSize(nmedgelist); i++)
         {
-            int e = *byd(nmedgelist, i);
+            int e = *IntVectorAt(nmedgelist, i);
             for (int k = 0; k < 2; k++)
             {
-                int* kind = byd((std.aj*)((nint)a + 164), (uint)*byd(edgelist, (uint)(e * 2 + k)));
+                int* kind = IntVectorAt((std.vector_int*)((nint)a + 164), (uint)*IntVectorAt(edgelist, (uint)(e * 2 + k)));
                 if (*kind == 0)
                 {
                     *kind = 2;
@@ -986,49 +986,49 @@ internal static unsafe partial class Module
             }
         }
 
-        std.ak* neighbours = (std.ak*)((nint)a + 184);
+        std.vector_vector_int* neighbours = (std.vector_vector_int*)((nint)a + 184);
         IntVectorVectorTidy(neighbours);
-        byg(neighbours, bxu((std.cg*)((nint)a + 60)) / 3u);
-        for (uint e = 0; e < byb(edgelist) / 2u; e++)
+        IntVectorVectorResize(neighbours, FloatVectorSize((std.vector_float*)((nint)a + 60)) / 3u);
+        for (uint e = 0; e < IntVectorSize(edgelist) / 2u; e++)
         {
-            int v0 = *byd(edgelist, e * 2u);
-            int v1 = *byd(edgelist, e * 2u + 1u);
-            bool curve = findPosInArray(byd(nmedgelist, 0u), (int)byb(nmedgelist), (int)e) >= 0;
-            if (*byd((std.aj*)((nint)a + 164), (uint)v0) != 2 || curve)
+            int v0 = *IntVectorAt(edgelist, e * 2u);
+            int v1 = *IntVectorAt(edgelist, e * 2u + 1u);
+            bool curve = findPosInArray(IntVectorAt(nmedgelist, 0u), (int)IntVectorSize(nmedgelist), (int)e) >= 0;
+            if (*IntVectorAt((std.vector_int*)((nint)a + 164), (uint)v0) != 2 || curve)
             {
-                bye(byi(neighbours, (uint)v0), &v1);
+                IntVectorPushBack(IntVectorVectorAt(neighbours, (uint)v0), &v1);
             }
 
-            if (*byd((std.aj*)((nint)a + 164), (uint)v1) != 2 || curve)
+            if (*IntVectorAt((std.vector_int*)((nint)a + 164), (uint)v1) != 2 || curve)
             {
-                bye(byi(neighbours, (uint)v1), &v0);
+                IntVectorPushBack(IntVectorVectorAt(neighbours, (uint)v1), &v0);
             }
         }
 
         FloatVectorTidy(wlist);
-        for (uint e = 0; e < byb(edgelist) / 2u; e++)
+        for (uint e = 0; e < IntVectorSize(edgelist) / 2u; e++)
         {
             FloatVectorPushBack(wlist, 0f);
         }
 
-        eds(a, edgelist, wlist);
-        FloatVectorTidy((std.cg*)((nint)a + 200));
+        MeshInitializeEdgeWeights(a, edgelist, wlist);
+        FloatVectorTidy((std.vector_float*)((nint)a + 200));
         for (int v = 0; v < *(int*)((nint)a + 48); v++)
         {
-            FloatVectorPushBack((std.cg*)((nint)a + 200), 0f);
+            FloatVectorPushBack((std.vector_float*)((nint)a + 200), 0f);
         }
 
-        edu(a, neighbours, (std.cg*)((nint)a + 200));
-        edw(a, alpha0, alphan, times, stimes);
+        MeshComputeSmoothingWeights(a, neighbours, (std.vector_float*)((nint)a + 200));
+        MeshSmooth(a, alpha0, alphan, times, stimes);
         MeshSync(a);
-        edf(hash);
+        HashMapDestruct(hash);
         delete(hash);
-        bxy(edgelist);
+        IntVectorTidy(edgelist);
         IntVectorVectorDestruct(edge2facelist);
-        bxy(nmedgelist);
-        bxy(normedgelist);
-        bxy(ctredgelist);
-        bxy(edgetypelist);
+        IntVectorTidy(nmedgelist);
+        IntVectorTidy(normedgelist);
+        IntVectorTidy(ctredgelist);
+        IntVectorTidy(edgetypelist);
         FloatVectorDestruct(verattrlist);
         FloatVectorDestruct(wlist);
         delete(edgelist);
@@ -1042,49 +1042,49 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// The edges of the faces: each vertex pair once (edd), with its faces; an edge of three or
+    /// The edges of the faces: each vertex pair once (HashMapFindOrInsert), with its faces; an edge of three or
     /// more faces is non-manifold, one that the contour hash holds (a wall's side on a contour)
     /// is a contour edge, and the others are ordinary.
     /// </summary>
-    public static void BuildMeshEdges(Mesh* a, HashMap* hash, HashMap* contourhash, std.aj* edgelist, std.ak* edge2facelist, std.aj* nmedgelist, std.aj* normedgelist, std.aj* ctredgelist)
+    public static void BuildMeshEdges(Mesh* a, HashMap* hash, HashMap* contourhash, std.vector_int* edgelist, std.vector_vector_int* edge2facelist, std.vector_int* nmedgelist, std.vector_int* normedgelist, std.vector_int* ctredgelist)
     {
-        edc(hash);
-        int* faces = byd((std.aj*)((nint)a + 100), 0u);
-        int facenum = (int)(byb((std.aj*)((nint)a + 100)) / 3u);
+        HashMapConstruct(hash);
+        int* faces = IntVectorAt((std.vector_int*)((nint)a + 100), 0u);
+        int facenum = (int)(IntVectorSize((std.vector_int*)((nint)a + 100)) / 3u);
         for (int f = 0; f < facenum; f++)
         {
             for (int k = 0; k < 3; k++)
             {
                 int v0 = faces[f * 3 + k];
                 int v1 = faces[f * 3 + (k + 1) % 3];
-                int count = (int)(byb(edgelist) / 2u);
-                int e = edd(hash, v0, v1, count);
+                int count = (int)(IntVectorSize(edgelist) / 2u);
+                int e = HashMapFindOrInsert(hash, v0, v1, count);
                 if (e == count)
                 {
-                    bye(edgelist, &v0);
-                    bye(edgelist, &v1);
+                    IntVectorPushBack(edgelist, &v0);
+                    IntVectorPushBack(edgelist, &v1);
                     GrowIntVectorVector(edge2facelist, (uint)count + 1u);
                 }
 
-                bye(byi(edge2facelist, (uint)e), &f);
+                IntVectorPushBack(IntVectorVectorAt(edge2facelist, (uint)e), &f);
             }
         }
 
-        for (int e = 0; e < (int)(byb(edgelist) / 2u); e++)
+        for (int e = 0; e < (int)(IntVectorSize(edgelist) / 2u); e++)
         {
-            int v0 = *byd(edgelist, (uint)(e * 2));
-            int v1 = *byd(edgelist, (uint)(e * 2 + 1));
-            if (byb(byi(edge2facelist, (uint)e)) > 2u)
+            int v0 = *IntVectorAt(edgelist, (uint)(e * 2));
+            int v1 = *IntVectorAt(edgelist, (uint)(e * 2 + 1));
+            if (IntVectorSize(IntVectorVectorAt(edge2facelist, (uint)e)) > 2u)
             {
-                bye(nmedgelist, &e);
+                IntVectorPushBack(nmedgelist, &e);
             }
             else if (FindMeshEdge(contourhash, v0, v1) >= 0)
             {
-                bye(ctredgelist, &e);
+                IntVectorPushBack(ctredgelist, &e);
             }
             else
             {
-                bye(normedgelist, &e);
+                IntVectorPushBack(normedgelist, &e);
             }
         }
     }
@@ -1101,7 +1101,7 @@ internal static unsafe partial class Module
             v1 = swap;
         }
 
-        for (HashElement* h = (HashElement*)*(int*)((nint)hash + edb(hash, v0, v1) * 4); h != null; h = (HashElement*)*(int*)((nint)h + 12))
+        for (HashElement* h = (HashElement*)*(int*)((nint)hash + HashMapBucketIndex(hash, v0, v1) * 4); h != null; h = (HashElement*)*(int*)((nint)h + 12))
         {
             if (*(int*)h == v0 && *(int*)((nint)h + 4) == v1)
             {
@@ -1118,47 +1118,47 @@ internal static unsafe partial class Module
     /// towards its third vertex, and the lists kept consistent: the pieces after the first are new
     /// non-manifold edges, the new edges to the third vertices ordinary, the hash knows them all.
     /// </summary>
-    public static void edj(Mesh* a, int iter, int nmedgei, std.cg* verlist, std.cg* verattrlist, std.aj* edgelist, std.ak* edge2facelist, std.aj* nmedgelist, std.aj* normedgelist, std.aj* facelist, HashMap* ver2edgehash)
+    public static void SplitNonManifoldEdge(Mesh* a, int iter, int nmedgei, std.vector_float* verlist, std.vector_float* verattrlist, std.vector_int* edgelist, std.vector_vector_int* edge2facelist, std.vector_int* nmedgelist, std.vector_int* normedgelist, std.vector_int* facelist, HashMap* ver2edgehash)
     {
-        int e = *byd(nmedgelist, (uint)nmedgei);
-        int va = *byd(edgelist, (uint)(e * 2));
-        int vb = *byd(edgelist, (uint)(e * 2 + 1));
+        int e = *IntVectorAt(nmedgelist, (uint)nmedgei);
+        int va = *IntVectorAt(edgelist, (uint)(e * 2));
+        int vb = *IntVectorAt(edgelist, (uint)(e * 2 + 1));
         int* chain = stackalloc int[iter + 1];
         chain[0] = va;
         chain[iter] = vb;
         float* pt = stackalloc float[3];
         for (int i = 1; i < iter; i++)
         {
-            dor(bxv(verlist, (uint)(va * 3)), bxv(verlist, (uint)(vb * 3)), (float)i / iter, pt);
-            chain[i] = (int)(bxu(verlist) / 3u);
+            InterpolatePoint(FloatVectorAt(verlist, (uint)(va * 3)), FloatVectorAt(verlist, (uint)(vb * 3)), (float)i / iter, pt);
+            chain[i] = (int)(FloatVectorSize(verlist) / 3u);
             for (int k = 0; k < 3; k++)
             {
                 FloatVectorPushBack(verlist, pt[k]);
             }
 
-            FloatVectorPushBack(verattrlist, *bxv(verattrlist, (uint)va));
+            FloatVectorPushBack(verattrlist, *FloatVectorAt(verattrlist, (uint)va));
             int kind = 0;
-            bye((std.aj*)((nint)a + 164), &kind);
+            IntVectorPushBack((std.vector_int*)((nint)a + 164), &kind);
         }
 
         // The first piece keeps the edge's index; the others are new non-manifold edges.
-        *byd(edgelist, (uint)(e * 2 + 1)) = chain[1];
-        ede(ver2edgehash, va, chain[1], e);
+        *IntVectorAt(edgelist, (uint)(e * 2 + 1)) = chain[1];
+        HashMapInsertOrAssign(ver2edgehash, va, chain[1], e);
         int* pieces = stackalloc int[iter];
         pieces[0] = e;
         for (int i = 1; i < iter; i++)
         {
             pieces[i] = NewMeshEdge(edgelist, edge2facelist, ver2edgehash, chain[i], chain[i + 1]);
-            bye(nmedgelist, pieces + i);
+            IntVectorPushBack(nmedgelist, pieces + i);
         }
 
-        std.aj* oldfaces = (std.aj*)@new(16u);
-        bxz(oldfaces, byi(edge2facelist, (uint)e));
-        byf(byi(edge2facelist, (uint)e));
-        for (uint j = 0; j < byb(oldfaces); j++)
+        std.vector_int* oldfaces = (std.vector_int*)@new(16u);
+        IntVectorAssign(oldfaces, IntVectorVectorAt(edge2facelist, (uint)e));
+        IntVectorClear(IntVectorVectorAt(edge2facelist, (uint)e));
+        for (uint j = 0; j < IntVectorSize(oldfaces); j++)
         {
-            int f = *byd(oldfaces, j);
-            int* face = byd(facelist, (uint)(f * 3));
+            int f = *IntVectorAt(oldfaces, j);
+            int* face = IntVectorAt(facelist, (uint)(f * 3));
             // Turn the face so that its side va->vb or vb->va comes first.
             int start = 0;
             for (int k = 0; k < 3; k++)
@@ -1171,10 +1171,10 @@ internal static unsafe partial class Module
 
             bool forward = face[start] == va;
             int third = face[(start + 2) % 3];
-            int front = *byd((std.aj*)((nint)a + 116), (uint)(f * 2));
-            int back = *byd((std.aj*)((nint)a + 116), (uint)(f * 2 + 1));
-            int subspace = *byd((std.aj*)((nint)a + 132), (uint)f);
-            int part = *byd((std.aj*)((nint)a + 148), (uint)f);
+            int front = *IntVectorAt((std.vector_int*)((nint)a + 116), (uint)(f * 2));
+            int back = *IntVectorAt((std.vector_int*)((nint)a + 116), (uint)(f * 2 + 1));
+            int subspace = *IntVectorAt((std.vector_int*)((nint)a + 132), (uint)f);
+            int part = *IntVectorAt((std.vector_int*)((nint)a + 148), (uint)f);
             int previous = f;
             for (int i = 0; i < iter; i++)
             {
@@ -1183,26 +1183,26 @@ internal static unsafe partial class Module
                 int index = f;
                 if (i == 0)
                 {
-                    face = byd(facelist, (uint)(f * 3));
+                    face = IntVectorAt(facelist, (uint)(f * 3));
                     face[0] = p0;
                     face[1] = p1;
                     face[2] = third;
                 }
                 else
                 {
-                    index = (int)(byb(facelist) / 3u);
+                    index = (int)(IntVectorSize(facelist) / 3u);
                     AddMeshFace(a, p0, p1, third, front, back, subspace, part);
                 }
 
-                bye(byi(edge2facelist, (uint)pieces[forward ? i : iter - 1 - i]), &index);
+                IntVectorPushBack(IntVectorVectorAt(edge2facelist, (uint)pieces[forward ? i : iter - 1 - i]), &index);
                 if (i > 0)
                 {
                     // The new edge from the chain point to the third vertex, between this face
                     // and the one before.
                     int spoke = NewMeshEdge(edgelist, edge2facelist, ver2edgehash, p0, third);
-                    bye(normedgelist, &spoke);
-                    bye(byi(edge2facelist, (uint)spoke), &previous);
-                    bye(byi(edge2facelist, (uint)spoke), &index);
+                    IntVectorPushBack(normedgelist, &spoke);
+                    IntVectorPushBack(IntVectorVectorAt(edge2facelist, (uint)spoke), &previous);
+                    IntVectorPushBack(IntVectorVectorAt(edge2facelist, (uint)spoke), &index);
                 }
 
                 previous = index;
@@ -1213,29 +1213,29 @@ internal static unsafe partial class Module
             int side = FindMeshEdge(ver2edgehash, last, third);
             if (side >= 0)
             {
-                std.aj* sidefaces = byi(edge2facelist, (uint)side);
-                for (uint k = 0; k < byb(sidefaces); k++)
+                std.vector_int* sidefaces = IntVectorVectorAt(edge2facelist, (uint)side);
+                for (uint k = 0; k < IntVectorSize(sidefaces); k++)
                 {
-                    if (*byd(sidefaces, k) == f)
+                    if (*IntVectorAt(sidefaces, k) == f)
                     {
-                        *byd(sidefaces, k) = (int)(byb(facelist) / 3u) - 1;
+                        *IntVectorAt(sidefaces, k) = (int)(IntVectorSize(facelist) / 3u) - 1;
                     }
                 }
             }
         }
 
-        bxy(oldfaces);
+        IntVectorTidy(oldfaces);
         delete(oldfaces);
     }
 
-    public static int NewMeshEdge(std.aj* edgelist, std.ak* edge2facelist, HashMap* ver2edgehash, int v0, int v1)
+    public static int NewMeshEdge(std.vector_int* edgelist, std.vector_vector_int* edge2facelist, HashMap* ver2edgehash, int v0, int v1)
     {
-        int count = (int)(byb(edgelist) / 2u);
-        int e = edd(ver2edgehash, v0, v1, count);
+        int count = (int)(IntVectorSize(edgelist) / 2u);
+        int e = HashMapFindOrInsert(ver2edgehash, v0, v1, count);
         if (e == count)
         {
-            bye(edgelist, &v0);
-            bye(edgelist, &v1);
+            IntVectorPushBack(edgelist, &v0);
+            IntVectorPushBack(edgelist, &v1);
             GrowIntVectorVector(edge2facelist, (uint)count + 1u);
         }
 
@@ -1243,25 +1243,25 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// Sets the smoothing step for the passes that follow (edv).
+    /// Sets the smoothing step for the passes that follow (SmoothMeshVertices).
     /// </summary>
-    public static void edq(Mesh* a, float alpha)
+    public static void SetMeshSmoothingStep(Mesh* a, float alpha)
     {
         *(float*)((nint)a + 180) = alpha;
     }
 
     /// <summary>
-    /// stimes smoothing passes: each vertex off the contours moves by the step (edq) times its
-    /// weight (edu) towards the average of its neighbours (along its curve for a vertex on a
+    /// stimes smoothing passes: each vertex off the contours moves by the step (SetMeshSmoothingStep) times its
+    /// weight (MeshComputeSmoothingWeights) towards the average of its neighbours (along its curve for a vertex on a
     /// non-manifold curve whose curve goes on, which keeps the curve a curve); contour vertices
     /// and the vertices where curves meet stay.
     /// </summary>
-    public static void edv(Mesh* a, int stimes)
+    public static void SmoothMeshVertices(Mesh* a, int stimes)
     {
-        std.cg* vers = (std.cg*)((nint)a + 60);
-        std.ak* neighbours = (std.ak*)((nint)a + 184);
-        int vernum = (int)(bxu(vers) / 3u);
-        if (IntVectorVectorSize(neighbours) < (uint)vernum || bxu((std.cg*)((nint)a + 200)) < (uint)vernum)
+        std.vector_float* vers = (std.vector_float*)((nint)a + 60);
+        std.vector_vector_int* neighbours = (std.vector_vector_int*)((nint)a + 184);
+        int vernum = (int)(FloatVectorSize(vers) / 3u);
+        if (IntVectorVectorSize(neighbours) < (uint)vernum || FloatVectorSize((std.vector_float*)((nint)a + 200)) < (uint)vernum)
         {
             return;
         }
@@ -1273,11 +1273,11 @@ internal static unsafe partial class Module
         {
             for (int v = 0; v < vernum; v++)
             {
-                float* pv = bxv(vers, (uint)(v * 3));
+                float* pv = FloatVectorAt(vers, (uint)(v * 3));
                 memcpy(moved + v * 3, pv, 12u);
-                int kind = *byd((std.aj*)((nint)a + 164), (uint)v);
-                std.aj* list = byi(neighbours, (uint)v);
-                int count = (int)byb(list);
+                int kind = *IntVectorAt((std.vector_int*)((nint)a + 164), (uint)v);
+                std.vector_int* list = IntVectorVectorAt(neighbours, (uint)v);
+                int count = (int)IntVectorSize(list);
                 if (kind == 1 || count == 0 || (kind == 2 && count != 2))
                 {
                     continue;
@@ -1286,17 +1286,17 @@ internal static unsafe partial class Module
                 avg[0] = avg[1] = avg[2] = 0f;
                 for (int i = 0; i < count; i++)
                 {
-                    dos(avg, bxv(vers, (uint)(*byd(list, (uint)i) * 3)), avg);
+                    AddVector(avg, FloatVectorAt(vers, (uint)(*IntVectorAt(list, (uint)i) * 3)), avg);
                 }
 
-                float step = alpha * *bxv((std.cg*)((nint)a + 200), (uint)v);
+                float step = alpha * *FloatVectorAt((std.vector_float*)((nint)a + 200), (uint)v);
                 for (int k = 0; k < 3; k++)
                 {
                     moved[v * 3 + k] = pv[k] + step * (avg[k] / count - pv[k]);
                 }
             }
 
-            memcpy(bxv(vers, 0u), moved, (uint)(vernum * 12));
+            memcpy(FloatVectorAt(vers, 0u), moved, (uint)(vernum * 12));
         }
 
         DeleteArray(moved);
@@ -1307,7 +1307,7 @@ internal static unsafe partial class Module
     /// <summary>
     /// The outline at 24: the contour and non-manifold edges as dark lines.
     /// </summary>
-    public static void eem(Mesh* a)
+    public static void DrawMeshOutline(Mesh* a)
     {
         float* vers = (float*)*(int*)((nint)a + 56);
         int* outline = (int*)*(int*)((nint)a + 24);
@@ -1327,9 +1327,9 @@ internal static unsafe partial class Module
     }
 
     /// <summary>
-    /// All of the surface in one colour (eey's showAll), with its normals.
+    /// All of the surface in one colour (MeshSetSingleColor's showAll), with its normals.
     /// </summary>
-    public static void een(Mesh* a)
+    public static void DrawMeshInOneColor(Mesh* a)
     {
         glColor3f(0.75f, 0.75f, 0.7f);
         DrawMeshFaces(a, -1, -1, false);
@@ -1337,11 +1337,11 @@ internal static unsafe partial class Module
 
     /// <summary>
     /// The surface with its normals, each part (material pair) in its colour; with the toggle at
-    /// 321 only the current part (96, efb) is drawn.
+    /// 321 only the current part (96, MeshNextPart) is drawn.
     /// </summary>
-    public static void eeo(Mesh* a)
+    public static void DrawMeshByPart(Mesh* a)
     {
-        int only = (*(byte*)((nint)a + 321) != 0 && byb((std.aj*)((nint)a + 80)) > 0u) ? *(int*)((nint)a + 96) : -1;
+        int only = (*(byte*)((nint)a + 321) != 0 && IntVectorSize((std.vector_int*)((nint)a + 80)) > 0u) ? *(int*)((nint)a + 96) : -1;
         DrawMeshFaces(a, only, -1, true);
     }
 

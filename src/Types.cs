@@ -59,7 +59,7 @@ internal static class std
     [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct _DebugHeapString { }
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct _Locinfo { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct codecvt_base { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct d { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct _Container_base { }
     [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct logic_error { }
     [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct ios_base { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct locale
@@ -68,101 +68,101 @@ internal static class std
         [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct id { }
     }
     // Strings: allocator 0, text or pointer 4, size 20, capacity 24.
-    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct e
+    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct basic_string_char
     {
         [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct iterator { }
         [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct const_iterator { }
     }
-    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct ac
+    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct basic_string_char_DebugHeapAllocator
     {
         [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct iterator { }
         [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct const_iterator { }
     }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct aa { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ab { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct al { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct am { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_char { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct _DebugHeapAllocator_char { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct _String_val_char { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct _String_val_char_DebugHeapAllocator { }
     // Stream positions: offset 0, file position 8, state 16.
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct af { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct fpos_int { }
     // basic_ios: ios_base, stream buffer 40, tie 44, fill 48.
-    [StructLayout(LayoutKind.Sequential, Size = 52)] internal struct ag { }
+    [StructLayout(LayoutKind.Sequential, Size = 52)] internal struct basic_ios_char { }
     // basic_streambuf: mutex 4, get and put pointer slots 16..52, locale 56.
-    [StructLayout(LayoutKind.Sequential, Size = 60)] internal struct ah { }
-    [StructLayout(LayoutKind.Sequential, Size = 60)] internal struct m
+    [StructLayout(LayoutKind.Sequential, Size = 60)] internal struct basic_streambuf_char { }
+    [StructLayout(LayoutKind.Sequential, Size = 60)] internal struct basic_ostream_char
     {
         [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct sentry { }
     }
-    [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct q
+    [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct basic_istream_char
     {
         [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct sentry { }
         [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct _Sentry_base { }
     }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct eb { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ec { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct em { }
-    [StructLayout(LayoutKind.Sequential, Size = 160)] internal struct fg { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct fh { }
-    [StructLayout(LayoutKind.Sequential, Size = 92)] internal struct fj { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct fk { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct g { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ostreambuf_iterator_char { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct num_put_char { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct numpunct_char { }
+    [StructLayout(LayoutKind.Sequential, Size = 160)] internal struct basic_ifstream_char { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct istreambuf_iterator_char { }
+    [StructLayout(LayoutKind.Sequential, Size = 92)] internal struct basic_filebuf_char { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct codecvt_char_char_int { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ctype_char { }
     // Allocators and vector bases: empty, one byte.
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ai { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct cs { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ct { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct dj { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct dk { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ee { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ef { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct eg { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct er { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct es { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct et { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct gi { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct gj { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct gk { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct cq { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct cr { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct cm { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct cv { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct hg { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct hl { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct hm { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ho { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dc { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dm { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dn { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dp { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ej { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ek { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct el { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ey { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ez { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct gl { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct gm { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct gn { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct gr { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_int { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_float { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_vector_int { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_set_int { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_vector_float { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_vector_SUBSPACECTRVER { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_vector_SUBSPACECTREDGE { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_EdgeRegItem { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_correspnCtrEdge { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_SUBSPACECTRVER { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_SUBSPACECTREDGE { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_MAJunctionPoint { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_MASeam { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_int_ptr { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_Tree_nod_int_Node { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_Tree_nod_int_Node_ptr { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct less_int { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct _Tset_traits_int { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_pair_const_int_int { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_Tree_nod_int_int_Node { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_Tree_nod_int_int_Node_ptr { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct _Tmap_traits_int_int { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Vector_val_vector_int { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Vector_val_set_int { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Vector_val_float { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Vector_val_vector_float { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Vector_val_vector_SUBSPACECTRVER { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Vector_val_vector_SUBSPACECTREDGE { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Vector_val_EdgeRegItem { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Vector_val_SUBSPACECTRVER { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Vector_val_SUBSPACECTREDGE { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Vector_val_MAJunctionPoint { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Vector_val_MASeam { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Vector_val_int_ptr { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Vector_val_correspnCtrEdge { }
     // Vectors: allocator 0, first 4, last 8, end 12.
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct aj { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ak { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct cg { internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dl { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct de { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dr { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dy { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dz { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ed { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct eh { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ei { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct gd { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ge { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct gg { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_int { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_vector_int { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_float { internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_vector_float { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_set_int { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_EdgeRegItem { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_vector_SUBSPACECTRVER { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_vector_SUBSPACECTREDGE { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_correspnCtrEdge { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_SUBSPACECTRVER { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_SUBSPACECTREDGE { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_MASeam { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_MAJunctionPoint { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_int_ptr { internal struct iterator { int p; } internal struct const_iterator { int p; } }
     // Sets: allocator 0, head node 4, size 8; nodes of 20 bytes (cn) or 24 (hi).
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ci { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct cj { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct cn { [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct _Node { } }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct he { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct hh { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct hi { [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct _Node { } }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct _Tree_int { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct set_int { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct _Tree_nod_int { [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct _Node { } }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct _Tree_int_int { internal struct iterator { int p; } internal struct const_iterator { int p; } }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct pair_const_int_int { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct _Tree_nod_int_int { [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct _Node { } }
 }
 
 /// <summary>

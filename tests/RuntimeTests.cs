@@ -8,16 +8,16 @@ public unsafe class RuntimeTests
     [Fact]
     public void AlignCommonLinePointsMakesPointsMatchedByOrderCoincide()
     {
-        std.ak* interptpos = (std.ak*)Module.@new(16);
-        std.dl* ctrvers = (std.dl*)Module.@new(16);
+        std.vector_vector_int* interptpos = (std.vector_vector_int*)Module.@new(16);
+        std.vector_vector_float* ctrvers = (std.vector_vector_float*)Module.@new(16);
         float[][] points = { new[] { 2f, 0f, 0f, 0f, 0f, 0f, 1f, 0f, 0f }, new[] { 0.99f, 0f, 0f, 2.02f, 0f, 0f, 0.01f, 0f, 0f } };
         int[][] order = { new[] { 2, 0, 1 }, new[] { 1, 0, 2 } };
-        Module.byg(interptpos, 2);
+        Module.IntVectorVectorResize(interptpos, 2);
         for (int c = 0; c < 2; c++)
         {
-            std.cg* vers = Module.FloatVectorVectorAppend(ctrvers);
+            std.vector_float* vers = Module.FloatVectorVectorAppend(ctrvers);
             foreach (float v in points[c]) Module.FloatVectorPushBack(vers, v);
-            foreach (int i in order[c]) Module.bye(Module.byi(interptpos, (uint)c), &i);
+            foreach (int i in order[c]) Module.IntVectorPushBack(Module.IntVectorVectorAt(interptpos, (uint)c), &i);
         }
         int* reserve = (int*)Module.NewArray(8);
         reserve[0] = 0;
@@ -29,8 +29,8 @@ public unsafe class RuntimeTests
 
         for (int k = 0; k < 3; k++)
         {
-            float* a = Module.bxv(Module.cjc(ctrvers, 0), (uint)(*Module.byd(Module.byi(interptpos, 0), (uint)k) * 3));
-            float* b = Module.bxv(Module.cjc(ctrvers, 1), (uint)(*Module.byd(Module.byi(interptpos, 1), (uint)k) * 3));
+            float* a = Module.FloatVectorAt(Module.FloatVectorVectorAt(ctrvers, 0), (uint)(*Module.IntVectorAt(Module.IntVectorVectorAt(interptpos, 0), (uint)k) * 3));
+            float* b = Module.FloatVectorAt(Module.FloatVectorVectorAt(ctrvers, 1), (uint)(*Module.IntVectorAt(Module.IntVectorVectorAt(interptpos, 1), (uint)k) * 3));
             Assert.Equal(k, a[0]);
             Assert.Equal(a[0], b[0]);
         }

@@ -12,7 +12,7 @@ public unsafe class SubspaceTests
         GLWindow* view = TestObjects.Computed("crossing_planes.ctr");
         Ctr2SufManager* a = TestObjects.Manager(view);
 
-        Assert.Equal(4, Module.bsn(view));
+        Assert.Equal(4, Module.GLWindowSubspaceCount(view));
         for (int s = 0; s < 4; s++)
         {
             int* r = Record(a, s);
@@ -26,8 +26,8 @@ public unsafe class SubspaceTests
         }
     }
 
-    // A vertex within ro of a plane counts as on it: its edge is not split there. One just
-    // beyond ro is split at the plane, where a new vertex (no whole-data vertex) starts the part.
+    // A vertex within PlaneDistanceTolerance of a plane counts as on it: its edge is not split there. One just
+    // beyond PlaneDistanceTolerance is split at the plane, where a new vertex (no whole-data vertex) starts the part.
     [Fact]
     public void VertexWithinRoOfAPlaneIsOnIt()
     {
@@ -35,7 +35,7 @@ public unsafe class SubspaceTests
         GLWindow* view = TestObjects.Computed(file);
         Ctr2SufManager* a = TestObjects.Manager(view);
 
-        for (int s = 0; s < Module.bsn(view); s++)
+        for (int s = 0; s < Module.GLWindowSubspaceCount(view); s++)
         {
             int* r = Record(a, s);
             int* signs = (int*)*(int*)((nint)a + 284) + s * 2;
@@ -68,7 +68,7 @@ public unsafe class SubspaceTests
         Ctr2SufManager* a = TestObjects.Manager(view);
 
         int middle = -1;
-        for (int s = 0; s < Module.bsn(view); s++)
+        for (int s = 0; s < Module.GLWindowSubspaceCount(view); s++)
         {
             int* signs = (int*)*(int*)((nint)a + 284) + s * 2;
             middle = (signs[0] > 0 && signs[1] < 0) ? s : middle;
@@ -89,9 +89,9 @@ public unsafe class SubspaceTests
     public void ComputeWithNothingLoadedDoesNothing()
     {
         GLWindow* view = TestObjects.NewGLWindow();
-        Module.bro(view);
+        Module.GLWindowComputeSurfaces(view);
 
-        Assert.Equal(0, Module.bsn(view));
+        Assert.Equal(0, Module.GLWindowSubspaceCount(view));
         Assert.Equal(0, *(int*)(*(int*)((nint)view + 152) + 16));
     }
 }

@@ -35,11 +35,11 @@ public unsafe class SurfaceTests
     {
         Mesh* mesh = TestObjects.MeshOf(TestObjects.Computed("three_materials.ctr"));
 
-        std.aj* parts = (std.aj*)((nint)mesh + 80);
+        std.vector_int* parts = (std.vector_int*)((nint)mesh + 80);
         var pairs = new System.Collections.Generic.SortedSet<int>();
-        for (uint i = 0; i < Module.byb(parts); i++)
+        for (uint i = 0; i < Module.IntVectorSize(parts); i++)
         {
-            pairs.Add(*Module.byd(parts, i));
+            pairs.Add(*Module.IntVectorAt(parts, i));
         }
 
         Assert.Equal(new[] { 1, 2, 65536 + 2 }, pairs);
@@ -57,7 +57,7 @@ public unsafe class SurfaceTests
     {
         Mesh* mesh = Module.MeshConstruct((Mesh*)Module.@new(416u));
         float* points = stackalloc float[] { -1f, -1f, 0f, 1f, -1f, 0f, 1f, 1f, 0f, -1f, 1f, 0f, 0f, 0f, 2f };
-        std.aj* pairs = (std.aj*)Module.@new(16u);
+        std.vector_int* pairs = (std.vector_int*)Module.@new(16u);
         for (int i = 0; i < 5; i++)
         {
             Module.AddMeshVertex(mesh, points + i * 3, i < 4 ? 1 : 0);
@@ -67,8 +67,8 @@ public unsafe class SurfaceTests
         {
             int next = (i + 1) % 4;
             Module.AddMeshFace(mesh, i, next, 4, 1, 0, 0, 0);
-            Module.bye(pairs, &i);
-            Module.bye(pairs, &next);
+            Module.IntVectorPushBack(pairs, &i);
+            Module.IntVectorPushBack(pairs, &next);
         }
 
         Module.RefineAndSmoothMesh(mesh, pairs, 10f, 0.5f, 0.5f, 2, 3);

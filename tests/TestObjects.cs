@@ -18,13 +18,13 @@ internal static unsafe class TestObjects
     }
 
     /// <summary>
-    /// A GLWindow whose manager opened the file (brg) and computed (bro), as the menu does.
+    /// A GLWindow whose manager opened the file (GLWindowOpenContourFiles) and computed (GLWindowComputeSurfaces), as the menu does.
     /// </summary>
     public static GLWindow* Computed(string file)
     {
         GLWindow* view = NewGLWindow();
-        Module.brg(view, 1, FileNames(file));
-        Module.bro(view);
+        Module.GLWindowOpenContourFiles(view, 1, FileNames(file));
+        Module.GLWindowComputeSurfaces(view);
         return view;
     }
 
@@ -54,7 +54,7 @@ internal static unsafe class TestObjects
         return path;
     }
 
-    public static int PlaneCount(Ctr2SufManager* a) => (int)(Module.bxu((std.cg*)((nint)a + 40)) / 4u);
+    public static int PlaneCount(Ctr2SufManager* a) => (int)(Module.FloatVectorSize((std.vector_float*)((nint)a + 40)) / 4u);
 
-    public static float* Vertex(Ctr2SufManager* a, int plane, int vertex) => Module.bxv(Module.cjc((std.dl*)((nint)a + 56), (uint)plane), (uint)(vertex * 3));
+    public static float* Vertex(Ctr2SufManager* a, int plane, int vertex) => Module.FloatVectorAt(Module.FloatVectorVectorAt((std.vector_vector_float*)((nint)a + 56), (uint)plane), (uint)(vertex * 3));
 }

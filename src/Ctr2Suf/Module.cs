@@ -7,41 +7,41 @@ using System.Runtime.InteropServices;
         /// Moves the 4-byte slots in [_First,_Last) so they end just before _Dest and returns the
         /// new start. memmove allows the two ranges to overlap.
         /// </summary>
-        public static unsafe int** dnk(int** _First, int** _Last, int** _Dest, std._Scalar_ptr_iterator_tag iteratorTag) {
+        public static unsafe int** IntPointersCopyBackward(int** _First, int** _Last, int** _Dest, std._Scalar_ptr_iterator_tag iteratorTag) {
             int count = (int) ((byte*) _Last - (byte*) _First >> 2);
             void* moved = memmove((void*) ((byte*) _Dest - count * 4), (void*) _First, (uint) (count * 4));
             return (int**) moved;
         }
 
-        public static unsafe void dnl(std.gi* allocator, MAJunctionPoint* _Ptr, MAJunctionPoint* _Val)
+        public static unsafe void JunctionPointAllocatorConstructElement(std.allocator_MAJunctionPoint* allocator, MAJunctionPoint* _Ptr, MAJunctionPoint* _Val)
         {
-            dnt(_Ptr, _Val);
+            ConstructJunctionPoint(_Ptr, _Val);
         }
 
         /// <summary>
-        /// dnu passes flags 0, so the junction point is torn down in place and its memory stays
+        /// DestroyJunctionPoint passes flags 0, so the junction point is torn down in place and its memory stays
         /// with the caller.
         /// </summary>
-        public static unsafe void dnm(std.gi* allocator, MAJunctionPoint* _Ptr) {
-            dnu(_Ptr);
+        public static unsafe void JunctionPointAllocatorDestroyElement(std.allocator_MAJunctionPoint* allocator, MAJunctionPoint* _Ptr) {
+            DestroyJunctionPoint(_Ptr);
         }
 
-        public static unsafe void dnn(std.gj* allocator, MASeam* _Ptr, MASeam* _Val)
+        public static unsafe void SeamAllocatorConstructElement(std.allocator_MASeam* allocator, MASeam* _Ptr, MASeam* _Val)
         {
-            dnv(_Ptr, _Val);
+            ConstructSeam(_Ptr, _Val);
         }
 
         /// <summary>
-        /// As with dnm, flags 0 keeps the seam's memory allocated.
+        /// As with JunctionPointAllocatorDestroyElement, flags 0 keeps the seam's memory allocated.
         /// </summary>
-        public static unsafe void dno(std.gj* allocator, MASeam* _Ptr) {
-            dnw(_Ptr);
+        public static unsafe void SeamAllocatorDestroyElement(std.allocator_MASeam* allocator, MASeam* _Ptr) {
+            DestroySeam(_Ptr);
         }
 
         /// <summary>
         /// Writes the 4-byte value at _Val into _Count consecutive slots.
         /// </summary>
-        public static unsafe void dnp(int** _First, uint _Count, int** _Val) {
+        public static unsafe void IntPointersFillCount(int** _First, uint _Count, int** _Val) {
             while (0u < _Count)
             {
                 *(int*) _First = *(int*) _Val;
@@ -54,26 +54,26 @@ using System.Runtime.InteropServices;
         /// Moves [_First,_Last) forward to _Dest and returns one past the last slot written.
         /// Overlap is allowed by memmove.
         /// </summary>
-        public static unsafe int** dns(int** _First, int** _Last, int** _Dest, std.gk* allocator, std._Scalar_ptr_iterator_tag iteratorTag) {
+        public static unsafe int** IntPointersUninitializedMoveRange(int** _First, int** _Last, int** _Dest, std.allocator_int_ptr* allocator, std._Scalar_ptr_iterator_tag iteratorTag) {
             uint count = (uint) (int) ((byte*) _Last - (byte*) _First >> 2);
             byte* destEnd = (byte*) memmove((void*) _Dest, (void*) _First, count * 4u) + (int) (count * 4u);
             return (int**) destEnd;
         }
 
-        public static unsafe void dnu(MAJunctionPoint* _Ptr) {
-            dnx(_Ptr, 0u);
+        public static unsafe void DestroyJunctionPoint(MAJunctionPoint* _Ptr) {
+            MAJunctionPointScalarDeletingDestructor(_Ptr, 0u);
         }
 
-        public static unsafe void dnw(MASeam* _Ptr) {
-            dny(_Ptr, 0u);
+        public static unsafe void DestroySeam(MASeam* _Ptr) {
+            MASeamScalarDeletingDestructor(_Ptr, 0u);
         }
 
         /// <summary>
-        /// dib always runs. The storage is freed only when bit 0 of flags is set. The returned
+        /// MAJunctionPointDestruct always runs. The storage is freed only when bit 0 of flags is set. The returned
         /// pointer is the same as the argument, even after it has been freed.
         /// </summary>
-        public static unsafe void* dnx(MAJunctionPoint* point, uint flags) {
-            dib(point);
+        public static unsafe void* MAJunctionPointScalarDeletingDestructor(MAJunctionPoint* point, uint flags) {
+            MAJunctionPointDestruct(point);
             if ((flags & 1u)!=0u) {
                 delete((void*) point);
             }
@@ -82,7 +82,7 @@ using System.Runtime.InteropServices;
             return (void*) result;
         }
 
-        public static unsafe void* dny(MASeam* seam, uint flags) {
+        public static unsafe void* MASeamScalarDeletingDestructor(MASeam* seam, uint flags) {
             MASeamDestruct(seam);
             if ((flags & 1u)!=0u) {
                 delete((void*) seam);
@@ -94,13 +94,13 @@ using System.Runtime.InteropServices;
 
         /// <summary>
         /// ptlist holds packed xyz triples. Only entries whose mark equals validmark are tested.
-        /// Returns the first index within apl of pt, or -1.
+        /// Returns the first index within PointEqualTolerance of pt, or -1.
         /// </summary>
         public static unsafe int findOverLapPoint(float* ptlist, int* ptmark, int ptnum, float* pt, int validmark) {
             int index;
             for (index = 0; index < ptnum; index++) {
                 if ((*(ptmark + index))==validmark) {
-                    if (pointEqualSphere(ptlist + index * 3, pt, apl)) {
+                    if (pointEqualSphere(ptlist + index * 3, pt, PointEqualTolerance)) {
                         return index;
                     }
                 }
@@ -207,23 +207,23 @@ using System.Runtime.InteropServices;
 
         /// <summary>
         /// size1 is read once, so only the entries set1 had on entry are searched. A value repeated
-        /// within set2 and absent from set1 is passed to bye once per occurrence.
+        /// within set2 and absent from set1 is passed to IntVectorPushBack once per occurrence.
         /// </summary>
-        public static unsafe void merge(std.aj* set1, std.aj* set2) {
+        public static unsafe void merge(std.vector_int* set1, std.vector_int* set2) {
             int index;
             bool found;
-            int size1 = (int) byb(set1);
-            int size2 = (int) byb(set2);
+            int size1 = (int) IntVectorSize(set1);
+            int size2 = (int) IntVectorSize(set2);
             for (index = 0; index < size2; index++) {
                 found = false;
                 for (int i = 0; i < size1; i++) {
-                    if (*byd(set2, (uint) index)==*byd(set1, (uint) i)) {
+                    if (*IntVectorAt(set2, (uint) index)==*IntVectorAt(set1, (uint) i)) {
                         found = true;
                         break;
                     }
                 }
                 if (!found) {
-                    bye(set1, byd(set2, (uint) index));
+                    IntVectorPushBack(set1, IntVectorAt(set2, (uint) index));
                 }
             }
         }
@@ -232,20 +232,20 @@ using System.Runtime.InteropServices;
         /// Same rule as the vector overload: values appended during the loop are not searched
         /// again.
         /// </summary>
-        public static unsafe void merge(std.aj* set1, int* set2, int size2) {
+        public static unsafe void merge(std.vector_int* set1, int* set2, int size2) {
             int size1;
             int i;
-            size1 = (int) byb(set1);
+            size1 = (int) IntVectorSize(set1);
             for (int index = 0; index < size2; index++) {
                 bool found = false;
                 for (i = 0; i < size1; i++) {
-                    if ((*(set2 + index))==*byd(set1, (uint) i)) {
+                    if ((*(set2 + index))==*IntVectorAt(set1, (uint) i)) {
                         found = true;
                         break;
                     }
                 }
                 if (!found) {
-                    bye(set1, set2 + index);
+                    IntVectorPushBack(set1, set2 + index);
                 }
             }
         }
@@ -257,7 +257,7 @@ using System.Runtime.InteropServices;
         /// marks is released on every return path.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        public static unsafe bool isSetEqual(std.aj* set, int startindex, int len, int* subset) {
+        public static unsafe bool isSetEqual(std.vector_int* set, int startindex, int len, int* subset) {
             int index;
             int subIndex;
             int setIndex;
@@ -268,7 +268,7 @@ using System.Runtime.InteropServices;
             for (subIndex = 0; subIndex < len; subIndex++) {
                 bool found = false;
                 for (setIndex = 0; setIndex < len; setIndex++) {
-                    if ((*(subset + subIndex))==*byd(set, (uint) (setIndex + startindex))) {
+                    if ((*(subset + subIndex))==*IntVectorAt(set, (uint) (setIndex + startindex))) {
                         *(marks + setIndex) = 1;
                         found = true;
                         break;
@@ -312,17 +312,17 @@ using System.Runtime.InteropServices;
 
         /// <summary>
         /// True when the angle is at most 90 degrees and the tip of the shorter vector lies within
-        /// aql of the longer one's line. The conditional picks len2 when len1 &gt;= len2, and len1
+        /// SameDirectionTolerance of the longer one's line. The conditional picks len2 when len1 &gt;= len2, and len1
         /// otherwise, which is always the smaller length. For (10,0,0) and (1,0.1,0), sin is about
         /// 0.0995, times 1.005 gives about 0.1. Either vector of zero length divides by zero.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public static unsafe bool isSameDir(float* dir1, float* dir2) {
             float cosAngle;
-            float len1 = dot(dir1);
-            float len2 = dot(dir2);
-            cosAngle = don(dir1, dir2) / (len1 * len2);
-            return cosAngle >= 0f && (float) Math.Sqrt((double) (1f - cosAngle * cosAngle)) * ((!(len1 < len2)) ? len2 : len1) < aql;
+            float len1 = VectorLength(dir1);
+            float len2 = VectorLength(dir2);
+            cosAngle = DotProduct(dir1, dir2) / (len1 * len2);
+            return cosAngle >= 0f && (float) Math.Sqrt((double) (1f - cosAngle * cosAngle)) * ((!(len1 < len2)) ? len2 : len1) < SameDirectionTolerance;
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ using System.Runtime.InteropServices;
         [return: MarshalAs(UnmanagedType.U1)]
         public static unsafe bool pointEqualOriginCube(float* pos1, float toler) {
             for (int i = 0; i < 3; i++) {
-                if (!dol(*(pos1 + i), 0f, toler)) {
+                if (!NearlyEqual(*(pos1 + i), 0f, toler)) {
                     return false;
                 }
             }
@@ -368,7 +368,7 @@ using System.Runtime.InteropServices;
         [return: MarshalAs(UnmanagedType.U1)]
         public static unsafe bool pointEqualCube(float* pos1, float* pos2, float toler) {
             for (int i = 0; i < 3; i++) {
-                if (!dol(*(pos1 + i), *(pos2 + i), toler)) {
+                if (!NearlyEqual(*(pos1 + i), *(pos2 + i), toler)) {
                     return false;
                 }
             }
@@ -397,8 +397,8 @@ using System.Runtime.InteropServices;
         /// t=(4-10)/4=-1.5, and the projection is (1,1,2).
         /// </summary>
         public static unsafe void projectionPtOnPlane(float* pt, float* planeparam, [MarshalAs(UnmanagedType.U1)] bool normisunit, float* projectionpt) {
-            float val = (*(planeparam + 3) - don(pt, planeparam)) / don(planeparam, planeparam);
-            dok(pt, planeparam, val, projectionpt);
+            float val = (*(planeparam + 3) - DotProduct(pt, planeparam)) / DotProduct(planeparam, planeparam);
+            PointOnRay(pt, planeparam, val, projectionpt);
         }
 
         /// <summary>
@@ -426,9 +426,9 @@ using System.Runtime.InteropServices;
             int i;
             float dist2;
             float dist1;
-            dist1 = don(param, ver1);
+            dist1 = DotProduct(param, ver1);
             dist1 -= *(param + 3);
-            dist2 = don(param, ver2);
+            dist2 = DotProduct(param, ver2);
             dist2 -= *(param + 3);
             for (i = 0; i < 3; i++) {
                 *(interpt + i) = (*(ver1 + i) * dist2 - *(ver2 + i) * dist1) / (dist2 - dist1);
@@ -437,11 +437,11 @@ using System.Runtime.InteropServices;
 
         public static float pow(float _X, int _Y) {
             float result;
-            result = dpd(_X, _Y);
+            result = IntegerPower(_X, _Y);
             return result;
         }
 
-        public static int doj(float val) {
+        public static int Sign(float val) {
             int result;
             if (val > 0f) {
                 result = 1;
@@ -453,7 +453,7 @@ using System.Runtime.InteropServices;
             return result;
         }
 
-        public static unsafe void dok(float* pt, float* dir, float t, float* endpt) {
+        public static unsafe void PointOnRay(float* pt, float* dir, float t, float* endpt) {
             int i;
             for (i = 0; i < 3; i++) {
                 *(endpt + i) = *(pt + i) + *(dir + i) * t;
@@ -464,7 +464,7 @@ using System.Runtime.InteropServices;
         /// The comparison is strict, so a toler of 0 never matches.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        public static bool dol(float num1, float num2, float toler) {
+        public static bool NearlyEqual(float num1, float num2, float toler) {
             int result;
             if (Math.Abs(num1 - num2) < toler) {
                 result = 1;
@@ -474,13 +474,13 @@ using System.Runtime.InteropServices;
             return (byte) result != 0;
         }
 
-        public static float dom(float x, float y, float z) {
+        public static float VectorLength(float x, float y, float z) {
             float result;
             result = (float) Math.Sqrt((double) (x * x + y * y + z * z));
             return result;
         }
 
-        public static unsafe float don(float* vec1, float* vec2) {
+        public static unsafe float DotProduct(float* vec1, float* vec2) {
             int i;
             float sum = 0f;
             for (i = 0; i < 3; i++) {
@@ -491,35 +491,35 @@ using System.Runtime.InteropServices;
             return result;
         }
 
-        public static unsafe void dop(float* pt1, float* pt2, float* vec) {
+        public static unsafe void VectorFromTo(float* pt1, float* pt2, float* vec) {
             int i;
             for (i = 0; i < 3; i++) {
                 *(vec + i) = *(pt2 + i) - *(pt1 + i);
             }
         }
 
-        public static unsafe void doq(float* vec) {
+        public static unsafe void NegateVector(float* vec) {
             int i;
             for (i = 0; i < 3; i++) {
                 *(vec + i) = -*(vec + i);
             }
         }
 
-        public static unsafe void dor(float* pt1, float* pt2, float ratio, float* pt) {
+        public static unsafe void InterpolatePoint(float* pt1, float* pt2, float ratio, float* pt) {
             int i;
             for (i = 0; i < 3; i++) {
                 *(pt + i) = (1f - ratio) * *(pt1 + i) + ratio * *(pt2 + i);
             }
         }
 
-        public static unsafe void dos(float* ept, float* vec, float* resultpt) {
+        public static unsafe void AddVector(float* ept, float* vec, float* resultpt) {
             int i;
             for (i = 0; i < 3; i++) {
                 *(resultpt + i) = *(ept + i) + *(vec + i);
             }
         }
 
-        public static unsafe float dot(float* pt1, float* pt2) {
+        public static unsafe float PointDistance(float* pt1, float* pt2) {
             int i;
             float sum = 0f;
             for (i = 0; i < 3; i++) {
@@ -530,7 +530,7 @@ using System.Runtime.InteropServices;
             return result;
         }
 
-        public static unsafe float dot(float* vec) {
+        public static unsafe float VectorLength(float* vec) {
             int i;
             float sum = 0f;
             for (i = 0; i < 3; i++) {
@@ -545,30 +545,30 @@ using System.Runtime.InteropServices;
         /// <summary>
         /// A zero-length input divides by zero, so every component comes out NaN or infinite.
         /// </summary>
-        public static unsafe void dou(float* svec, float* dvec) {
+        public static unsafe void NormalizeVector(float* svec, float* dvec) {
             int i;
-            float length = dot(svec);
+            float length = VectorLength(svec);
             for (i = 0; i < 3; i++) {
                 *(dvec + i) = *(svec + i) / length;
             }
         }
 
-        public static unsafe void dou(float* vec) {
+        public static unsafe void NormalizeVector(float* vec) {
             int i;
-            float length = dot(vec);
+            float length = VectorLength(vec);
             for (i = 0; i < 3; i++) {
                 *(vec + i) = *(vec + i) / length;
             }
         }
 
-        public static unsafe void dov(float* p1, float* p2, float* center) {
+        public static unsafe void Midpoint(float* p1, float* p2, float* center) {
             int i;
             for (i = 0; i < 3; i++) {
                 *(center + i) = (*(p1 + i) + *(p2 + i)) / 2f;
             }
         }
 
-        public static unsafe void dow(float* pt, float* center, float len) {
+        public static unsafe void CenterAndScalePoint(float* pt, float* center, float len) {
             int i;
             for (i = 0; i < 3; i++) {
                 *(pt + i) = (*(pt + i) - *(center + i)) / len;
@@ -576,17 +576,17 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Normalised cross product. Parallel or zero inputs give a zero vector, and dou then
+        /// Normalised cross product. Parallel or zero inputs give a zero vector, and NormalizeVector then
         /// divides by zero.
         /// </summary>
-        public static unsafe void dox(float* vec1, float* vec2, float* cp) {
+        public static unsafe void UnitCrossProduct(float* vec1, float* vec2, float* cp) {
             *cp = *(vec1 + 1) * *(vec2 + 2) - *(vec1 + 2) * *(vec2 + 1);
             *(cp + 1) = *(vec1 + 2) * *vec2 - *vec1 * *(vec2 + 2);
             *(cp + 2) = *vec1 * *(vec2 + 1) - *(vec1 + 1) * *vec2;
-            dou(cp);
+            NormalizeVector(cp);
         }
 
-        public static unsafe void doy(float* vec1, float* vec2, float* cp) {
+        public static unsafe void CrossProduct(float* vec1, float* vec2, float* cp) {
             *cp = *(vec1 + 1) * *(vec2 + 2) - *(vec1 + 2) * *(vec2 + 1);
             *(cp + 1) = *(vec1 + 2) * *vec2 - *vec1 * *(vec2 + 2);
             *(cp + 2) = *vec1 * *(vec2 + 1) - *(vec1 + 1) * *vec2;
@@ -595,11 +595,11 @@ using System.Runtime.InteropServices;
         /// <summary>
         /// dvernum must be at least 1, because the first point is read unconditionally.
         /// </summary>
-        public static unsafe float doz(float* sver, float* dver, int dvernum) {
+        public static unsafe float MinimumDistanceToPoints(float* sver, float* dver, int dvernum) {
             int i;
-            float minDist = dot(sver, dver);
+            float minDist = PointDistance(sver, dver);
             for (i = 1; i < dvernum; i++) {
-                float dist = dot(sver, dver + i * 3);
+                float dist = PointDistance(sver, dver + i * 3);
                 if (dist < minDist) {
                     minDist = dist;
                 }
@@ -612,14 +612,14 @@ using System.Runtime.InteropServices;
         /// <summary>
         /// Only ratio[3], the fourth component, scales the vector.
         /// </summary>
-        public static unsafe void dpa(float* vec, float* ratio) {
+        public static unsafe void ScaleVector(float* vec, float* ratio) {
             int i;
             for (i = 0; i < 3; i++) {
                 *(vec + i) = *(vec + i) * *(ratio + 3);
             }
         }
 
-        public static unsafe void dpa(float* vec, float ratio) {
+        public static unsafe void ScaleVector(float* vec, float ratio) {
             int i;
             for (i = 0; i < 3; i++) {
                 *(vec + i) = *(vec + i) * ratio;
@@ -631,7 +631,7 @@ using System.Runtime.InteropServices;
         /// 0 is skipped, then product is 3*81=243. A zero exponent returns 1. A negative exponent
         /// returns the reciprocal, so _X=0 then gives infinity.
         /// </summary>
-        public static float dpd(float _X, int _Y) {
+        public static float IntegerPower(float _X, int _Y) {
             uint exponent;
             if (_Y >= 0) {
                 exponent = (uint) _Y;
@@ -665,7 +665,7 @@ using System.Runtime.InteropServices;
         /// A junction whose mark is not -1 takes the subver vertex it names (12 bytes, three
         /// floats). Otherwise the majpt point it indexes is projected onto the fparam plane.
         /// </summary>
-        public static unsafe void dpg(int* fjpt, int* fjptmark, int fjptnum, float* fparam, float* majpt, float* subver, float* projpt) {
+        public static unsafe void ProjectJunctionPointsOnPlane(int* fjpt, int* fjptmark, int fjptnum, float* fparam, float* majpt, float* subver, float* projpt) {
             int i;
             for (i = 0; i < fjptnum; i++) {
                 if ((*(fjptmark + i))!=-1) {
@@ -677,18 +677,18 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Element distance for 28-byte elements; drd and dre do the same for 12 and 20 bytes.
+        /// Element distance for 28-byte elements; CorrespnCtrEdgeConstIteratorDifference and EdgeRegItemConstIteratorDifference do the same for 12 and 20 bytes.
         /// </summary>
-        public unsafe static int dps(std.ei.const_iterator* left, std.ei.const_iterator* _Right) {
+        public unsafe static int SubspaceCtrEdgeConstIteratorDifference(std.vector_SUBSPACECTREDGE.const_iterator* left, std.vector_SUBSPACECTREDGE.const_iterator* _Right) {
             int result;
             result = (*(int*) left - *(int*) _Right) / 28;
             return result;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public unsafe static EdgeRegItem* dpw(EdgeRegItem* item)
+        public unsafe static EdgeRegItem* EdgeRegItemConstruct(EdgeRegItem* item)
         {
-            dpz((std.ed*) ((byte*) item + 4));
+            CorrespnCtrEdgesConstruct((std.vector_correspnCtrEdge*) ((byte*) item + 4));
             return item;
         }
 
@@ -697,7 +697,7 @@ using System.Runtime.InteropServices;
         /// 12), and 0 when no storage is held. These offsets and the int casts of pointers hold
         /// only for 4-byte pointers.
         /// </summary>
-        public unsafe static uint dqd(std.ed* vector)
+        public unsafe static uint CorrespnCtrEdgesCapacity(std.vector_correspnCtrEdge* vector)
         {
             int result;
             if (*(int*) ((byte*) vector + 4) == 0) {
@@ -708,18 +708,18 @@ using System.Runtime.InteropServices;
             return (uint) result;
         }
 
-        public unsafe static std.ed.iterator* dqe(std.ed* vector, std.ed.iterator* iter)
+        public unsafe static std.vector_correspnCtrEdge.iterator* CorrespnCtrEdgesBegin(std.vector_correspnCtrEdge* vector, std.vector_correspnCtrEdge.iterator* iter)
         {
-            dqw(iter, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)));
-            std.ed.iterator* result;
+            CorrespnCtrEdgeIteratorConstruct(iter, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)));
+            std.vector_correspnCtrEdge.iterator* result;
             result = iter;
             return result;
         }
 
-        public unsafe static std.ed.iterator* dqf(std.ed* vector, std.ed.iterator* iter)
+        public unsafe static std.vector_correspnCtrEdge.iterator* CorrespnCtrEdgesEnd(std.vector_correspnCtrEdge* vector, std.vector_correspnCtrEdge.iterator* iter)
         {
-            dqw(iter, ((correspnCtrEdge*)*(int*)((byte*) vector + 8)));
-            std.ed.iterator* result;
+            CorrespnCtrEdgeIteratorConstruct(iter, ((correspnCtrEdge*)*(int*)((byte*) vector + 8)));
+            std.vector_correspnCtrEdge.iterator* result;
             result = iter;
             return result;
         }
@@ -727,10 +727,10 @@ using System.Runtime.InteropServices;
         /// <summary>
         /// Clears first, last and end before anything else, so every return leaves a consistent
         /// vector. Returns false only for a zero request, which leaves the vector empty with no
-        /// storage. A request above dqr goes to dqt and allocates nothing.
+        /// storage. A request above CorrespnCtrEdgesMaxSize goes to CorrespnCtrEdgesXlen and allocates nothing.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe static bool dqh(std.ed* vector, uint _Capacity)
+        public unsafe static bool CorrespnCtrEdgesBuy(std.vector_correspnCtrEdge* vector, uint _Capacity)
         {
             *(int*) ((byte*) vector + 4) = 0;
             *(int*) ((byte*) vector + 8) = 0;
@@ -739,10 +739,10 @@ using System.Runtime.InteropServices;
             if (_Capacity == 0u) {
                 result = false;
             } else {
-                if (dqr(vector) < _Capacity) {
-                    dqt(vector);
+                if (CorrespnCtrEdgesMaxSize(vector) < _Capacity) {
+                    CorrespnCtrEdgesXlen(vector);
                 } else {
-                    *(int*) ((byte*) vector + 4) = (int) dqu((std.er*) vector, _Capacity);
+                    *(int*) ((byte*) vector + 4) = (int) CorrespnCtrEdgeAllocatorAllocate((std.allocator_correspnCtrEdge*) vector, _Capacity);
                     *(int*) ((byte*) vector + 8) = *(int*) ((byte*) vector + 4);
                     *(int*) ((byte*) vector + 12) = *(int*) ((byte*) vector + 4) + (int) _Capacity * 12;
                 }
@@ -751,26 +751,26 @@ using System.Runtime.InteropServices;
             return result;
         }
 
-        public unsafe static correspnCtrEdge* dqi(std.ed* vector, correspnCtrEdge* _Ptr, uint _Count, correspnCtrEdge* _Val) {
-            drf(_Ptr, _Count, _Val, (std.er*) vector);
+        public unsafe static correspnCtrEdge* CorrespnCtrEdgesUninitializedFill(std.vector_correspnCtrEdge* vector, correspnCtrEdge* _Ptr, uint _Count, correspnCtrEdge* _Val) {
+            UninitializedFillCorrespnCtrEdges(_Ptr, _Count, _Val, (std.allocator_correspnCtrEdge*) vector);
             return (correspnCtrEdge*) ((byte*) _Ptr + (int) (_Count * 12u));
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public unsafe static std.gr* dqj(std.gr* allocator, std.er* _Al) {
-            dqk((std.er*) allocator, _Al);
+        public unsafe static std._Vector_val_correspnCtrEdge* CorrespnCtrEdgesValueConstruct(std._Vector_val_correspnCtrEdge* allocator, std.allocator_correspnCtrEdge* _Al) {
+            CorrespnCtrEdgeAllocatorConstruct((std.allocator_correspnCtrEdge*) allocator, _Al);
             return allocator;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public unsafe static std.er* dqk(std.er* allocator) {
+        public unsafe static std.allocator_correspnCtrEdge* CorrespnCtrEdgeAllocatorConstruct(std.allocator_correspnCtrEdge* allocator) {
             return allocator;
         }
 
         /// <summary>
-        /// Same capacity rule as dqd, but for 20-byte EdgeRegItem elements.
+        /// Same capacity rule as CorrespnCtrEdgesCapacity, but for 20-byte EdgeRegItem elements.
         /// </summary>
-        public unsafe static uint dql(std.dr* vector)
+        public unsafe static uint EdgeRegItemsCapacity(std.vector_EdgeRegItem* vector)
         {
             int result;
             if (*(int*) ((byte*) vector + 4) == 0) {
@@ -781,85 +781,85 @@ using System.Runtime.InteropServices;
             return (uint) result;
         }
 
-        public unsafe static std.dr.iterator* dqm(std.dr* vector, std.dr.iterator* iter)
+        public unsafe static std.vector_EdgeRegItem.iterator* EdgeRegItemsEnd(std.vector_EdgeRegItem* vector, std.vector_EdgeRegItem.iterator* iter)
         {
-            cny(iter, ((EdgeRegItem*)*(int*)((byte*) vector + 8)));
-            std.dr.iterator* result;
+            EdgeRegItemIteratorConstruct(iter, ((EdgeRegItem*)*(int*)((byte*) vector + 8)));
+            std.vector_EdgeRegItem.iterator* result;
             result = iter;
             return result;
         }
 
         /// <summary>
-        /// Returns the slot just past the _Count items filled by drg.
+        /// Returns the slot just past the _Count items filled by UninitializedFillEdgeRegItems.
         /// </summary>
-        public unsafe static EdgeRegItem* dqo(std.dr* vector, EdgeRegItem* _Ptr, uint _Count, EdgeRegItem* _Val) {
-            drg(_Ptr, _Count, _Val, (std.eg*) vector);
+        public unsafe static EdgeRegItem* EdgeRegItemsUninitializedFill(std.vector_EdgeRegItem* vector, EdgeRegItem* _Ptr, uint _Count, EdgeRegItem* _Val) {
+            UninitializedFillEdgeRegItems(_Ptr, _Count, _Val, (std.allocator_EdgeRegItem*) vector);
             return (EdgeRegItem*) ((byte*) _Ptr + (int) (_Count * 20u));
         }
 
-        public unsafe static correspnCtrEdge* dqp(std.ed.iterator* iter)
+        public unsafe static correspnCtrEdge* CorrespnCtrEdgeIteratorDereference(std.vector_correspnCtrEdge.iterator* iter)
         {
             correspnCtrEdge* result;
-            result = dqz((std.ed.const_iterator*) iter);
+            result = CorrespnCtrEdgeConstIteratorDereference((std.vector_correspnCtrEdge.const_iterator*) iter);
             return result;
         }
 
-        public unsafe static uint dqr(std.ed* vector)
+        public unsafe static uint CorrespnCtrEdgesMaxSize(std.vector_correspnCtrEdge* vector)
         {
             uint result;
-            result = drb((std.er*) vector);
+            result = CorrespnCtrEdgeAllocatorMaxSize((std.allocator_correspnCtrEdge*) vector);
             return result;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public unsafe static std.er* dqk(std.er* allocator, std.er* other)
+        public unsafe static std.allocator_correspnCtrEdge* CorrespnCtrEdgeAllocatorConstruct(std.allocator_correspnCtrEdge* allocator, std.allocator_correspnCtrEdge* other)
         {
             return allocator;
         }
 
-        public unsafe static correspnCtrEdge* dqu(std.er* allocator, uint _Count)
+        public unsafe static correspnCtrEdge* CorrespnCtrEdgeAllocatorAllocate(std.allocator_correspnCtrEdge* allocator, uint _Count)
         {
             correspnCtrEdge* result;
-            result = drk(_Count, null);
+            result = AllocateCorrespnCtrEdges(_Count, null);
             return result;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public unsafe static std.ed.iterator* dqw(std.ed.iterator* iter, correspnCtrEdge* _Ptr)
+        public unsafe static std.vector_correspnCtrEdge.iterator* CorrespnCtrEdgeIteratorConstruct(std.vector_correspnCtrEdge.iterator* iter, correspnCtrEdge* _Ptr)
         {
-            drc((std.ed.const_iterator*) iter, _Ptr);
+            CorrespnCtrEdgeConstIteratorConstruct((std.vector_correspnCtrEdge.const_iterator*) iter, _Ptr);
             return iter;
         }
 
         /// <summary>
         /// Moves the iterator by _Off whole 12-byte elements; a negative _Off moves it back.
         /// </summary>
-        public unsafe static std.ed.iterator* dqx(std.ed.iterator* iter, int _Off)
+        public unsafe static std.vector_correspnCtrEdge.iterator* CorrespnCtrEdgeIteratorAddAssign(std.vector_correspnCtrEdge.iterator* iter, int _Off)
         {
             *(int*) iter = *(int*) iter + _Off * 12;
-            std.ed.iterator* result;
+            std.vector_correspnCtrEdge.iterator* result;
             result = iter;
             return result;
         }
 
-        public unsafe static correspnCtrEdge* dqz(std.ed.const_iterator* iter)
+        public unsafe static correspnCtrEdge* CorrespnCtrEdgeConstIteratorDereference(std.vector_correspnCtrEdge.const_iterator* iter)
         {
             return ((correspnCtrEdge*)*(int*)iter);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public unsafe static EdgeRegItem* dpw(EdgeRegItem* item, EdgeRegItem* source)
+        public unsafe static EdgeRegItem* EdgeRegItemConstruct(EdgeRegItem* item, EdgeRegItem* source)
         {
             *(int*) item = *(int*) source;
-            dpz((std.ed*) ((byte*) item + 4), (std.ed*) ((byte*) source + 4));
+            CorrespnCtrEdgesConstruct((std.vector_correspnCtrEdge*) ((byte*) item + 4), (std.vector_correspnCtrEdge*) ((byte*) source + 4));
             return item;
         }
 
         /// <summary>
-        /// Fixed cap on the element count. drk multiplies the count by 12 in a uint, and 357913941
+        /// Fixed cap on the element count. AllocateCorrespnCtrEdges multiplies the count by 12 in a uint, and 357913941
         /// * 12 = 4294967292, which still fits.
         /// </summary>
-        public unsafe static uint drb(std.er* allocator)
+        public unsafe static uint CorrespnCtrEdgeAllocatorMaxSize(std.allocator_correspnCtrEdge* allocator)
         {
             uint maxCount = 357913941u;
             uint result;
@@ -872,62 +872,62 @@ using System.Runtime.InteropServices;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public unsafe static std.ed.const_iterator* drc(std.ed.const_iterator* iter, correspnCtrEdge* _Ptr)
+        public unsafe static std.vector_correspnCtrEdge.const_iterator* CorrespnCtrEdgeConstIteratorConstruct(std.vector_correspnCtrEdge.const_iterator* iter, correspnCtrEdge* _Ptr)
         {
             *(int*)iter = (int)(_Ptr);
             return iter;
         }
 
-        public unsafe static int drd(std.ed.const_iterator* left, std.ed.const_iterator* _Right)
+        public unsafe static int CorrespnCtrEdgeConstIteratorDifference(std.vector_correspnCtrEdge.const_iterator* left, std.vector_correspnCtrEdge.const_iterator* _Right)
         {
             int result;
             result = (*(int*) left - *(int*) _Right) / 12;
             return result;
         }
 
-        public unsafe static int dre(std.dr.const_iterator* left, std.dr.const_iterator* _Right)
+        public unsafe static int EdgeRegItemConstIteratorDifference(std.vector_EdgeRegItem.const_iterator* left, std.vector_EdgeRegItem.const_iterator* _Right)
         {
             int result;
             result = (*(int*) left - *(int*) _Right) / 20;
             return result;
         }
 
-        public unsafe static std.ed.const_iterator* dqe(std.ed* vector, std.ed.const_iterator* iter)
+        public unsafe static std.vector_correspnCtrEdge.const_iterator* CorrespnCtrEdgesBegin(std.vector_correspnCtrEdge* vector, std.vector_correspnCtrEdge.const_iterator* iter)
         {
-            drc(iter, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)));
-            std.ed.const_iterator* result;
+            CorrespnCtrEdgeConstIteratorConstruct(iter, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)));
+            std.vector_correspnCtrEdge.const_iterator* result;
             result = iter;
             return result;
         }
 
-        public unsafe static std.ed.const_iterator* dqf(std.ed* vector, std.ed.const_iterator* iter)
+        public unsafe static std.vector_correspnCtrEdge.const_iterator* CorrespnCtrEdgesEnd(std.vector_correspnCtrEdge* vector, std.vector_correspnCtrEdge.const_iterator* iter)
         {
-            drc(iter, ((correspnCtrEdge*)*(int*)((byte*) vector + 8)));
-            std.ed.const_iterator* result;
+            CorrespnCtrEdgeConstIteratorConstruct(iter, ((correspnCtrEdge*)*(int*)((byte*) vector + 8)));
+            std.vector_correspnCtrEdge.const_iterator* result;
             result = iter;
             return result;
         }
 
-        public unsafe static correspnCtrEdge* drh(std.ed* vector, correspnCtrEdge* _First,
+        public unsafe static correspnCtrEdge* CorrespnCtrEdgesUninitializedMove(std.vector_correspnCtrEdge* vector, correspnCtrEdge* _First,
             correspnCtrEdge* _Last, correspnCtrEdge* _Ptr)
         {
             correspnCtrEdge* result;
-            result = drv(_First, _Last, _Ptr, (std.er*) vector);
+            result = UninitializedMoveCorrespnCtrEdges(_First, _Last, _Ptr, (std.allocator_correspnCtrEdge*) vector);
             return result;
         }
 
-        public unsafe static correspnCtrEdge* drk(uint _Count, correspnCtrEdge* hint)
+        public unsafe static correspnCtrEdge* AllocateCorrespnCtrEdges(uint _Count, correspnCtrEdge* hint)
         {
             void* result;
             result = @new(_Count * 12u);
             return (correspnCtrEdge*) result;
         }
 
-        public unsafe static EdgeRegItem* drl(std.dr* vector, EdgeRegItem* _First,
+        public unsafe static EdgeRegItem* EdgeRegItemsUninitializedMove(std.vector_EdgeRegItem* vector, EdgeRegItem* _First,
             EdgeRegItem* _Last, EdgeRegItem* _Ptr)
         {
             EdgeRegItem* result;
-            result = drx(_First, _Last, _Ptr, (std.eg*) vector);
+            result = UninitializedMoveEdgeRegItems(_First, _Last, _Ptr, (std.allocator_EdgeRegItem*) vector);
             return result;
         }
 
@@ -935,30 +935,30 @@ using System.Runtime.InteropServices;
         /// Assigns *_Val to each 20-byte item in [_First,_Last), where _Last must be reachable in
         /// steps of 20.
         /// </summary>
-        public unsafe static void drm(EdgeRegItem* _First, EdgeRegItem* _Last, EdgeRegItem* _Val) {
+        public unsafe static void EdgeRegItemsFillRange(EdgeRegItem* _First, EdgeRegItem* _Last, EdgeRegItem* _Val) {
             while (_First != _Last)
             {
-                drp(_First, _Val);
+                EdgeRegItemAssign(_First, _Val);
                 _First = (EdgeRegItem*) ((byte*) _First + 20);
             }
         }
 
-        public unsafe static correspnCtrEdge* dro(std.ed* vector, std.ed.const_iterator _First, std.ed.const_iterator _Last,
+        public unsafe static correspnCtrEdge* CorrespnCtrEdgesUninitializedCopy(std.vector_correspnCtrEdge* vector, std.vector_correspnCtrEdge.const_iterator _First, std.vector_correspnCtrEdge.const_iterator _Last,
             correspnCtrEdge* _Ptr)
         {
             correspnCtrEdge* result;
-            result = drz(_First, _Last, _Ptr, (std.er*) vector);
+            result = UninitializedCopyCorrespnCtrEdges(_First, _Last, _Ptr, (std.allocator_correspnCtrEdge*) vector);
             return result;
         }
 
         /// <summary>
         /// EdgeRegItem is 20 bytes: an int at offset 0 and a 12-byte-element vector at offset 4.
-        /// The vector is assigned through drq, so its storage is never shared between items.
+        /// The vector is assigned through CorrespnCtrEdgesAssign, so its storage is never shared between items.
         /// </summary>
-        public unsafe static EdgeRegItem* drp(EdgeRegItem* item, EdgeRegItem* source)
+        public unsafe static EdgeRegItem* EdgeRegItemAssign(EdgeRegItem* item, EdgeRegItem* source)
         {
             *(int*) item = *(int*) source;
-            drq((std.ed*) ((byte*) item + 4), (std.ed*) ((byte*) source + 4));
+            CorrespnCtrEdgesAssign((std.vector_correspnCtrEdge*) ((byte*) item + 4), (std.vector_correspnCtrEdge*) ((byte*) source + 4));
             EdgeRegItem* result;
             result = item;
             return result;
@@ -971,40 +971,40 @@ using System.Runtime.InteropServices;
         /// current storage is reused when it is large enough, or the old storage is released and
         /// exact-size storage is taken.
         /// </summary>
-        public unsafe static std.ed* drq(std.ed* vector, std.ed* _Right)
+        public unsafe static std.vector_correspnCtrEdge* CorrespnCtrEdgesAssign(std.vector_correspnCtrEdge* vector, std.vector_correspnCtrEdge* _Right)
         {
             if (vector != _Right) {
-                if (cko(_Right) == 0u) {
-                    ckp(vector);
+                if (CorrespnCtrEdgesSize(_Right) == 0u) {
+                    CorrespnCtrEdgesClear(vector);
                 } else {
                     // When _Right is no longer than vector, elements are copied over the live ones
-                    // and the leftover tail from newLast to the old last goes to cmr. Only then
+                    // and the leftover tail from newLast to the old last goes to CorrespnCtrEdgesDestroy. Only then
                     // does last move, to first + count * 12.
-                    if (cko(_Right) <= cko(vector)) {
+                    if (CorrespnCtrEdgesSize(_Right) <= CorrespnCtrEdgesSize(vector)) {
                         correspnCtrEdge* newLast;
-                        newLast = dsa(((correspnCtrEdge*)*(int*)((byte*) _Right + 4)), ((correspnCtrEdge*)*(int*)((byte*) _Right + 8)), ((correspnCtrEdge*)*(int*)((byte*) vector + 4)));
-                        cmr(vector, newLast, ((correspnCtrEdge*)*(int*)((byte*) vector + 8)));
-                        *(int*) ((byte*) vector + 8) = *(int*) ((byte*) vector + 4) + (int) cko(_Right) * 12;
-                    } else if (cko(_Right) <= dqd(vector)) {
+                        newLast = CopyCorrespnCtrEdges(((correspnCtrEdge*)*(int*)((byte*) _Right + 4)), ((correspnCtrEdge*)*(int*)((byte*) _Right + 8)), ((correspnCtrEdge*)*(int*)((byte*) vector + 4)));
+                        CorrespnCtrEdgesDestroy(vector, newLast, ((correspnCtrEdge*)*(int*)((byte*) vector + 8)));
+                        *(int*) ((byte*) vector + 8) = *(int*) ((byte*) vector + 4) + (int) CorrespnCtrEdgesSize(_Right) * 12;
+                    } else if (CorrespnCtrEdgesSize(_Right) <= CorrespnCtrEdgesCapacity(vector)) {
                         correspnCtrEdge* middle;
-                        middle = (correspnCtrEdge*) (*(int*) ((byte*) _Right + 4) + (int) (cko(vector) * 12u));
-                        dsa(((correspnCtrEdge*)*(int*)((byte*) _Right + 4)), middle, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)));
-                        *(int*)((byte*) vector + 8) = (int)(drh(vector, middle, ((correspnCtrEdge*)*(int*)((byte*) _Right + 8)), ((correspnCtrEdge*)*(int*)((byte*) vector + 8))));
+                        middle = (correspnCtrEdge*) (*(int*) ((byte*) _Right + 4) + (int) (CorrespnCtrEdgesSize(vector) * 12u));
+                        CopyCorrespnCtrEdges(((correspnCtrEdge*)*(int*)((byte*) _Right + 4)), middle, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)));
+                        *(int*)((byte*) vector + 8) = (int)(CorrespnCtrEdgesUninitializedMove(vector, middle, ((correspnCtrEdge*)*(int*)((byte*) _Right + 8)), ((correspnCtrEdge*)*(int*)((byte*) vector + 8))));
                     } else {
-                        // The old elements go to cmr and the old block to cms before dqh resets
+                        // The old elements go to CorrespnCtrEdgesDestroy and the old block to CorrespnCtrEdgeAllocatorDeallocate before CorrespnCtrEdgesBuy resets
                         // the three pointers. After the reset the old block could no longer be
                         // reached.
                         if (*(int*) ((byte*) vector + 4) != 0) {
-                            cmr(vector, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)), ((correspnCtrEdge*)*(int*)((byte*) vector + 8)));
-                            cms((std.er*) vector, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)), (uint) ((*(int*) ((byte*) vector + 12) - *(int*) ((byte*) vector + 4)) / 12));
+                            CorrespnCtrEdgesDestroy(vector, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)), ((correspnCtrEdge*)*(int*)((byte*) vector + 8)));
+                            CorrespnCtrEdgeAllocatorDeallocate((std.allocator_correspnCtrEdge*) vector, ((correspnCtrEdge*)*(int*)((byte*) vector + 4)), (uint) ((*(int*) ((byte*) vector + 12) - *(int*) ((byte*) vector + 4)) / 12));
                         }
-                        if (dqh(vector, cko(_Right))) {
-                            *(int*)((byte*) vector + 8) = (int)(drh(vector, ((correspnCtrEdge*)*(int*)((byte*) _Right + 4)), ((correspnCtrEdge*)*(int*)((byte*) _Right + 8)), ((correspnCtrEdge*)*(int*)((byte*) vector + 4))));
+                        if (CorrespnCtrEdgesBuy(vector, CorrespnCtrEdgesSize(_Right))) {
+                            *(int*)((byte*) vector + 8) = (int)(CorrespnCtrEdgesUninitializedMove(vector, ((correspnCtrEdge*)*(int*)((byte*) _Right + 4)), ((correspnCtrEdge*)*(int*)((byte*) _Right + 8)), ((correspnCtrEdge*)*(int*)((byte*) vector + 4))));
                         }
                     }
                 }
             }
-            std.ed* result;
+            std.vector_correspnCtrEdge* result;
             result = vector;
             return result;
         }
