@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
         /// </summary>
         public static unsafe int** IntPointersCopyBackward(int** _First, int** _Last, int** _Dest, std._Scalar_ptr_iterator_tag iteratorTag) {
             int count = (int) ((byte*) _Last - (byte*) _First >> 2);
-            void* moved = memmove((void*) ((byte*) _Dest - count * 4), (void*) _First, (uint) (count * 4));
+            void* moved = memmove((byte*) _Dest - count * 4, _First, (uint) (count * 4));
             return (int**) moved;
         }
 
@@ -56,7 +56,7 @@ using System.Runtime.InteropServices;
         /// </summary>
         public static unsafe int** IntPointersUninitializedMoveRange(int** _First, int** _Last, int** _Dest, std.allocator_int_ptr* allocator, std._Scalar_ptr_iterator_tag iteratorTag) {
             uint count = (uint) (int) ((byte*) _Last - (byte*) _First >> 2);
-            byte* destEnd = (byte*) memmove((void*) _Dest, (void*) _First, count * 4u) + (int) (count * 4u);
+            byte* destEnd = (byte*) memmove(_Dest, _First, count * 4u) + (int) (count * 4u);
             return (int**) destEnd;
         }
 
@@ -75,21 +75,21 @@ using System.Runtime.InteropServices;
         public static unsafe void* MAJunctionPointScalarDeletingDestructor(MAJunctionPoint* point, uint flags) {
             MAJunctionPointDestruct(point);
             if ((flags & 1u)!=0u) {
-                delete((void*) point);
+                delete(point);
             }
             MAJunctionPoint* result;
             result = point;
-            return (void*) result;
+            return result;
         }
 
         public static unsafe void* MASeamScalarDeletingDestructor(MASeam* seam, uint flags) {
             MASeamDestruct(seam);
             if ((flags & 1u)!=0u) {
-                delete((void*) seam);
+                delete(seam);
             }
             MASeam* result;
             result = seam;
-            return (void*) result;
+            return result;
         }
 
         /// <summary>
@@ -275,17 +275,17 @@ using System.Runtime.InteropServices;
                     }
                 }
                 if (!found) {
-                    DeleteArray((void*) marks);
+                    DeleteArray(marks);
                     return false;
                 }
             }
             for (index = 0; index < len; index++) {
                 if ((*(marks + index))==0) {
-                    DeleteArray((void*) marks);
+                    DeleteArray(marks);
                     return false;
                 }
             }
-            DeleteArray((void*) marks);
+            DeleteArray(marks);
             return true;
         }
 
@@ -669,7 +669,7 @@ using System.Runtime.InteropServices;
             int i;
             for (i = 0; i < fjptnum; i++) {
                 if ((*(fjptmark + i))!=-1) {
-                    memcpy((void*) (projpt + i * 3), (void*) (subver + *(fjptmark + i) * 3), 12u);
+                    memcpy(projpt + i * 3, subver + *(fjptmark + i) * 3, 12u);
                     continue;
                 }
                 projectionPtOnPlane(majpt + *(fjpt + i) * 3, fparam, true, projpt + i * 3);

@@ -224,7 +224,7 @@ internal static unsafe partial class Module
     {
         // Placement form: the 4-byte slot at _Ptr is reused and nothing new is allocated. The null
         // test skips the store if null comes back.
-        std._Tree_nod_int._Node** slot = (std._Tree_nod_int._Node**)@new(4u, (void*)_Ptr);
+        std._Tree_nod_int._Node** slot = (std._Tree_nod_int._Node**)@new(4u, _Ptr);
         if (slot != null)
         {
             *(int*)slot = *(int*)_Val;
@@ -239,7 +239,7 @@ internal static unsafe partial class Module
     {
         int num;
         num = (int)(_Last - _First);
-        return (int*)((byte*)memmove((void*)_Dest, (void*)_First, (uint)(num * 4)) + num * 4);
+        return (int*)((byte*)memmove(_Dest, _First, (uint)(num * 4)) + num * 4);
     }
     
     public static unsafe int* UninitializedMoveInts(int* _First, int* _Last, int* _Dest, std.allocator_int* _Al) => UninitializedMoveIntsImpl(_First, _Last, _Dest, _Al, ScalarPointerCategory(_First, _Dest));
@@ -261,7 +261,7 @@ internal static unsafe partial class Module
     {
         int num;
         num = (int)(_Last - _First);
-        return (float*)((byte*)memmove((void*)_Dest, (void*)_First, (uint)(num * 4)) + num * 4);
+        return (float*)((byte*)memmove(_Dest, _First, (uint)(num * 4)) + num * 4);
     }
     
     public static unsafe float* UninitializedMoveFloats(float* _First, float* _Last, float* _Dest, std.allocator_float* _Al) => UninitializedMoveFloatsImpl(_First, _Last, _Dest, _Al, ScalarPointerCategory(_First, _Dest));
@@ -273,7 +273,7 @@ internal static unsafe partial class Module
     {
         int num;
         num = (int)(_Last - _First);
-        return (float*)memmove((void*)(_Dest - num), (void*)_First, (uint)(num * 4));
+        return (float*)memmove(_Dest - num, _First, (uint)(num * 4));
     }
     
     /// <summary>
@@ -285,7 +285,7 @@ internal static unsafe partial class Module
     {
         int num;
         num = (int)(_Last - _First);
-        return (int*)memmove((void*)(_Dest - num), (void*)_First, (uint)(num * 4));
+        return (int*)memmove(_Dest - num, _First, (uint)(num * 4));
     }
     
     /// <summary>
@@ -349,7 +349,7 @@ internal static unsafe partial class Module
     {
         uint num;
         num = (uint)(_Last - _First);
-        return (int*)((byte*)memmove((void*)_Dest, (void*)_First, num * 4u) + (int)(num * 4u));
+        return (int*)((byte*)memmove(_Dest, _First, num * 4u) + (int)(num * 4u));
     }
     
     /// <summary>
@@ -379,7 +379,7 @@ internal static unsafe partial class Module
     {
         uint num;
         num = (uint)(_Last - _First);
-        return (float*)((byte*)memmove((void*)_Dest, (void*)_First, num * 4u) + (int)(num * 4u));
+        return (float*)((byte*)memmove(_Dest, _First, num * 4u) + (int)(num * 4u));
     }
     
     public static unsafe std._Nonscalar_ptr_iterator_tag IntConstIteratorCategory(std.vector_int.const_iterator* first, int** dest) => default(std._Nonscalar_ptr_iterator_tag);
@@ -397,9 +397,9 @@ internal static unsafe partial class Module
         IntVectorTidy(vector);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)vector);
+            delete(vector);
         }
-        return (void*)vector;
+        return vector;
     }
     
     public static unsafe void IntAllocatorConstructElement(std.allocator_int* allocator, int* _Ptr, int* _Val)
@@ -421,7 +421,7 @@ internal static unsafe partial class Module
     public static unsafe void ConstructInt(int* _Ptr, int* _Val)
     {
         // Placement form into the slot at _Ptr. The store is skipped if null comes back.
-        int* slot = (int*)@new(4u, (void*)_Ptr);
+        int* slot = (int*)@new(4u, _Ptr);
         if (slot != null)
         {
             *slot = *_Val;
@@ -632,9 +632,9 @@ internal static unsafe partial class Module
         MeshDestruct(mesh);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)mesh);
+            delete(mesh);
         }
-        return (void*)mesh;
+        return mesh;
     }
     
     public static unsafe void Ctr2SufManagerDestruct(Ctr2SufManager* manager)
@@ -841,7 +841,7 @@ internal static unsafe partial class Module
     /// </summary>
     public static unsafe void RecordAllocatorDeallocate(std.allocator_set_int* allocator, std.set_int* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     
     public static unsafe std.set_int* RecordAllocatorAllocate(std.allocator_set_int* allocator, uint _Count) => AllocateRecords(_Count, null);
@@ -861,7 +861,7 @@ internal static unsafe partial class Module
     
     public static unsafe void FloatVectorAllocatorDeallocate(std.allocator_vector_float* allocator, std.vector_float* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     
     public static unsafe std.vector_float* FloatVectorAllocatorAllocate(std.allocator_vector_float* allocator, uint _Count) => AllocateFloatVectors(_Count, null);

@@ -67,11 +67,11 @@ internal static unsafe partial class Module {
                 targetOffset = *IntVectorAt(IntVectorVectorAt(interptpos, (uint)contour), (uint)target) * 3;
                 sourceOffset = *IntVectorAt(IntVectorVectorAt(interptpos, (uint)baseContour), (uint)target) * 3;
                 // 12 bytes is one x, y, z triple of floats.
-                memcpy((void*)FloatVectorAt(FloatVectorVectorAt(ctrvers, (uint)contour), (uint)targetOffset), (void*)FloatVectorAt(FloatVectorVectorAt(ctrvers, (uint)baseContour), (uint)sourceOffset), 12u);
+                memcpy(FloatVectorAt(FloatVectorVectorAt(ctrvers, (uint)contour), (uint)targetOffset), FloatVectorAt(FloatVectorVectorAt(ctrvers, (uint)baseContour), (uint)sourceOffset), 12u);
             }
         }
-        DeleteArray((void*)firstParams);
-        DeleteArray((void*)rayParams);
+        DeleteArray(firstParams);
+        DeleteArray(rayParams);
         // success is never changed here, so this always returns true.
         return success;
     }
@@ -470,7 +470,7 @@ internal static unsafe partial class Module {
     /// The element count is not used; the block is released in one call.
     /// </summary>
     public static unsafe void JunctionPointAllocatorDeallocate(std.allocator_MAJunctionPoint* allocator, MAJunctionPoint* _Ptr, uint count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     public static unsafe MAJunctionPoint* JunctionPointAllocatorAllocate(std.allocator_MAJunctionPoint* allocator, uint _Count) {
         return JunctionPointsAllocate(_Count, null);
@@ -486,7 +486,7 @@ internal static unsafe partial class Module {
         return allocator;
     }
     public static unsafe void SeamAllocatorDeallocate(std.allocator_MASeam* allocator, MASeam* _Ptr, uint count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     public static unsafe MASeam* SeamAllocatorAllocate(std.allocator_MASeam* allocator, uint _Count) {
         return SeamsAllocate(_Count, null);
@@ -502,7 +502,7 @@ internal static unsafe partial class Module {
         return allocator;
     }
     public static unsafe void IntPointerAllocatorDeallocate(std.allocator_int_ptr* allocator, int** _Ptr, uint count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     public static unsafe int** IntPointerAllocatorAllocate(std.allocator_int_ptr* allocator, uint _Count) {
         return IntPointersAllocate(_Count, null);

@@ -38,7 +38,7 @@ using System;
 
         public static void IntMapNodeAllocatorDeallocate(std.allocator_Tree_nod_int_int_Node* a, std._Tree_nod_int_int._Node* _Ptr, UInt32 __unnamed001)
         {
-            delete((void*)(_Ptr));
+            delete(_Ptr);
             return;
         }
 
@@ -87,7 +87,7 @@ using System;
         public static std.pair_const_int_int* IntMapConstIteratorDereference(std._Tree_int_int.const_iterator* a)
         {
             std.pair_const_int_int* ret_val;
-            ret_val = IntMapValue((std._Tree_nod_int_int._Node*)(((std._Tree_nod_int_int._Node*)*(int*)((nint)a + 0))));
+            ret_val = IntMapValue(((std._Tree_nod_int_int._Node*)*(int*)((nint)a + 0)));
             return ret_val;
         }
 
@@ -132,7 +132,7 @@ using System;
         public static Ptr32<std._Tree_nod_int_int._Node>* IntMapRoot(std._Tree_int_int* a)
         {
             Ptr32<std._Tree_nod_int_int._Node>* ret_val;
-            ret_val = (Ptr32<std._Tree_nod_int_int._Node>*)((nint)IntMapParent((std._Tree_nod_int_int._Node*)(((std._Tree_nod_int_int._Node*)*(int*)((nint)a + 4)))));
+            ret_val = (Ptr32<std._Tree_nod_int_int._Node>*)((nint)IntMapParent(((std._Tree_nod_int_int._Node*)*(int*)((nint)a + 4))));
             return ret_val;
         }
 
@@ -166,7 +166,7 @@ using System;
 
         public static std._Tree_int_int.const_iterator* IntMapConstIteratorIncrement(std._Tree_int_int.const_iterator* a)
         {
-            IntMapConstIteratorInc((std._Tree_int_int.const_iterator*)(a));
+            IntMapConstIteratorInc(a);
             std._Tree_int_int.const_iterator* ret_val;
             ret_val = (std._Tree_int_int.const_iterator*)((nint)a + 0);
             return ret_val;
@@ -174,7 +174,7 @@ using System;
 
         public static std._Tree_int_int.const_iterator* IntMapConstIteratorDecrement(std._Tree_int_int.const_iterator* a)
         {
-            IntMapConstIteratorDec((std._Tree_int_int.const_iterator*)(a));
+            IntMapConstIteratorDec(a);
             std._Tree_int_int.const_iterator* ret_val;
             ret_val = (std._Tree_int_int.const_iterator*)((nint)a + 0);
             return ret_val;
@@ -184,8 +184,8 @@ using System;
         public static Boolean IntMapConstIteratorNotEqual(std._Tree_int_int.const_iterator* a, std._Tree_int_int.const_iterator* _Right)
         {
             Byte ret_val;
-            ret_val = (Byte)(!(IntMapConstIteratorEqual((std._Tree_int_int.const_iterator*)(a), (std._Tree_int_int.const_iterator*)(_Right))) ? 1 : 0);
-            return ret_val != 0 ? (Boolean)true : (Boolean)false;
+            ret_val = (Byte)(!(IntMapConstIteratorEqual(a, _Right)) ? 1 : 0);
+            return ret_val != 0 ? true : false;
         }
 
         public static std._Tree_nod_int_int._Node* IntMapTreeMax(std._Tree_nod_int_int._Node* _Pnode)
@@ -209,7 +209,7 @@ using System;
         [System.Runtime.CompilerServices.SpecialName]
         public static std._Tree_nod_int_int* IntMapTreeValueConstruct(std._Tree_nod_int_int* a, std.less_int* _Parg, std.allocator_pair_const_int_int* _Al)
         {
-            IntMapTreeBaseConstruct((std._Tmap_traits_int_int*)(a), *(std.less_int*)_Parg);
+            IntMapTreeBaseConstruct((std._Tmap_traits_int_int*)(a), *_Parg);
             IntMapNodeAllocatorConstruct((std.allocator_Tree_nod_int_int_Node*)((nint)a + 1), _Al);
             return a;
         }
@@ -227,7 +227,7 @@ using System;
         public static std._Tree_nod_int_int._Node* IntMapNodeAllocatorAllocate(std.allocator_Tree_nod_int_int_Node* a, UInt32 _Count)
         {
             std._Tree_nod_int_int._Node* ret_val;
-            ret_val = (std._Tree_nod_int_int._Node*)(AllocateIntMapNodes(_Count, (std._Tree_nod_int_int._Node*)((nint)0)));
+            ret_val = AllocateIntMapNodes(_Count, (std._Tree_nod_int_int._Node*)((nint)0));
             return ret_val;
         }
 
@@ -338,8 +338,8 @@ using System;
         {
             std._Tree_nod_int_int._Node** ret_val;
             // The 4-byte slot at _Ptr is written only if the allocation result is non-null.
-            ret_val = (std._Tree_nod_int_int._Node**)(@new(4, (void*)(_Ptr)));
-            std._Tree_nod_int_int._Node** _Node_al = (std._Tree_nod_int_int._Node**)(ret_val);
+            ret_val = (std._Tree_nod_int_int._Node**)(@new(4, _Ptr));
+            std._Tree_nod_int_int._Node** _Node_al = ret_val;
             if (_Node_al != (std._Tree_nod_int_int._Node**)((nint)0))
             {
                 *(int*)((nint)_Node_al + 0) = (int)(((std._Tree_nod_int_int._Node*)*(int*)((nint)_Val + 0)));
@@ -388,17 +388,17 @@ using System;
             Int32 ncycles;
             std.vector_int* ret_val;
             ret_val = IntVectorVectorAt((std.vector_vector_int*)((nint)region + 16), (UInt32)(regioni));
-            ncycles = (Int32)(IntVectorSize((std.vector_int*)(ret_val)));
-            IntVectorVectorResize((std.vector_vector_int*)(cycles), (UInt32)(ncycles));
+            ncycles = (Int32)(IntVectorSize(ret_val));
+            IntVectorVectorResize(cycles, (UInt32)(ncycles));
             for (_i = 0; _i < ncycles; _i++)
             {
                 _intlist_ivec_off = *(Int32*)((nint)IntVectorAt(IntVectorVectorAt((std.vector_vector_int*)((nint)region + 16), (UInt32)(regioni)), (UInt32)(_i)));
                 std.vector_int* ret_val0;
                 ret_val0 = IntVectorVectorAt((std.vector_vector_int*)((nint)region + 0), (UInt32)(_intlist_ivec_off));
-                _l = (Int32)(IntVectorSize((std.vector_int*)(ret_val0)));
+                _l = (Int32)(IntVectorSize(ret_val0));
                 std.vector_int* ret_val1;
                 ret_val1 = IntVectorVectorAt(cycles, (UInt32)(_i));
-                IntVectorResize((std.vector_int*)(ret_val1), (UInt32)(_l));
+                IntVectorResize(ret_val1, (UInt32)(_l));
                 for (_j = 0; _j < _l; _j++)
                 {
                     Int32 id;
@@ -437,7 +437,7 @@ using System;
             Int32 _x;
             _x = (k1 & 255) << 8 | k2 & 255;
             Int32 ret_val;
-            ret_val = (Int32)(_x & 65535);
+            ret_val = _x & 65535;
             return ret_val;
         }
 
@@ -462,14 +462,14 @@ using System;
                 k1 = k2;
                 k2 = _tmp;
             }
-            _x = (Int32)(HashMapBucketIndex(a, k1, k2));
+            _x = HashMapBucketIndex(a, k1, k2);
             _h = ((HashElement*)*(int*)((nint)a + _x * 4));
             // Each element is 16 bytes: k1 at 0, k2 at 4, the stored index at 8, and the next
             // pointer at 12. If the pair is already present, the stored index is returned and the
             // passed index is ignored.
             for (; _h != (HashElement*)((nint)0); _h = ((HashElement*)*(int*)((nint)_h + 12)))
                 if (*(Int32*)((nint)_h + 0) == k1 && *(Int32*)((nint)_h + 4) == k2)
-                    return (Int32)(*(Int32*)((nint)_h + 8));
+                    return *(Int32*)((nint)_h + 8);
             // A new pair is pushed at the head of its bucket's chain and the passed index is
             // returned.
             _h = (HashElement*)(@new(16));
@@ -478,7 +478,7 @@ using System;
             *(Int32*)((nint)_h + 8) = index;
             *(int*)((nint)_h + 12) = (int)(((HashElement*)*(int*)((nint)a + _x * 4)));
             *(int*)((nint)a + _x * 4) = (int)(_h);
-            return (Int32)(index);
+            return index;
         }
 
         /// <summary>
@@ -496,14 +496,14 @@ using System;
                 k1 = k2;
                 k2 = _tmp;
             }
-            _x = (Int32)(HashMapBucketIndex(a, k1, k2));
+            _x = HashMapBucketIndex(a, k1, k2);
             _h = ((HashElement*)*(int*)((nint)a + _x * 4));
             for (; _h != (HashElement*)((nint)0); _h = ((HashElement*)*(int*)((nint)_h + 12)))
                 if (*(Int32*)((nint)_h + 0) == k1 && *(Int32*)((nint)_h + 4) == k2)
                 {
                     *(Int32*)((nint)_h + 8) = index;
                     Int32 ret_val;
-                    ret_val = (Int32)(index);
+                    ret_val = index;
                     return ret_val;
                 }
             _h = (HashElement*)(@new(16));
@@ -513,7 +513,7 @@ using System;
             *(int*)((nint)_h + 12) = (int)(((HashElement*)*(int*)((nint)a + _x * 4)));
             *(int*)((nint)a + _x * 4) = (int)(_h);
             Int32 ret_val2;
-            ret_val2 = (Int32)(index);
+            ret_val2 = index;
             return ret_val2;
         }
 
@@ -528,7 +528,7 @@ using System;
                     // The next pointer is read before the element is deleted, because it lives
                     // inside the freed block.
                     _tmp = ((HashElement*)*(int*)((nint)_h + 12));
-                    delete((void*)(_h));
+                    delete(_h);
                     _h = _tmp;
                 }
             return;
@@ -541,7 +541,7 @@ using System;
             Single _tmp;
             Int32 _iter;
             Int32 ret_val0;
-            ret_val0 = (Int32)(IntVectorSize((std.vector_int*)(nmedgelist)));
+            ret_val0 = (Int32)(IntVectorSize(nmedgelist));
             // The bound is read once, so entries added to nmedgelist during SplitNonManifoldEdge are not visited by
             // this loop. _i, the position in nmedgelist, is what gets passed to SplitNonManifoldEdge, not the edge
             // id.
@@ -553,9 +553,9 @@ using System;
                 ret_val1 = PointDistance(FloatVectorAt(verlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2)) * 3)), FloatVectorAt(verlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2 + 1)) * 3)));
                 _weight = (Single)(ret_val1);
                 // _tmp ends as the larger of the two endpoint attributes.
-                _tmp = *(Single*)(FloatVectorAt(verattrlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2)))));
-                if (*(Single*)(FloatVectorAt(verattrlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2 + 1))))) > _tmp)
-                    _tmp = *(Single*)(FloatVectorAt(verattrlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2 + 1)))));
+                _tmp = *FloatVectorAt(verattrlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2))));
+                if (*FloatVectorAt(verattrlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2 + 1)))) > _tmp)
+                    _tmp = *FloatVectorAt(verattrlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2 + 1))));
                 // The ratio is truncated toward zero. For example 5.0 / 2.0 gives 2, so SplitNonManifoldEdge runs,
                 // while 3.9 / 2.0 gives 1 and the edge is left alone.
                 _iter = (Int32)(_weight / _tmp);
@@ -572,12 +572,12 @@ using System;
             // The list is sized to the total of all three lists and zero-filled, so edges that are
             // in neither ctredgelist nor nmedgelist stay type 0. normedgelist only adds to the
             // size.
-            IntVectorResize(edgetypelist, IntVectorSize((std.vector_int*)(ctredgelist)) + IntVectorSize((std.vector_int*)(nmedgelist)) + IntVectorSize((std.vector_int*)(normedgelist)), (Int32)(0));
-            for (_i = 0; _i < IntVectorSize((std.vector_int*)(ctredgelist)); _i++)
-                *(Int32*)(IntVectorAt(edgetypelist, (UInt32)(*(Int32*)((nint)IntVectorAt(ctredgelist, (UInt32)(_i)))))) = 1;
+            IntVectorResize(edgetypelist, IntVectorSize(ctredgelist) + IntVectorSize(nmedgelist) + IntVectorSize(normedgelist), 0);
+            for (_i = 0; _i < IntVectorSize(ctredgelist); _i++)
+                *IntVectorAt(edgetypelist, (UInt32)(*(Int32*)((nint)IntVectorAt(ctredgelist, (UInt32)(_i))))) = 1;
             // This runs after the type-1 pass, so an edge listed in both lists ends up as type 2.
-            for (_j = 0; _j < IntVectorSize((std.vector_int*)(nmedgelist)); _j++)
-                *(Int32*)(IntVectorAt(edgetypelist, (UInt32)(*(Int32*)((nint)IntVectorAt(nmedgelist, (UInt32)(_j)))))) = 2;
+            for (_j = 0; _j < IntVectorSize(nmedgelist); _j++)
+                *IntVectorAt(edgetypelist, (UInt32)(*(Int32*)((nint)IntVectorAt(nmedgelist, (UInt32)(_j))))) = 2;
             return;
         }
 
@@ -587,10 +587,10 @@ using System;
             Int32 _nmesh;
             Int32 ret_val;
             // edgelist holds two ints per edge, so there is one weight per pair.
-            ret_val = (Int32)(IntVectorSize((std.vector_int*)(edgelist)) / 2);
-            _nmesh = (Int32)(ret_val);
+            ret_val = (Int32)(IntVectorSize(edgelist) / 2);
+            _nmesh = ret_val;
             for (_i = 0; _i < _nmesh; _i++)
-                *(Single*)(FloatVectorAt(wlist, (UInt32)(_i))) = 1;
+                *FloatVectorAt(wlist, (UInt32)(_i)) = 1;
             return;
         }
 
@@ -604,7 +604,7 @@ using System;
             Int32 _verip;
             Int32 _ver2ip;
             Int32 _nmesh;
-            _nmesh = (Int32)(*(Int32*)((nint)a + 48));
+            _nmesh = *(Int32*)((nint)a + 48);
             Int32* _neighn;
             _neighn = (Int32*)(NewArray((UInt32)(_nmesh * 4)));
             // All neighbour counts are cached first because the inner loop reads the counts of
@@ -613,18 +613,18 @@ using System;
             {
                 std.vector_int* ret_val1;
                 ret_val1 = IntVectorVectorAt(verneighbr, (UInt32)(_ver2ip));
-                *(Int32*)((nint)_neighn + _ver2ip * 4) = (Int32)(IntVectorSize((std.vector_int*)(ret_val1)));
+                *(Int32*)((nint)_neighn + _ver2ip * 4) = (Int32)(IntVectorSize(ret_val1));
             }
             for (_verip = 0; _verip < _nmesh; _verip++)
             {
-                *(Single*)(FloatVectorAt(w2list, (UInt32)(_verip))) = 0;
+                *FloatVectorAt(w2list, (UInt32)(_verip)) = 0;
                 for (_ver2ip = 0; _ver2ip < IntVectorSize(IntVectorVectorAt(verneighbr, (UInt32)(_verip))); _ver2ip++)
-                    *(Single*)(FloatVectorAt(w2list, (UInt32)(_verip))) = *(Single*)(FloatVectorAt(w2list, (UInt32)(_verip))) + 1f / *(Int32*)((nint)_neighn + *(Int32*)((nint)IntVectorAt(IntVectorVectorAt(verneighbr, (UInt32)(_verip)), (UInt32)(_ver2ip))) * 4);
-                *(Single*)(FloatVectorAt(w2list, (UInt32)(_verip))) = *(Single*)(FloatVectorAt(w2list, (UInt32)(_verip))) / *(Int32*)((nint)_neighn + _verip * 4);
-                *(Single*)(FloatVectorAt(w2list, (UInt32)(_verip))) = *(Single*)(FloatVectorAt(w2list, (UInt32)(_verip))) + 1;
-                *(Single*)(FloatVectorAt(w2list, (UInt32)(_verip))) = 1 / *(Single*)(FloatVectorAt(w2list, (UInt32)(_verip)));
-                if (*(Single*)(FloatVectorAt(w2list, (UInt32)(_verip))) > 0.4)
-                    *(Single*)(FloatVectorAt(w2list, (UInt32)(_verip))) = 0.4f;
+                    *FloatVectorAt(w2list, (UInt32)(_verip)) = *FloatVectorAt(w2list, (UInt32)(_verip)) + 1f / *(Int32*)((nint)_neighn + *(Int32*)((nint)IntVectorAt(IntVectorVectorAt(verneighbr, (UInt32)(_verip)), (UInt32)(_ver2ip))) * 4);
+                *FloatVectorAt(w2list, (UInt32)(_verip)) = *FloatVectorAt(w2list, (UInt32)(_verip)) / *(Int32*)((nint)_neighn + _verip * 4);
+                *FloatVectorAt(w2list, (UInt32)(_verip)) = *FloatVectorAt(w2list, (UInt32)(_verip)) + 1;
+                *FloatVectorAt(w2list, (UInt32)(_verip)) = 1 / *FloatVectorAt(w2list, (UInt32)(_verip));
+                if (*FloatVectorAt(w2list, (UInt32)(_verip)) > 0.4)
+                    *FloatVectorAt(w2list, (UInt32)(_verip)) = 0.4f;
             }
             return;
         }
@@ -668,9 +668,9 @@ using System;
             glLineWidth(1);
             // The flag set by MeshSetSingleColor chooses DrawMeshInOneColor when nonzero and DrawMeshByPart otherwise.
             if (*(Byte*)((nint)a + 320) != 0)
-                DrawMeshInOneColor((Mesh*)(a));
+                DrawMeshInOneColor(a);
             else
-                DrawMeshByPart((Mesh*)(a));
+                DrawMeshByPart(a);
             return;
         }
 
@@ -711,13 +711,13 @@ using System;
         public static void MeshDraw(Mesh* a)
         {
             if (*(Byte*)((nint)a + 319) != 0 && *(Int32*)((nint)a + 56) != 0)
-                MeshDrawSurface((Mesh*)(a));
+                MeshDrawSurface(a);
             if (*(Byte*)((nint)a + 318) != 0 && *(Int32*)((nint)a + 24) != 0)
-                DrawMeshOutline((Mesh*)(a));
+                DrawMeshOutline(a);
             if (*(Byte*)((nint)a + 396) != 0)
-                MeshDrawJunctionPoints((Mesh*)(a));
+                MeshDrawJunctionPoints(a);
             glDisable(2896);
-            MeshDrawNonManifoldVertices((Mesh*)(a));
+            MeshDrawNonManifoldVertices(a);
             // Element 0 is read only after the size check, which keeps an empty list from being
             // indexed.
             if (IntVectorSize((std.vector_int*)((nint)a + 356)) > 0)
@@ -741,7 +741,7 @@ using System;
         /// </summary>
         public static void MeshToggleFlatShading(Mesh* a)
         {
-            *(Boolean*)((nint)a + 316) = (Boolean)(*(Byte*)((nint)a + 316) == 0 ? (Boolean)true : (Boolean)false);
+            *(Boolean*)((nint)a + 316) = *(Byte*)((nint)a + 316) == 0 ? true : false;
             return;
         }
 
@@ -753,13 +753,13 @@ using System;
 
         public static void MeshToggleOutline(Mesh* a)
         {
-            *(Boolean*)((nint)a + 318) = (Boolean)(*(Byte*)((nint)a + 318) == 0 ? (Boolean)true : (Boolean)false);
+            *(Boolean*)((nint)a + 318) = *(Byte*)((nint)a + 318) == 0 ? true : false;
             return;
         }
 
         public static void MeshToggleSurface(Mesh* a)
         {
-            *(Boolean*)((nint)a + 319) = (Boolean)(*(Byte*)((nint)a + 319) == 0 ? (Boolean)true : (Boolean)false);
+            *(Boolean*)((nint)a + 319) = *(Byte*)((nint)a + 319) == 0 ? true : false;
             return;
         }
 
@@ -771,7 +771,7 @@ using System;
 
         public static void MeshToggleCurrentPartOnly(Mesh* a)
         {
-            *(Boolean*)((nint)a + 321) = (Boolean)(*(Byte*)((nint)a + 321) == 0 ? (Boolean)true : (Boolean)false);
+            *(Boolean*)((nint)a + 321) = *(Byte*)((nint)a + 321) == 0 ? true : false;
             return;
         }
 
@@ -779,9 +779,9 @@ using System;
         {
             // Any nonzero value is stored as 1.
             if (showoutline == 0)
-                *(SByte*)((nint)a + 322) = (SByte)0;
+                *(SByte*)((nint)a + 322) = 0;
             else
-                *(SByte*)((nint)a + 322) = (SByte)1;
+                *(SByte*)((nint)a + 322) = 1;
             return;
         }
 

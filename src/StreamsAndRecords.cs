@@ -674,7 +674,7 @@ internal static unsafe partial class Module
 		if (_Ptr != null)
 		{
 			Module.LocaleScalarDeletingDestructor(_Ptr, 0u);
-			Module.free((void*)_Ptr);
+			Module.free(_Ptr);
 		}
 	}
 	
@@ -695,7 +695,7 @@ internal static unsafe partial class Module
 		if (_Ptr != null)
 		{
 			Module.DebugHeapStringScalarDeletingDestructor(_Ptr, 0u);
-			Module.free((void*)_Ptr);
+			Module.free(_Ptr);
 		}
 	}
 	
@@ -763,9 +763,9 @@ internal static unsafe partial class Module
 		// it before calling free itself.
 		if ((flags & 1u) != 0u)
 		{
-			Module.delete((void*)self);
+			Module.delete(self);
 		}
-		return (void*)self;
+		return self;
 	}
 	
 	public unsafe static void* DebugHeapStringScalarDeletingDestructor(std._DebugHeapString* self, uint flags)
@@ -773,9 +773,9 @@ internal static unsafe partial class Module
 		Module.DebugHeapStringDestruct(self);
 		if ((flags & 1u) != 0u)
 		{
-			Module.delete((void*)self);
+			Module.delete(self);
 		}
-		return (void*)self;
+		return self;
 	}
 	
 	public unsafe static std.set_int* RecordAssign(std.set_int* self, std.set_int* _Right)

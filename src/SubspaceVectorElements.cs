@@ -121,10 +121,10 @@ internal static unsafe partial class Module
         SubspaceCtrVersDestruct(vector);
         if (0 != (flags & 1))
         {
-            delete((void*)vector);
+            delete(vector);
         }
 
-        return (void*)vector;
+        return vector;
     }
 
     public static void* SubspaceCtrEdgesScalarDeletingDestructor(std.vector_SUBSPACECTREDGE* vector, uint flags)
@@ -132,10 +132,10 @@ internal static unsafe partial class Module
         SubspaceCtrEdgesDestruct(vector);
         if (0 != (flags & 1))
         {
-            delete((void*)vector);
+            delete(vector);
         }
 
-        return (void*)vector;
+        return vector;
     }
 
     public static void* EdgeRegItemScalarDeletingDestructor(EdgeRegItem* item, uint flags)
@@ -144,10 +144,10 @@ internal static unsafe partial class Module
         EdgeRegItemDestruct(item);
         if (0 != (flags & 1))
         {
-            delete((void*)item);
+            delete(item);
         }
 
-        return (void*)item;
+        return item;
     }
 
     public static void FloatAllocatorConstructElement(std.allocator_float* allocator, float* _Ptr, float* _Val) => ConstructFloat(_Ptr, _Val);
@@ -168,7 +168,7 @@ internal static unsafe partial class Module
     {
         // The float is constructed in place at _Ptr. The value is written only when the returned
         // memory is non-null.
-        void* memory = @new(4u, (void*)_Ptr);
+        void* memory = @new(4u, _Ptr);
         if (memory != null)
         {
             *(float*)memory = *_Val;
@@ -853,7 +853,7 @@ internal static unsafe partial class Module
     {
         // Widening is a plain byte copy of _Last - _First bytes. The destination must hold that
         // many bytes.
-        memcpy((void*)_Dest, (void*)_First, (uint)(_Last - _First));
+        memcpy(_Dest, _First, (uint)(_Last - _First));
         return _Last;
     }
 
@@ -866,7 +866,7 @@ internal static unsafe partial class Module
 
     public static sbyte* CtypeDoNarrow(std.ctype_char* ctype, sbyte* _First, sbyte* _Last, sbyte defaultChar, sbyte* _Dest)
     {
-        memcpy((void*)_Dest, (void*)_First, (uint)(_Last - _First));
+        memcpy(_Dest, _First, (uint)(_Last - _First));
         return _Last;
     }
 

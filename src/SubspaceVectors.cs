@@ -704,33 +704,33 @@ internal static unsafe partial class Module
 	public static sbyte* NumPutFloatFormat(global::std.num_put_char* a, sbyte* _Fmt, sbyte _Spec, int _Flags)
 	{
 		sbyte* ptr = _Fmt;
-		((sbyte*)ptr)[0] = 37;
+		ptr[0] = 37;
 		ptr++;
 		if ((_Flags & 0x20) != 0)
 		{
-			((sbyte*)ptr)[0] = 43;
+			ptr[0] = 43;
 			ptr++;
 		}
 		if ((_Flags & 0x10) != 0)
 		{
-			((sbyte*)ptr)[0] = 35;
+			ptr[0] = 35;
 			ptr++;
 		}
-		((sbyte*)ptr)[0] = 46;
+		ptr[0] = 46;
 		ptr++;
-		((sbyte*)ptr)[0] = 42;
+		ptr[0] = 42;
 		ptr++;
 		if (_Spec != 0)
 		{
-			((sbyte*)ptr)[0] = _Spec;
+			ptr[0] = _Spec;
 			ptr++;
 		}
 		// A float field of 0x2000 gives 'f' and 0x1000 gives 'e'. Anything else, including both
 		// bits set, gives 'g'. For example, flags 0x2020 with _Spec 'L' give "%+.*Lf".
 		int floatField = _Flags & 0x3000;
-		((sbyte*)ptr)[0] = (sbyte)((floatField == 8192) ? 102 : ((floatField != 4096) ? 103 : 101));
+		ptr[0] = (sbyte)((floatField == 8192) ? 102 : ((floatField != 4096) ? 103 : 101));
 		ptr++;
-		((sbyte*)ptr)[0] = 0;
+		ptr[0] = 0;
 		return _Fmt;
 	}
 
@@ -742,40 +742,40 @@ internal static unsafe partial class Module
 	public static sbyte* NumPutIntegerFormat(global::std.num_put_char* a, sbyte* _Fmt, sbyte* _Spec, int _Flags)
 	{
 		sbyte* ptr = _Fmt;
-		((sbyte*)ptr)[0] = 37;
+		ptr[0] = 37;
 		ptr++;
 		if ((_Flags & 0x20) != 0)
 		{
-			((sbyte*)ptr)[0] = 43;
+			ptr[0] = 43;
 			ptr++;
 		}
 		if ((_Flags & 8) != 0)
 		{
-			((sbyte*)ptr)[0] = 35;
+			ptr[0] = 35;
 			ptr++;
 		}
 		// A length letter 'L' is written as "I64", so "Ld" becomes "%I64d". Any other first char
 		// is copied as it is.
 		if (*_Spec != 76)
 		{
-			((sbyte*)ptr)[0] = *_Spec;
+			ptr[0] = *_Spec;
 			ptr++;
 		}
 		else
 		{
-			((sbyte*)ptr)[0] = 73;
+			ptr[0] = 73;
 			ptr++;
-			((sbyte*)ptr)[0] = 54;
+			ptr[0] = 54;
 			ptr++;
-			((sbyte*)ptr)[0] = 52;
+			ptr[0] = 52;
 			ptr++;
 		}
 		// A base field of 0x400 gives 'o'. A base field of 0x800 gives 'x', or 'X' when flag 4 is
 		// set. Anything else keeps _Spec[1]. For example, _Spec "ld" with flags 0x804 gives "%lX".
 		int baseField = _Flags & 0xE00;
-		((sbyte*)ptr)[0] = (sbyte)((baseField == 1024) ? 111 : ((baseField != 2048) ? _Spec[1] : (((_Flags & 4) != 0) ? 88 : 120)));
+		ptr[0] = (sbyte)((baseField == 1024) ? 111 : ((baseField != 2048) ? _Spec[1] : (((_Flags & 4) != 0) ? 88 : 120)));
 		ptr++;
-		((sbyte*)ptr)[0] = 0;
+		ptr[0] = 0;
 		return _Fmt;
 	}
 

@@ -189,7 +189,7 @@ internal static unsafe partial class Module
         // so later transforms do not land on the projection.
         glMatrixMode(5889);
         glLoadIdentity();
-        gluPerspective(20.0, (float)width / (float)height, *(int*)((nint)_this + 156), *(int*)((nint)_this + 160));
+        gluPerspective(20.0, width / (float)height, *(int*)((nint)_this + 156), *(int*)((nint)_this + 160));
         glMatrixMode(5888);
         Ctr2SufManagerSetView((Ctr2SufManager*)(*(int*)((nint)_this + 152)), width, height, *(int*)((nint)_this + 156), *(int*)((nint)_this + 160));
     }
