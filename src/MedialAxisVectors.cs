@@ -88,8 +88,7 @@ internal static unsafe partial class Module {
         return result;
     }
     public static unsafe std.vector_int* IntListsUninitializedCopy(std.vector_vector_int* vector, std.vector_vector_int.const_iterator _First, std.vector_vector_int.const_iterator _Last, std.vector_int* _Ptr) {
-        std.vector_int* result = UninitializedCopyIntVectors(_First, _Last, _Ptr, (std.allocator_vector_int*)vector);
-        return result;
+        return UninitializedCopyIntVectors(_First, _Last, _Ptr, (std.allocator_vector_int*)vector);
     }
     public static unsafe std._Nonscalar_ptr_iterator_tag IntListsPointerCategory(std.vector_vector_int.const_iterator* first, std.vector_int** second) {
         return default(std._Nonscalar_ptr_iterator_tag);

@@ -350,8 +350,7 @@ using System;
         public static std._Nonscalar_ptr_iterator_tag SubspaceCtrEdgeListConstIteratorCategory(std.vector_vector_SUBSPACECTREDGE.const_iterator* __unnamed000, std.vector_SUBSPACECTREDGE** __unnamed001)
         {
             std._Nonscalar_ptr_iterator_tag _Cat = default(std._Nonscalar_ptr_iterator_tag);
-            std._Nonscalar_ptr_iterator_tag ret_val = _Cat;
-            return ret_val;
+            return _Cat;
         }
 
         public static std.vector_vector_SUBSPACECTREDGE.const_iterator* SubspaceCtrEdgeListConstIteratorIncrement(std.vector_vector_SUBSPACECTREDGE.const_iterator* a)

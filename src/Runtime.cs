@@ -218,8 +218,7 @@ internal static unsafe partial class Module
 
     public static uint IntVectorSize(std.vector_int* _this)
     {
-        uint result = (*(int*)((nint)_this + 4) != 0) ? (uint)(*(int*)((nint)_this + 8) - *(int*)((nint)_this + 4) >> 2) : 0u;
-        return result;
+        return (*(int*)((nint)_this + 4) != 0) ? (uint)(*(int*)((nint)_this + 8) - *(int*)((nint)_this + 4) >> 2) : 0u;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -469,16 +468,14 @@ internal static unsafe partial class Module
 
     public static uint FloatVectorSize(std.vector_float* _this)
     {
-        uint result = (*(int*)((nint)_this + 4) != 0) ? (uint)(*(int*)((nint)_this + 8) - *(int*)((nint)_this + 4) >> 2) : 0u;
-        return result;
+        return (*(int*)((nint)_this + 4) != 0) ? (uint)(*(int*)((nint)_this + 8) - *(int*)((nint)_this + 4) >> 2) : 0u;
     }
 
     public static float* FloatVectorAt(std.vector_float* _this, uint _Pos) => ((float*)*(int*)((nint)_this + 4)) + _Pos;
 
     public static uint FloatVectorCapacity(std.vector_float* _this)
     {
-        uint result = (*(int*)((nint)_this + 4) != 0) ? (uint)(*(int*)((nint)_this + 12) - *(int*)((nint)_this + 4) >> 2) : 0u;
-        return result;
+        return (*(int*)((nint)_this + 4) != 0) ? (uint)(*(int*)((nint)_this + 12) - *(int*)((nint)_this + 4) >> 2) : 0u;
     }
 
     public static uint FloatVectorMaxSize(std.vector_float* _this) => FloatAllocatorMaxSize((std.allocator_float*)_this);

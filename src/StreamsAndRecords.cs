@@ -410,14 +410,12 @@ internal static unsafe partial class Module
 	
 	public unsafe static std.basic_string_char* StringAddAssign(std.basic_string_char* self, std.basic_string_char* _Right)
 	{
-		std.basic_string_char* result = Module.StringAppend(self, _Right);
-		return result;
+		return Module.StringAppend(self, _Right);
 	}
 	
 	public unsafe static std.basic_string_char* StringAddAssign(std.basic_string_char* self, sbyte _Ch)
 	{
-		std.basic_string_char* result = Module.StringAppend(self, 1u, _Ch);
-		return result;
+		return Module.StringAppend(self, 1u, _Ch);
 	}
 	
 	public unsafe static std.basic_string_char* StringAssign(std.basic_string_char* self, uint _Count, sbyte _Ch)
@@ -540,8 +538,7 @@ internal static unsafe partial class Module
 	
 	public unsafe static std.basic_string_char* StringAppend(std.basic_string_char* self, std.basic_string_char* _Right)
 	{
-		std.basic_string_char* result = Module.StringAppend(self, _Right, 0u, Module.BasicStringNpos);
-		return result;
+		return Module.StringAppend(self, _Right, 0u, Module.BasicStringNpos);
 	}
 	
 	public unsafe static void StreamBufferInit(std.basic_streambuf_char* self, sbyte** _Gf, sbyte** _Gn, int* _Gc, sbyte** _Pf, sbyte** _Pn, int* _Pc)
@@ -680,14 +677,12 @@ internal static unsafe partial class Module
 	
 	public unsafe static std.vector_int* IntListsUninitializedCopy(std.vector_vector_int* self, std.vector_vector_int.iterator _First, std.vector_vector_int.iterator _Last, std.vector_int* _Ptr)
 	{
-		std.vector_int* result = Module.UninitializedCopyIntVectors(_First, _Last, _Ptr, (std.allocator_vector_int*)self);
-		return result;
+		return Module.UninitializedCopyIntVectors(_First, _Last, _Ptr, (std.allocator_vector_int*)self);
 	}
 	
 	public unsafe static int* IntVectorUninitializedCopy(std.vector_int* self, std.vector_int.iterator _First, std.vector_int.iterator _Last, int* _Ptr)
 	{
-		int* result = Module.UninitializedCopyInts(_First, _Last, _Ptr, (std.allocator_int*)self);
-		return result;
+		return Module.UninitializedCopyInts(_First, _Last, _Ptr, (std.allocator_int*)self);
 	}
 	
 	public unsafe static void FreeDebugHeapString(std._DebugHeapString* _Ptr)
@@ -708,8 +703,7 @@ internal static unsafe partial class Module
 	
 	public unsafe static std.set_int* RecordVectorUninitializedCopy(std.vector_set_int* self, std.set_int* _First, std.set_int* _Last, std.set_int* _Ptr)
 	{
-		std.set_int* result = Module.UninitializedMoveRecords(_First, _Last, _Ptr, (std.allocator_set_int*)self);
-		return result;
+		return Module.UninitializedMoveRecords(_First, _Last, _Ptr, (std.allocator_set_int*)self);
 	}
 	
 	public unsafe static void FillRecords(std.set_int* _First, std.set_int* _Last, std.set_int* _Val)
@@ -723,8 +717,7 @@ internal static unsafe partial class Module
 	
 	public unsafe static std.vector_float* FloatVectorVectorUninitializedCopy(std.vector_vector_float* self, std.vector_float* _First, std.vector_float* _Last, std.vector_float* _Ptr)
 	{
-		std.vector_float* result = Module.UninitializedMoveFloatVectors(_First, _Last, _Ptr, (std.allocator_vector_float*)self);
-		return result;
+		return Module.UninitializedMoveFloatVectors(_First, _Last, _Ptr, (std.allocator_vector_float*)self);
 	}
 	
 	public unsafe static void FillFloatVectors(std.vector_float* _First, std.vector_float* _Last, std.vector_float* _Val)

@@ -757,8 +757,7 @@ internal static unsafe partial class Module
     public static sbyte CharTraitsToCharType(int* _Meta)
     {
         // Only the low 8 bits of the int survive this cast.
-        sbyte result = (sbyte)(*_Meta);
-        return result;
+        return (sbyte)(*_Meta);
     }
 
     public static int CharTraitsNotEof(int* _Meta)
@@ -823,8 +822,7 @@ internal static unsafe partial class Module
 
     public static sbyte CtypeDoToUpper(std.ctype_char* ctype, sbyte _Ch)
     {
-        sbyte result = (sbyte)_Toupper((byte)_Ch, (_Ctypevec*)((byte*)ctype + 8));
-        return result;
+        return (sbyte)_Toupper((byte)_Ch, (_Ctypevec*)((byte*)ctype + 8));
     }
 
     /// <summary>
@@ -845,8 +843,7 @@ internal static unsafe partial class Module
     /// </summary>
     public static sbyte CtypeDoWiden(std.ctype_char* ctype, sbyte _Byte)
     {
-        sbyte result = _Byte;
-        return result;
+        return _Byte;
     }
 
     public static sbyte* CtypeDoWiden(std.ctype_char* ctype, sbyte* _First, sbyte* _Last, sbyte* _Dest)
@@ -860,8 +857,7 @@ internal static unsafe partial class Module
     public static sbyte CtypeDoNarrow(std.ctype_char* ctype, sbyte _Ch, sbyte defaultChar)
     {
         // Narrowing returns the char unchanged, so defaultChar is never used.
-        sbyte result = _Ch;
-        return result;
+        return _Ch;
     }
 
     public static sbyte* CtypeDoNarrow(std.ctype_char* ctype, sbyte* _First, sbyte* _Last, sbyte defaultChar, sbyte* _Dest)

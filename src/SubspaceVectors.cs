@@ -132,8 +132,7 @@ internal static unsafe partial class Module
 	{
 		// The element count is (last - first) >> 4 for 16-byte elements, and 0 when there is no
 		// block. For example, first 0x1000 and last 0x1030 give 3.
-		uint result = (*(int*)((nint)a + 4) != 0) ? (uint)(*(int*)((nint)a + 8) - *(int*)((nint)a + 4) >> 4) : 0u;
-		return result;
+		return (*(int*)((nint)a + 4) != 0) ? (uint)(*(int*)((nint)a + 8) - *(int*)((nint)a + 4) >> 4) : 0u;
 	}
 
 	public static void FloatVectorVectorClear(global::std.vector_vector_float* a)
@@ -244,8 +243,7 @@ internal static unsafe partial class Module
 	{
 		// The count divides by the 12-byte element size, so the byte distance must be a multiple
 		// of 12.
-		uint result = (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 12) : 0u;
-		return result;
+		return (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 12) : 0u;
 	}
 
 	public static void CorrespnCtrEdgesClear(global::std.vector_correspnCtrEdge* a)
@@ -260,8 +258,7 @@ internal static unsafe partial class Module
 
 	public static uint SubspaceCtrVerListsSize(global::std.vector_vector_SUBSPACECTRVER* a)
 	{
-		uint result = (*(int*)((nint)a + 4) != 0) ? (uint)(*(int*)((nint)a + 8) - *(int*)((nint)a + 4) >> 4) : 0u;
-		return result;
+		return (*(int*)((nint)a + 4) != 0) ? (uint)(*(int*)((nint)a + 8) - *(int*)((nint)a + 4) >> 4) : 0u;
 	}
 
 	public static void SubspaceCtrVerListsClear(global::std.vector_vector_SUBSPACECTRVER* a)
@@ -276,8 +273,7 @@ internal static unsafe partial class Module
 
 	public static uint SubspaceCtrEdgeListsSize(global::std.vector_vector_SUBSPACECTREDGE* a)
 	{
-		uint result = (*(int*)((nint)a + 4) != 0) ? (uint)(*(int*)((nint)a + 8) - *(int*)((nint)a + 4) >> 4) : 0u;
-		return result;
+		return (*(int*)((nint)a + 4) != 0) ? (uint)(*(int*)((nint)a + 8) - *(int*)((nint)a + 4) >> 4) : 0u;
 	}
 
 	public static void SubspaceCtrEdgeListsClear(global::std.vector_vector_SUBSPACECTREDGE* a)
@@ -293,8 +289,7 @@ internal static unsafe partial class Module
 	public static uint EdgeRegItemsSize(global::std.vector_EdgeRegItem* a)
 	{
 		// Counts 20-byte elements.
-		uint result = (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 20) : 0u;
-		return result;
+		return (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 20) : 0u;
 	}
 
 	public static void EdgeRegItemsClear(global::std.vector_EdgeRegItem* a)
@@ -304,8 +299,7 @@ internal static unsafe partial class Module
 
 	public static uint SubspaceCtrVersSize(global::std.vector_SUBSPACECTRVER* a)
 	{
-		uint result = (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 20) : 0u;
-		return result;
+		return (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 20) : 0u;
 	}
 
 	public static void SubspaceCtrVersClear(global::std.vector_SUBSPACECTRVER* a)
@@ -316,8 +310,7 @@ internal static unsafe partial class Module
 	public static uint SubspaceCtrEdgesSize(global::std.vector_SUBSPACECTREDGE* a)
 	{
 		// Counts 28-byte elements.
-		uint result = (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 28) : 0u;
-		return result;
+		return (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 28) : 0u;
 	}
 
 	public static void SubspaceCtrEdgesClear(global::std.vector_SUBSPACECTREDGE* a)

@@ -32,8 +32,7 @@ internal static unsafe partial class Module
     /// </summary>
     public unsafe static sbyte* Logic_Error_What(std.logic_error* _Str)
     {
-        sbyte* result = StringCStr((std.basic_string_char*)((nint)_Str + 12));
-        return result;
+        return StringCStr((std.basic_string_char*)((nint)_Str + 12));
     }
 
     public unsafe static std._DebugHeapString* DebugHeapStringConstruct(std._DebugHeapString* _Left, std._DebugHeapString* _Right)
@@ -75,14 +74,12 @@ internal static unsafe partial class Module
     /// </summary>
     public static float sqrtf(float _X)
     {
-        float result = (float)Math.Sqrt((double)_X);
-        return result;
+        return (float)Math.Sqrt((double)_X);
     }
 
     public static float sqrt(float _X)
     {
-        float result = sqrtf(_X);
-        return result;
+        return sqrtf(_X);
     }
 
     /// <summary>
@@ -127,38 +124,32 @@ internal static unsafe partial class Module
 
     public static int Fl_EventX()
     {
-        int result = Fl_E_X;
-        return result;
+        return Fl_E_X;
     }
 
     public static int Fl_EventY()
     {
-        int result = Fl_E_Y;
-        return result;
+        return Fl_E_Y;
     }
 
     public static int Fl_EventState(int mask)
     {
-        int result = Fl_E_State & mask;
-        return result;
+        return Fl_E_State & mask;
     }
 
     public static int Fl_EventButton1()
     {
-        int result = Fl_E_State & 16777216;
-        return result;
+        return Fl_E_State & 16777216;
     }
 
     public static int Fl_EventButton2()
     {
-        int result = Fl_E_State & 33554432;
-        return result;
+        return Fl_E_State & 33554432;
     }
 
     public static int Fl_EventButton3()
     {
-        int result = Fl_E_State & 67108864;
-        return result;
+        return Fl_E_State & 67108864;
     }
 
     /// <summary>
@@ -258,14 +249,12 @@ internal static unsafe partial class Module
 
     public unsafe static sbyte* StringCStr(std.basic_string_char* _this)
     {
-        sbyte* result = StringMyptrConst(_this);
-        return result;
+        return StringMyptrConst(_this);
     }
 
     public unsafe static uint StringSize(std.basic_string_char* _this)
     {
-        uint v = *(uint*)((nint)_this + 20);
-        return v;
+        return *(uint*)((nint)_this + 20);
     }
 
     public unsafe static void DebugHeapBasicStringDestruct(std.basic_string_char_DebugHeapAllocator* _this)
@@ -339,8 +328,7 @@ internal static unsafe partial class Module
         // Strings keep their text inline at offset 4 while the capacity at offset 24 is below 16,
         // and otherwise keep a heap pointer at offset 4. Every reader must test the capacity
         // before reading offset 4 as either text or a pointer.
-        sbyte* result = (((uint)(*(int*)((nint)_this + 24)) >= 16) ? (sbyte*)(*(int*)((nint)_this + 4)) : (sbyte*)((nint)_this + 4));
-        return result;
+        return (((uint)(*(int*)((nint)_this + 24)) >= 16) ? (sbyte*)(*(int*)((nint)_this + 4)) : (sbyte*)((nint)_this + 4));
     }
 
     public unsafe static std._String_val_char* StringValConstruct(std._String_val_char* _Left, std.allocator_char* _Al)
@@ -400,8 +388,7 @@ internal static unsafe partial class Module
 
     public unsafe static sbyte* DebugHeapBasicStringMyptrConst(std.basic_string_char_DebugHeapAllocator* _this)
     {
-        sbyte* result = (((uint)(*(int*)((nint)_this + 24)) >= 16) ? (sbyte*)(*(int*)((nint)_this + 4)) : (sbyte*)((nint)_this + 4));
-        return result;
+        return (((uint)(*(int*)((nint)_this + 24)) >= 16) ? (sbyte*)(*(int*)((nint)_this + 4)) : (sbyte*)((nint)_this + 4));
     }
 
     public unsafe static std._String_val_char_DebugHeapAllocator* DebugHeapBasicStringValConstruct(std._String_val_char_DebugHeapAllocator* _Left, std._DebugHeapAllocator_char* _Al)
@@ -479,8 +466,7 @@ internal static unsafe partial class Module
 
     public unsafe static sbyte* StringMyptr(std.basic_string_char* _this)
     {
-        sbyte* result = (((uint)(*(int*)((nint)_this + 24)) >= 16) ? (sbyte*)(*(int*)((nint)_this + 4)) : (sbyte*)((nint)_this + 4));
-        return result;
+        return (((uint)(*(int*)((nint)_this + 24)) >= 16) ? (sbyte*)(*(int*)((nint)_this + 4)) : (sbyte*)((nint)_this + 4));
     }
 
     /// <summary>
@@ -516,8 +502,7 @@ internal static unsafe partial class Module
 
     public unsafe static uint DebugHeapBasicStringSize(std.basic_string_char_DebugHeapAllocator* _this)
     {
-        uint v = *(uint*)((nint)_this + 20);
-        return v;
+        return *(uint*)((nint)_this + 20);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -557,8 +542,7 @@ internal static unsafe partial class Module
 
     public unsafe static sbyte* DebugHeapBasicStringMyptr(std.basic_string_char_DebugHeapAllocator* _this)
     {
-        sbyte* result = (((uint)(*(int*)((nint)_this + 24)) >= 16) ? (sbyte*)(*(int*)((nint)_this + 4)) : (sbyte*)((nint)_this + 4));
-        return result;
+        return (((uint)(*(int*)((nint)_this + 24)) >= 16) ? (sbyte*)(*(int*)((nint)_this + 4)) : (sbyte*)((nint)_this + 4));
     }
 
     public unsafe static void DebugHeapAllocatorDeallocate(std._DebugHeapAllocator_char* _Alval, sbyte* _Ptr, uint _Count)
@@ -591,15 +575,13 @@ internal static unsafe partial class Module
 
     public unsafe static sbyte* CharAllocatorAllocate(std.allocator_char* _Alval, uint _Count)
     {
-        sbyte* result = AllocateChars(_Count, null);
-        return result;
+        return AllocateChars(_Count, null);
     }
 
     public unsafe static uint CharAllocatorMaxSize(std.allocator_char* _Alval)
     {
         uint _SUB15 = uint.MaxValue;
-        uint result = ((_SUB15 > 0) ? _SUB15 : 1u);
-        return result;
+        return ((_SUB15 > 0) ? _SUB15 : 1u);
     }
 
     /// <summary>
@@ -621,8 +603,7 @@ internal static unsafe partial class Module
 
     public unsafe static uint CharTraitsLength(sbyte* _First)
     {
-        uint result = strlen(_First);
-        return result;
+        return strlen(_First);
     }
 
     /// <summary>
@@ -644,14 +625,12 @@ internal static unsafe partial class Module
 
     public static int CharTraitsEof()
     {
-        int result = -1;
-        return result;
+        return -1;
     }
 
     public unsafe static int Ios_Base_RdState(std.ios_base* _this)
     {
-        int v = *(int*)((nint)_this + 8);
-        return v;
+        return *(int*)((nint)_this + 8);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -674,14 +653,12 @@ internal static unsafe partial class Module
 
     public unsafe static int Ios_Base_Flags(std.ios_base* _this)
     {
-        int v = *(int*)((nint)_this + 16);
-        return v;
+        return *(int*)((nint)_this + 16);
     }
 
     public unsafe static int Ios_Base_Width(std.ios_base* _this)
     {
-        int result = *(int*)((nint)_this + 24);
-        return result;
+        return *(int*)((nint)_this + 24);
     }
 
     /// <summary>
@@ -726,8 +703,7 @@ internal static unsafe partial class Module
 
     public unsafe static int Ctr2SufManagerSubspaceCount(Ctr2SufManager* _this)
     {
-        int v = *(int*)((nint)_this + 476);
-        return v;
+        return *(int*)((nint)_this + 476);
     }
 
     /// <summary>
@@ -792,8 +768,7 @@ internal static unsafe partial class Module
 
     public unsafe static int GLWindowSubspaceCount(GLWindow* _this)
     {
-        int v = Ctr2SufManagerSubspaceCount((Ctr2SufManager*)(*(int*)((nint)_this + 152)));
-        return v;
+        return Ctr2SufManagerSubspaceCount((Ctr2SufManager*)(*(int*)((nint)_this + 152)));
     }
 
     public unsafe static void GLWindowSetCommonLineCase(GLWindow* _this, [MarshalAs(UnmanagedType.U1)] bool isComnCase)
@@ -853,26 +828,22 @@ internal static unsafe partial class Module
 
     public unsafe static sbyte BasicIosFill(std.basic_ios_char* _this)
     {
-        sbyte v = *(sbyte*)((nint)_this + 48);
-        return v;
+        return *(sbyte*)((nint)_this + 48);
     }
 
     public unsafe static sbyte* StringAt(std.basic_string_char* _this, uint _Off)
     {
-        sbyte* result = StringMyptr(_this) + (int)_Off;
-        return result;
+        return StringMyptr(_this) + (int)_Off;
     }
 
     public unsafe static uint StringLength(std.basic_string_char* _this)
     {
-        uint v = *(uint*)((nint)_this + 20);
-        return v;
+        return *(uint*)((nint)_this + 20);
     }
 
     public unsafe static Fl_Group* Fl_Widget_Parent(Fl_Widget* _this)
     {
-        Fl_Group* result = (Fl_Group*)(*(int*)((nint)_this + 4));
-        return result;
+        return (Fl_Group*)(*(int*)((nint)_this + 4));
     }
 
     public unsafe static void Fl_Widget_Type(Fl_Widget* _this, byte t)
@@ -948,8 +919,7 @@ internal static unsafe partial class Module
 
     public unsafe static sbyte Fl_Button_Value(Fl_Button* _this)
     {
-        sbyte v = *(sbyte*)((nint)_this + 72);
-        return v;
+        return *(sbyte*)((nint)_this + 72);
     }
 
     public unsafe static void Fl_Button_DownBox(Fl_Button* _this, int value)
@@ -973,8 +943,7 @@ internal static unsafe partial class Module
 
     public unsafe static double Fl_Valuator_Value(Fl_Valuator* _this)
     {
-        double result = *(double*)((nint)_this + 72);
-        return result;
+        return *(double*)((nint)_this + 72);
     }
 
     public unsafe static void MeshSetFlag376(Mesh* _this, [MarshalAs(UnmanagedType.U1)] bool val)
