@@ -20,9 +20,9 @@ internal static unsafe partial class Module
     /// Saves the mesh as ASCII PLY: its vertices, and its faces each with the material on its
     /// front (where its normal points) and on its back. With no mesh it says so and writes nothing.
     /// </summary>
-    public static void SaveMeshAsPly(Ctr2SufManager* a, sbyte* fname)
+    public static void SaveMeshAsPly(Ctr2SufManager* _this, sbyte* fname)
     {
-        Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
+        Mesh* mesh = (Mesh*)*(int*)((nint)_this + 16);
         if (mesh == null || *(int*)mesh == 0)
         {
             WriteConsoleLine("No mesh to save: compute the surfaces first.");
@@ -71,27 +71,27 @@ internal static unsafe partial class Module
     /// Shows or hides the mesh's vertices where three or more parts meet (the red points of the
     /// list at 400, which MeshDrawNonManifoldVertices draws).
     /// </summary>
-    public static void ToggleNonManifoldVertices(Ctr2SufManager* a)
+    public static void ToggleNonManifoldVertices(Ctr2SufManager* _this)
     {
-        ToggleVertexPoints(a, 400, 2, -1, "Non-manifold vertices");
+        ToggleVertexPoints(_this, 400, 2, -1, "Non-manifold vertices");
     }
 
     /// <summary>
     /// Shows or hides the mesh's contour vertices (the blue points of the list at 356): all of
     /// them, or with onlycurrent those of the current subspace's faces.
     /// </summary>
-    public static void ToggleContourVertices(Ctr2SufManager* a, [MarshalAs(UnmanagedType.U1)] bool onlycurrent)
+    public static void ToggleContourVertices(Ctr2SufManager* _this, [MarshalAs(UnmanagedType.U1)] bool onlycurrent)
     {
-        ToggleVertexPoints(a, 356, 1, onlycurrent ? *(int*)((nint)a + 472) : -1, "Contour vertices");
+        ToggleVertexPoints(_this, 356, 1, onlycurrent ? *(int*)((nint)_this + 472) : -1, "Contour vertices");
     }
 
     /// <summary>
     /// Empties the mesh's point list at the offset when it holds points, else fills it with the
     /// vertices of the kind (of the subspace's faces, or all with -1); says which on the console.
     /// </summary>
-    public static void ToggleVertexPoints(Ctr2SufManager* a, int offset, int kind, int subspace, string name)
+    public static void ToggleVertexPoints(Ctr2SufManager* _this, int offset, int kind, int subspace, string name)
     {
-        Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
+        Mesh* mesh = (Mesh*)*(int*)((nint)_this + 16);
         if (mesh == null)
         {
             WriteConsoleLine("No mesh: compute the surfaces first.");
@@ -130,9 +130,9 @@ internal static unsafe partial class Module
     /// Shows or hides the junction points of every subspace's medial axis (the red points at
     /// 380/388 that MeshDrawJunctionPoints draws while MeshSetShowJunctionPoints's flag is set).
     /// </summary>
-    public static void ToggleJunctionPoints(Ctr2SufManager* a)
+    public static void ToggleJunctionPoints(Ctr2SufManager* _this)
     {
-        Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
+        Mesh* mesh = (Mesh*)*(int*)((nint)_this + 16);
         if (mesh == null)
         {
             WriteConsoleLine("No mesh: compute the surfaces first.");
@@ -147,9 +147,9 @@ internal static unsafe partial class Module
         }
 
         int count = 0;
-        for (int s = 0; s < *(int*)((nint)a + 476); s++)
+        for (int s = 0; s < *(int*)((nint)_this + 476); s++)
         {
-            count += ((int*)(*(int*)((nint)a + 20) + s * SubspaceRecordSize))[10];
+            count += ((int*)(*(int*)((nint)_this + 20) + s * SubspaceRecordSize))[10];
         }
 
         if (*(int*)((nint)mesh + 380) != 0)
@@ -159,9 +159,9 @@ internal static unsafe partial class Module
 
         float* points = (float*)NewArray((uint)(count * 12) + 4u);
         int at = 0;
-        for (int s = 0; s < *(int*)((nint)a + 476); s++)
+        for (int s = 0; s < *(int*)((nint)_this + 476); s++)
         {
-            int* r = (int*)(*(int*)((nint)a + 20) + s * SubspaceRecordSize);
+            int* r = (int*)(*(int*)((nint)_this + 20) + s * SubspaceRecordSize);
             memcpy(points + at * 3, (void*)r[11], (uint)(r[10] * 12));
             at += r[10];
         }

@@ -30,59 +30,59 @@ internal static unsafe partial class Module
     /// no subspaces (476) and its data flags cleared; 114 marks the members constructed. The mesh
     /// at 16 is the destructor's and OpenContourFiles's to delete, and the user's choices (216, 468, 472) stay.
     /// </summary>
-    public static void Ctr2SufManagerReset(Ctr2SufManager* a)
+    public static void Ctr2SufManagerReset(Ctr2SufManager* _this)
     {
-        FloatVectorTidy((std.vector_float*)((nint)a + 40));
-        FloatVectorVectorTidy((std.vector_vector_float*)((nint)a + 56));
-        IntVectorVectorTidy((std.vector_vector_int*)((nint)a + 72));
-        IntVectorVectorTidy((std.vector_vector_int*)((nint)a + 116));
-        IntVectorVectorTidy((std.vector_vector_int*)((nint)a + 132));
-        ReleaseComputation(a);
-        *(sbyte*)((nint)a + 112) = 0;
-        *(sbyte*)((nint)a + 113) = 0;
-        *(int*)((nint)a + 148) = 0;
-        *(int*)((nint)a + 164) = 0;
-        *(sbyte*)((nint)a + 114) = 1;
+        FloatVectorTidy((std.vector_float*)((nint)_this + 40));
+        FloatVectorVectorTidy((std.vector_vector_float*)((nint)_this + 56));
+        IntVectorVectorTidy((std.vector_vector_int*)((nint)_this + 72));
+        IntVectorVectorTidy((std.vector_vector_int*)((nint)_this + 116));
+        IntVectorVectorTidy((std.vector_vector_int*)((nint)_this + 132));
+        ReleaseComputation(_this);
+        *(sbyte*)((nint)_this + 112) = 0;
+        *(sbyte*)((nint)_this + 113) = 0;
+        *(int*)((nint)_this + 148) = 0;
+        *(int*)((nint)_this + 164) = 0;
+        *(sbyte*)((nint)_this + 114) = 1;
     }
 
     /// <summary>
     /// Clears as OpenContourFiles does before an open: the contours, the plane lists, the computation and the mesh.
     /// </summary>
-    public static void ClearContoursAndMesh(Ctr2SufManager* a)
+    public static void ClearContoursAndMesh(Ctr2SufManager* _this)
     {
-        Ctr2SufManagerReset(a);
-        ClearContourLists(a);
-        Mesh* mesh = (Mesh*)(*(int*)((nint)a + 16));
+        Ctr2SufManagerReset(_this);
+        ClearContourLists(_this);
+        Mesh* mesh = (Mesh*)(*(int*)((nint)_this + 16));
         if (mesh != null)
         {
             MeshScalarDeletingDestructor(mesh, 1u);
         }
 
-        *(int*)((nint)a + 16) = 0;
-        *(sbyte*)((nint)a + 113) = 0;
+        *(int*)((nint)_this + 16) = 0;
+        *(sbyte*)((nint)_this + 113) = 0;
     }
 
     /// <summary>
     /// The second open kind: radial contour files (LoadRadialContourFiles), whose plane lists and radial plane count
     /// the manager keeps for the computation.
     /// </summary>
-    public static void OpenRadialContourFiles(Ctr2SufManager* a, int filenum, sbyte** fnames)
+    public static void OpenRadialContourFiles(Ctr2SufManager* _this, int filenum, sbyte** fnames)
     {
-        ClearContoursAndMesh(a);
-        LoadRadialContourFiles(filenum, fnames, (std.vector_float*)((nint)a + 40), (std.vector_vector_float*)((nint)a + 56), (std.vector_vector_int*)((nint)a + 72), (float*)((nint)a + 88), (bool*)((nint)a + 112), (std.vector_vector_int*)((nint)a + 116), (std.vector_vector_int*)((nint)a + 132), (int*)((nint)a + 148));
-        *(int*)((nint)a + 164) = 2;
-        FitViewAndAlignCommonLinePoints(a);
+        ClearContoursAndMesh(_this);
+        LoadRadialContourFiles(filenum, fnames, (std.vector_float*)((nint)_this + 40), (std.vector_vector_float*)((nint)_this + 56), (std.vector_vector_int*)((nint)_this + 72), (float*)((nint)_this + 88), (bool*)((nint)_this + 112), (std.vector_vector_int*)((nint)_this + 116), (std.vector_vector_int*)((nint)_this + 132), (int*)((nint)_this + 148));
+        *(int*)((nint)_this + 164) = 2;
+        FitViewAndAlignCommonLinePoints(_this);
     }
 
     /// <summary>
     /// Opens contour files with plane lists (LoadContourFilesWithPlaneLists).
     /// </summary>
-    public static void OpenPlaneListFiles(Ctr2SufManager* a, int filenum, sbyte** fnames)
+    public static void OpenPlaneListFiles(Ctr2SufManager* _this, int filenum, sbyte** fnames)
     {
-        ClearContoursAndMesh(a);
-        LoadContourFilesWithPlaneLists(filenum, fnames, (std.vector_float*)((nint)a + 40), (std.vector_vector_float*)((nint)a + 56), (std.vector_vector_int*)((nint)a + 72), (float*)((nint)a + 88), (bool*)((nint)a + 112), (std.vector_vector_int*)((nint)a + 116), (std.vector_vector_int*)((nint)a + 132));
-        *(int*)((nint)a + 164) = 1;
-        FitViewAndAlignCommonLinePoints(a);
+        ClearContoursAndMesh(_this);
+        LoadContourFilesWithPlaneLists(filenum, fnames, (std.vector_float*)((nint)_this + 40), (std.vector_vector_float*)((nint)_this + 56), (std.vector_vector_int*)((nint)_this + 72), (float*)((nint)_this + 88), (bool*)((nint)_this + 112), (std.vector_vector_int*)((nint)_this + 116), (std.vector_vector_int*)((nint)_this + 132));
+        *(int*)((nint)_this + 164) = 1;
+        FitViewAndAlignCommonLinePoints(_this);
     }
 
     public static void OpenContourFilesWithPlaneLists(GLWindow* _this, int filenum, sbyte** fnames)
@@ -97,11 +97,11 @@ internal static unsafe partial class Module
     /// data the common line of the radial planes (direction 152, point 176), along which the points
     /// the contours share are aligned (AlignCommonLinePoints).
     /// </summary>
-    public static void FitViewAndAlignCommonLinePoints(Ctr2SufManager* a)
+    public static void FitViewAndAlignCommonLinePoints(Ctr2SufManager* _this)
     {
-        float* bbox = (float*)((nint)a + 88);
-        float* centre = (float*)((nint)a + 24);
-        if (*(sbyte*)((nint)a + 112) == 0)
+        float* bbox = (float*)((nint)_this + 88);
+        float* centre = (float*)((nint)_this + 24);
+        if (*(sbyte*)((nint)_this + 112) == 0)
         {
             centre[0] = centre[1] = centre[2] = 0f;
             centre[3] = 1f;
@@ -115,16 +115,16 @@ internal static unsafe partial class Module
             centre[3] = 1f;
         }
 
-        int radialnum = *(int*)((nint)a + 148);
-        int planenum = (int)(FloatVectorSize((std.vector_float*)((nint)a + 40)) / 4u);
+        int radialnum = *(int*)((nint)_this + 148);
+        int planenum = (int)(FloatVectorSize((std.vector_float*)((nint)_this + 40)) / 4u);
         if (radialnum < 2 || planenum < radialnum)
         {
             return;
         }
 
-        float* param = FloatVectorAt((std.vector_float*)((nint)a + 40), 0u);
-        float* comndir = (float*)((nint)a + 152);
-        float* comnpt = (float*)((nint)a + 176);
+        float* param = FloatVectorAt((std.vector_float*)((nint)_this + 40), 0u);
+        float* comndir = (float*)((nint)_this + 152);
+        float* comnpt = (float*)((nint)_this + 176);
         if (!CommonLineOfPlanes(param, param + 4, comndir, comnpt))
         {
             WriteConsoleLine("The radial planes 0 and 1 are parallel; they share no common line.");
@@ -139,7 +139,7 @@ internal static unsafe partial class Module
         int reservenum = 0;
         for (int p = 0; p < radialnum; p++)
         {
-            std.vector_float* vers = FloatVectorVectorAt((std.vector_vector_float*)((nint)a + 56), (uint)p);
+            std.vector_float* vers = FloatVectorVectorAt((std.vector_vector_float*)((nint)_this + 56), (uint)p);
             int vernum = (int)(FloatVectorSize(vers) / 3u);
             for (int v = 0; v < vernum; v++)
             {
@@ -157,7 +157,7 @@ internal static unsafe partial class Module
 
         if (reservenum > 1)
         {
-            AlignCommonLinePoints(reserve, reservenum, interptpos, (std.vector_vector_float*)((nint)a + 56), comndir, comnpt);
+            AlignCommonLinePoints(reserve, reservenum, interptpos, (std.vector_vector_float*)((nint)_this + 56), comndir, comnpt);
         }
 
         DeleteArray(reserve);
@@ -206,14 +206,14 @@ internal static unsafe partial class Module
     /// current subspace; otherwise the mesh once there is one (and the contours over it while
     /// IsCtrGraph is set), else every plane's contour edges.
     /// </summary>
-    public static void Ctr2SufManagerDraw(Ctr2SufManager* a)
+    public static void Ctr2SufManagerDraw(Ctr2SufManager* _this)
     {
-        if (*(sbyte*)((nint)a + 112) == 0)
+        if (*(sbyte*)((nint)_this + 112) == 0)
         {
             return;
         }
 
-        float* centre = (float*)((nint)a + 24);
+        float* centre = (float*)((nint)_this + 24);
         float scale = 1.5f / centre[3];
         float* fit = stackalloc float[16];
         for (int i = 0; i < 16; i++)
@@ -227,22 +227,22 @@ internal static unsafe partial class Module
         fit[15] = 1f;
         glPushMatrix();
         glMultMatrixf(fit);
-        Mesh* mesh = (Mesh*)(*(int*)((nint)a + 16));
-        if (*(sbyte*)((nint)a + 468) != 0 && *(int*)((nint)a + 476) > 0)
+        Mesh* mesh = (Mesh*)(*(int*)((nint)_this + 16));
+        if (*(sbyte*)((nint)_this + 468) != 0 && *(int*)((nint)_this + 476) > 0)
         {
-            DrawCurrentSubspace(a);
+            DrawCurrentSubspace(_this);
         }
         else if (mesh != null)
         {
             MeshDraw(mesh);
             if (IsCtrGraph)
             {
-                DrawContourEdges(a);
+                DrawContourEdges(_this);
             }
         }
         else
         {
-            DrawContourEdges(a);
+            DrawContourEdges(_this);
         }
 
         glPopMatrix();
@@ -264,17 +264,17 @@ internal static unsafe partial class Module
     /// Every plane's contour edges as lines, each in the colour of its material (the one left of
     /// it, or right where left is the outside), with its vertices as points.
     /// </summary>
-    public static void DrawContourEdges(Ctr2SufManager* a)
+    public static void DrawContourEdges(Ctr2SufManager* _this)
     {
         float* rgb = stackalloc float[3];
-        int planenum = (int)FloatVectorVectorSize((std.vector_vector_float*)((nint)a + 56));
+        int planenum = (int)FloatVectorVectorSize((std.vector_vector_float*)((nint)_this + 56));
         glDisable(2896);
         glLineWidth(2f);
         glBegin(1);
         for (int p = 0; p < planenum; p++)
         {
-            std.vector_float* vers = FloatVectorVectorAt((std.vector_vector_float*)((nint)a + 56), (uint)p);
-            std.vector_int* edges = IntVectorVectorAt((std.vector_vector_int*)((nint)a + 72), (uint)p);
+            std.vector_float* vers = FloatVectorVectorAt((std.vector_vector_float*)((nint)_this + 56), (uint)p);
+            std.vector_int* edges = IntVectorVectorAt((std.vector_vector_int*)((nint)_this + 72), (uint)p);
             int edgenum = (int)(IntVectorSize(edges) / 4u);
             for (int e = 0; e < edgenum; e++)
             {
@@ -292,7 +292,7 @@ internal static unsafe partial class Module
         glBegin(0);
         for (int p = 0; p < planenum; p++)
         {
-            std.vector_float* vers = FloatVectorVectorAt((std.vector_vector_float*)((nint)a + 56), (uint)p);
+            std.vector_float* vers = FloatVectorVectorAt((std.vector_vector_float*)((nint)_this + 56), (uint)p);
             for (uint v = 0; v < FloatVectorSize(vers); v += 3u)
             {
                 glVertex3fv(FloatVectorAt(vers, v));

@@ -5,15 +5,15 @@ using System;
         /// <summary>
         /// The loop descends until IntMapIsNil is nonzero, going through IntMapRight when IntLessCompare holds and otherwise
         /// recording the node and going through IntMapLeft. The last recorded node is returned, or the
-        /// node stored at a+4 if none was recorded.
+        /// node stored at _this+4 if none was recorded.
         /// </summary>
-        public static std._Tree_nod_int_int._Node* IntMapLowerBoundNode(std._Tree_int_int* a, Int32* _Keyval)
+        public static std._Tree_nod_int_int._Node* IntMapLowerBoundNode(std._Tree_int_int* _this, Int32* _Keyval)
         {
-            std._Tree_nod_int_int._Node* _Result = *IntMapRoot(a);
-            std._Tree_nod_int_int._Node* _Tnext = ((std._Tree_nod_int_int._Node*)*(int*)((nint)a + 4));
+            std._Tree_nod_int_int._Node* _Result = *IntMapRoot(_this);
+            std._Tree_nod_int_int._Node* _Tnext = ((std._Tree_nod_int_int._Node*)*(int*)((nint)_this + 4));
             while (*IntMapIsNil(_Result) == 0)
             {
-                if (IntLessCompare((std.less_int*)a, IntMapKey(_Result), _Keyval))
+                if (IntLessCompare((std.less_int*)_this, IntMapKey(_Result), _Keyval))
                     _Result = *IntMapRight(_Result);
                 else
                 {
@@ -31,63 +31,63 @@ using System;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static std.allocator_pair_const_int_int* IntPairAllocatorConstruct(std.allocator_pair_const_int_int* a, std.allocator_pair_const_int_int* __unnamed000)
+        public static std.allocator_pair_const_int_int* IntPairAllocatorConstruct(std.allocator_pair_const_int_int* _this, std.allocator_pair_const_int_int* other)
         {
-            return a;
+            return _this;
         }
 
-        public static void IntMapNodeAllocatorDeallocate(std.allocator_Tree_nod_int_int_Node* a, std._Tree_nod_int_int._Node* _Ptr, UInt32 __unnamed001)
+        public static void IntMapNodeAllocatorDeallocate(std.allocator_Tree_nod_int_int_Node* _this, std._Tree_nod_int_int._Node* _Ptr, UInt32 count)
         {
             delete(_Ptr);
             return;
         }
 
-        public static void IntMapNodeAllocatorDestroyElement(std.allocator_Tree_nod_int_int_Node* a, std._Tree_nod_int_int._Node* _Ptr)
+        public static void IntMapNodeAllocatorDestroyElement(std.allocator_Tree_nod_int_int_Node* _this, std._Tree_nod_int_int._Node* _Ptr)
         {
             DestroyIntMapNode(_Ptr);
             return;
         }
 
-        public static void IntMapNodePointerAllocatorDestroyElement(std.allocator_Tree_nod_int_int_Node_ptr* a, std._Tree_nod_int_int._Node** _Ptr)
+        public static void IntMapNodePointerAllocatorDestroyElement(std.allocator_Tree_nod_int_int_Node_ptr* _this, std._Tree_nod_int_int._Node** _Ptr)
         {
             DestroyIntMapNodePointer(_Ptr);
             return;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static std._Tree_int_int.iterator* IntMapIteratorConstruct(std._Tree_int_int.iterator* a)
+        public static std._Tree_int_int.iterator* IntMapIteratorConstruct(std._Tree_int_int.iterator* _this)
         {
-            IntMapConstIteratorConstruct((std._Tree_int_int.const_iterator*)(a));
-            return (std._Tree_int_int.iterator*)((nint)a + 0);
+            IntMapConstIteratorConstruct((std._Tree_int_int.const_iterator*)(_this));
+            return (std._Tree_int_int.iterator*)((nint)_this + 0);
         }
 
-        public static std._Tree_int_int.iterator* IntMapIteratorIncrement(std._Tree_int_int.iterator* a)
+        public static std._Tree_int_int.iterator* IntMapIteratorIncrement(std._Tree_int_int.iterator* _this)
         {
-            IntMapConstIteratorIncrement((std._Tree_int_int.const_iterator*)(a));
+            IntMapConstIteratorIncrement((std._Tree_int_int.const_iterator*)(_this));
             std._Tree_int_int.iterator* ret_val;
-            ret_val = (std._Tree_int_int.iterator*)((nint)a + 0);
+            ret_val = (std._Tree_int_int.iterator*)((nint)_this + 0);
             return ret_val;
         }
 
-        public static std._Tree_int_int.iterator* IntMapIteratorDecrement(std._Tree_int_int.iterator* a)
+        public static std._Tree_int_int.iterator* IntMapIteratorDecrement(std._Tree_int_int.iterator* _this)
         {
-            IntMapConstIteratorDecrement((std._Tree_int_int.const_iterator*)(a));
+            IntMapConstIteratorDecrement((std._Tree_int_int.const_iterator*)(_this));
             std._Tree_int_int.iterator* ret_val;
-            ret_val = (std._Tree_int_int.iterator*)((nint)a + 0);
+            ret_val = (std._Tree_int_int.iterator*)((nint)_this + 0);
             return ret_val;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static std._Tree_int_int.const_iterator* IntMapConstIteratorConstruct(std._Tree_int_int.const_iterator* a, std._Tree_nod_int_int._Node* _Pnode)
+        public static std._Tree_int_int.const_iterator* IntMapConstIteratorConstruct(std._Tree_int_int.const_iterator* _this, std._Tree_nod_int_int._Node* _Pnode)
         {
-            *(int*)((nint)a + 0) = (int)(_Pnode);
-            return (std._Tree_int_int.const_iterator*)((nint)a + 0);
+            *(int*)((nint)_this + 0) = (int)(_Pnode);
+            return (std._Tree_int_int.const_iterator*)((nint)_this + 0);
         }
 
-        public static std.pair_const_int_int* IntMapConstIteratorDereference(std._Tree_int_int.const_iterator* a)
+        public static std.pair_const_int_int* IntMapConstIteratorDereference(std._Tree_int_int.const_iterator* _this)
         {
             std.pair_const_int_int* ret_val;
-            ret_val = IntMapValue(((std._Tree_nod_int_int._Node*)*(int*)((nint)a + 0)));
+            ret_val = IntMapValue(((std._Tree_nod_int_int._Node*)*(int*)((nint)_this + 0)));
             return ret_val;
         }
 
@@ -98,10 +98,10 @@ using System;
             return (SByte*)ret_val;
         }
 
-        public static UInt32 IntMapMaxSize(std._Tree_int_int* a)
+        public static UInt32 IntMapMaxSize(std._Tree_int_int* _this)
         {
             UInt32 ret_val;
-            ret_val = IntPairAllocatorMaxSize((std.allocator_pair_const_int_int*)((nint)a + 3));
+            ret_val = IntPairAllocatorMaxSize((std.allocator_pair_const_int_int*)((nint)_this + 3));
             return ret_val;
         }
 
@@ -111,15 +111,15 @@ using System;
         /// moves across to _Wherenode, and that child's parent link is updated only when its IntMapIsNil is
         /// 0.
         /// </summary>
-        public static void IntMapRotateLeft(std._Tree_int_int* a, std._Tree_nod_int_int._Node* _Wherenode)
+        public static void IntMapRotateLeft(std._Tree_int_int* _this, std._Tree_nod_int_int._Node* _Wherenode)
         {
             std._Tree_nod_int_int._Node* _Node_al = *IntMapRight(_Wherenode);
             *IntMapRight(_Wherenode) = *IntMapLeft(_Node_al);
             if (*IntMapIsNil(*IntMapLeft(_Node_al)) == 0)
                 *IntMapParent(*IntMapLeft(_Node_al)) = _Wherenode;
             *IntMapParent(_Node_al) = *IntMapParent(_Wherenode);
-            if (_Wherenode == *IntMapRoot(a))
-                *IntMapRoot(a) = _Node_al;
+            if (_Wherenode == *IntMapRoot(_this))
+                *IntMapRoot(_this) = _Node_al;
             else if (_Wherenode == *IntMapLeft(*IntMapParent(_Wherenode)))
                 *IntMapLeft(*IntMapParent(_Wherenode)) = _Node_al;
             else
@@ -129,25 +129,25 @@ using System;
             return;
         }
 
-        public static Ptr32<std._Tree_nod_int_int._Node>* IntMapRoot(std._Tree_int_int* a)
+        public static Ptr32<std._Tree_nod_int_int._Node>* IntMapRoot(std._Tree_int_int* _this)
         {
             Ptr32<std._Tree_nod_int_int._Node>* ret_val;
-            ret_val = (Ptr32<std._Tree_nod_int_int._Node>*)((nint)IntMapParent(((std._Tree_nod_int_int._Node*)*(int*)((nint)a + 4))));
+            ret_val = (Ptr32<std._Tree_nod_int_int._Node>*)((nint)IntMapParent(((std._Tree_nod_int_int._Node*)*(int*)((nint)_this + 4))));
             return ret_val;
         }
 
         /// <summary>
         /// Mirror of IntMapRotateLeft with the roles of IntMapLeft and IntMapRight swapped.
         /// </summary>
-        public static void IntMapRotateRight(std._Tree_int_int* a, std._Tree_nod_int_int._Node* _Wherenode)
+        public static void IntMapRotateRight(std._Tree_int_int* _this, std._Tree_nod_int_int._Node* _Wherenode)
         {
             std._Tree_nod_int_int._Node* _Node_al = *IntMapLeft(_Wherenode);
             *IntMapLeft(_Wherenode) = *IntMapRight(_Node_al);
             if (*IntMapIsNil(*IntMapRight(_Node_al)) == 0)
                 *IntMapParent(*IntMapRight(_Node_al)) = _Wherenode;
             *IntMapParent(_Node_al) = *IntMapParent(_Wherenode);
-            if (_Wherenode == *IntMapRoot(a))
-                *IntMapRoot(a) = _Node_al;
+            if (_Wherenode == *IntMapRoot(_this))
+                *IntMapRoot(_this) = _Node_al;
             else if (_Wherenode == *IntMapRight(*IntMapParent(_Wherenode)))
                 *IntMapRight(*IntMapParent(_Wherenode)) = _Node_al;
             else
@@ -158,33 +158,33 @@ using System;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static std._Tree_int_int.const_iterator* IntMapConstIteratorConstruct(std._Tree_int_int.const_iterator* a)
+        public static std._Tree_int_int.const_iterator* IntMapConstIteratorConstruct(std._Tree_int_int.const_iterator* _this)
         {
-            *(int*)((nint)a + 0) = (int)((std._Tree_nod_int_int._Node*)((nint)0));
-            return (std._Tree_int_int.const_iterator*)((nint)a + 0);
+            *(int*)((nint)_this + 0) = (int)((std._Tree_nod_int_int._Node*)((nint)0));
+            return (std._Tree_int_int.const_iterator*)((nint)_this + 0);
         }
 
-        public static std._Tree_int_int.const_iterator* IntMapConstIteratorIncrement(std._Tree_int_int.const_iterator* a)
+        public static std._Tree_int_int.const_iterator* IntMapConstIteratorIncrement(std._Tree_int_int.const_iterator* _this)
         {
-            IntMapConstIteratorInc(a);
+            IntMapConstIteratorInc(_this);
             std._Tree_int_int.const_iterator* ret_val;
-            ret_val = (std._Tree_int_int.const_iterator*)((nint)a + 0);
+            ret_val = (std._Tree_int_int.const_iterator*)((nint)_this + 0);
             return ret_val;
         }
 
-        public static std._Tree_int_int.const_iterator* IntMapConstIteratorDecrement(std._Tree_int_int.const_iterator* a)
+        public static std._Tree_int_int.const_iterator* IntMapConstIteratorDecrement(std._Tree_int_int.const_iterator* _this)
         {
-            IntMapConstIteratorDec(a);
+            IntMapConstIteratorDec(_this);
             std._Tree_int_int.const_iterator* ret_val;
-            ret_val = (std._Tree_int_int.const_iterator*)((nint)a + 0);
+            ret_val = (std._Tree_int_int.const_iterator*)((nint)_this + 0);
             return ret_val;
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        public static Boolean IntMapConstIteratorNotEqual(std._Tree_int_int.const_iterator* a, std._Tree_int_int.const_iterator* _Right)
+        public static Boolean IntMapConstIteratorNotEqual(std._Tree_int_int.const_iterator* _this, std._Tree_int_int.const_iterator* _Right)
         {
             Byte ret_val;
-            ret_val = (Byte)(!(IntMapConstIteratorEqual(a, _Right)) ? 1 : 0);
+            ret_val = (Byte)(!(IntMapConstIteratorEqual(_this, _Right)) ? 1 : 0);
             return ret_val != 0 ? true : false;
         }
 
@@ -207,14 +207,14 @@ using System;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static std._Tree_nod_int_int* IntMapTreeValueConstruct(std._Tree_nod_int_int* a, std.less_int* _Parg, std.allocator_pair_const_int_int* _Al)
+        public static std._Tree_nod_int_int* IntMapTreeValueConstruct(std._Tree_nod_int_int* _this, std.less_int* _Parg, std.allocator_pair_const_int_int* _Al)
         {
-            IntMapTreeBaseConstruct((std._Tmap_traits_int_int*)(a), *_Parg);
-            IntMapNodeAllocatorConstruct((std.allocator_Tree_nod_int_int_Node*)((nint)a + 1), _Al);
-            return a;
+            IntMapTreeBaseConstruct((std._Tmap_traits_int_int*)(_this), *_Parg);
+            IntMapNodeAllocatorConstruct((std.allocator_Tree_nod_int_int_Node*)((nint)_this + 1), _Al);
+            return _this;
         }
 
-        public static UInt32 IntPairAllocatorMaxSize(std.allocator_pair_const_int_int* a)
+        public static UInt32 IntPairAllocatorMaxSize(std.allocator_pair_const_int_int* _this)
         {
             UInt32 _Count;
             // The constant is positive, so the guard that falls back to 1 never applies here.
@@ -224,14 +224,14 @@ using System;
             return ret_val;
         }
 
-        public static std._Tree_nod_int_int._Node* IntMapNodeAllocatorAllocate(std.allocator_Tree_nod_int_int_Node* a, UInt32 _Count)
+        public static std._Tree_nod_int_int._Node* IntMapNodeAllocatorAllocate(std.allocator_Tree_nod_int_int_Node* _this, UInt32 _Count)
         {
             std._Tree_nod_int_int._Node* ret_val;
             ret_val = AllocateIntMapNodes(_Count, (std._Tree_nod_int_int._Node*)((nint)0));
             return ret_val;
         }
 
-        public static void IntMapNodePointerAllocatorConstructElement(std.allocator_Tree_nod_int_int_Node_ptr* a, std._Tree_nod_int_int._Node** _Ptr, std._Tree_nod_int_int._Node** _Val)
+        public static void IntMapNodePointerAllocatorConstructElement(std.allocator_Tree_nod_int_int_Node_ptr* _this, std._Tree_nod_int_int._Node** _Ptr, std._Tree_nod_int_int._Node** _Val)
         {
             ConstructIntMapNodePointer(_Ptr, _Val);
             return;
@@ -242,9 +242,9 @@ using System;
         /// takes IntMapTreeMax of the IntMapLeft side when that side has IntMapIsNil 0, or else climbs while it is arriving
         /// from a IntMapLeft link.
         /// </summary>
-        public static void IntMapConstIteratorDec(std._Tree_int_int.const_iterator* a)
+        public static void IntMapConstIteratorDec(std._Tree_int_int.const_iterator* _this)
         {
-            Ptr32<std._Tree_nod_int_int._Node>* _Pptr = (Ptr32<std._Tree_nod_int_int._Node>*)((nint)a + 0);
+            Ptr32<std._Tree_nod_int_int._Node>* _Pptr = (Ptr32<std._Tree_nod_int_int._Node>*)((nint)_this + 0);
             if (*IntMapIsNil(*_Pptr) != 0)
                 *_Pptr = *IntMapRight(*_Pptr);
             else if (*IntMapIsNil(*IntMapLeft(*_Pptr)) == 0)
@@ -268,9 +268,9 @@ using System;
         /// <summary>
         /// Mirror of IntMapConstIteratorDec with IntMapRight and IntMapLeft swapped. A node whose IntMapIsNil is nonzero stays where it is.
         /// </summary>
-        public static void IntMapConstIteratorInc(std._Tree_int_int.const_iterator* a)
+        public static void IntMapConstIteratorInc(std._Tree_int_int.const_iterator* _this)
         {
-            Ptr32<std._Tree_nod_int_int._Node>* _Pptr = (Ptr32<std._Tree_nod_int_int._Node>*)((nint)a + 0);
+            Ptr32<std._Tree_nod_int_int._Node>* _Pptr = (Ptr32<std._Tree_nod_int_int._Node>*)((nint)_this + 0);
             if (*IntMapIsNil(*_Pptr) != 0)
             {
             }
@@ -292,15 +292,15 @@ using System;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static std._Tmap_traits_int_int* IntMapTreeBaseConstruct(std._Tmap_traits_int_int* a, std.less_int _Parg)
+        public static std._Tmap_traits_int_int* IntMapTreeBaseConstruct(std._Tmap_traits_int_int* _this, std.less_int _Parg)
         {
-            return (std._Tmap_traits_int_int*)((nint)a + 0);
+            return (std._Tmap_traits_int_int*)((nint)_this + 0);
         }
 
-        public static std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListsUninitializedCopy(std.vector_vector_SUBSPACECTREDGE* a, std.vector_vector_SUBSPACECTREDGE.const_iterator _First, std.vector_vector_SUBSPACECTREDGE.const_iterator _Last, std.vector_SUBSPACECTREDGE* _Ptr)
+        public static std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListsUninitializedCopy(std.vector_vector_SUBSPACECTREDGE* _this, std.vector_vector_SUBSPACECTREDGE.const_iterator _First, std.vector_vector_SUBSPACECTREDGE.const_iterator _Last, std.vector_SUBSPACECTREDGE* _Ptr)
         {
             std.vector_SUBSPACECTREDGE* ret_val;
-            ret_val = UninitializedCopySubspaceCtrEdgeLists(_First, _Last, _Ptr, (std.allocator_vector_SUBSPACECTREDGE*)((nint)a + 0));
+            ret_val = UninitializedCopySubspaceCtrEdgeLists(_First, _Last, _Ptr, (std.allocator_vector_SUBSPACECTREDGE*)((nint)_this + 0));
             return ret_val;
         }
 
@@ -315,18 +315,18 @@ using System;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static std.allocator_Tree_nod_int_int_Node_ptr* IntMapNodePointerAllocatorConstruct(std.allocator_Tree_nod_int_int_Node_ptr* a, std.allocator_pair_const_int_int* __unnamed000)
+        public static std.allocator_Tree_nod_int_int_Node_ptr* IntMapNodePointerAllocatorConstruct(std.allocator_Tree_nod_int_int_Node_ptr* _this, std.allocator_pair_const_int_int* other)
         {
-            return a;
+            return _this;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static std.allocator_Tree_nod_int_int_Node* IntMapNodeAllocatorConstruct(std.allocator_Tree_nod_int_int_Node* a, std.allocator_pair_const_int_int* __unnamed000)
+        public static std.allocator_Tree_nod_int_int_Node* IntMapNodeAllocatorConstruct(std.allocator_Tree_nod_int_int_Node* _this, std.allocator_pair_const_int_int* other)
         {
-            return a;
+            return _this;
         }
 
-        public static std._Tree_nod_int_int._Node* AllocateIntMapNodes(UInt32 _Count, std._Tree_nod_int_int._Node* __unnamed001)
+        public static std._Tree_nod_int_int._Node* AllocateIntMapNodes(UInt32 _Count, std._Tree_nod_int_int._Node* unused)
         {
             void* ret_val;
             // Each node is 24 bytes.
@@ -347,30 +347,30 @@ using System;
             return;
         }
 
-        public static std._Nonscalar_ptr_iterator_tag SubspaceCtrEdgeListConstIteratorCategory(std.vector_vector_SUBSPACECTREDGE.const_iterator* __unnamed000, std.vector_SUBSPACECTREDGE** __unnamed001)
+        public static std._Nonscalar_ptr_iterator_tag SubspaceCtrEdgeListConstIteratorCategory(std.vector_vector_SUBSPACECTREDGE.const_iterator* first, std.vector_SUBSPACECTREDGE** dest)
         {
             std._Nonscalar_ptr_iterator_tag _Cat = default(std._Nonscalar_ptr_iterator_tag);
             return _Cat;
         }
 
-        public static std.vector_vector_SUBSPACECTREDGE.const_iterator* SubspaceCtrEdgeListConstIteratorIncrement(std.vector_vector_SUBSPACECTREDGE.const_iterator* a)
+        public static std.vector_vector_SUBSPACECTREDGE.const_iterator* SubspaceCtrEdgeListConstIteratorIncrement(std.vector_vector_SUBSPACECTREDGE.const_iterator* _this)
         {
-            *(int*)((nint)a + 0) = (int)((std.vector_SUBSPACECTREDGE*)((nint)(((std.vector_SUBSPACECTREDGE*)*(int*)((nint)a + 0))) + 16));
-            return (std.vector_vector_SUBSPACECTREDGE.const_iterator*)((nint)a + 0);
+            *(int*)((nint)_this + 0) = (int)((std.vector_SUBSPACECTREDGE*)((nint)(((std.vector_SUBSPACECTREDGE*)*(int*)((nint)_this + 0))) + 16));
+            return (std.vector_vector_SUBSPACECTREDGE.const_iterator*)((nint)_this + 0);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static std.vector_vector_int.iterator* IntVectorIteratorConstruct(std.vector_vector_int.iterator* a)
+        public static std.vector_vector_int.iterator* IntVectorIteratorConstruct(std.vector_vector_int.iterator* _this)
         {
-            IntVectorConstIteratorConstruct((std.vector_vector_int.const_iterator*)(a));
-            return (std.vector_vector_int.iterator*)((nint)a + 0);
+            IntVectorConstIteratorConstruct((std.vector_vector_int.const_iterator*)(_this));
+            return (std.vector_vector_int.iterator*)((nint)_this + 0);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static std.vector_vector_int.const_iterator* IntVectorConstIteratorConstruct(std.vector_vector_int.const_iterator* a)
+        public static std.vector_vector_int.const_iterator* IntVectorConstIteratorConstruct(std.vector_vector_int.const_iterator* _this)
         {
-            *(int*)((nint)a + 0) = (int)((std.vector_int*)((nint)0));
-            return (std.vector_vector_int.const_iterator*)((nint)a + 0);
+            *(int*)((nint)_this + 0) = (int)((std.vector_int*)((nint)0));
+            return (std.vector_vector_int.const_iterator*)((nint)_this + 0);
         }
 
         /// <summary>
@@ -431,7 +431,7 @@ using System;
         /// only above bit 7 share a bucket, and the chain scan compares both full keys to tell them
         /// apart.
         /// </summary>
-        public static Int32 HashMapBucketIndex(HashMap* a, Int32 k1, Int32 k2)
+        public static Int32 HashMapBucketIndex(HashMap* _this, Int32 k1, Int32 k2)
         {
             Int32 _x;
             _x = (k1 & 255) << 8 | k2 & 255;
@@ -441,15 +441,15 @@ using System;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static HashMap* HashMapConstruct(HashMap* a)
+        public static HashMap* HashMapConstruct(HashMap* _this)
         {
             Int32 _i;
             for (_i = 0; _i < 65536; _i++)
-                *(int*)((nint)a + _i * 4) = (int)((HashElement*)((nint)0));
-            return a;
+                *(int*)((nint)_this + _i * 4) = (int)((HashElement*)((nint)0));
+            return _this;
         }
 
-        public static Int32 HashMapFindOrInsert(HashMap* a, Int32 k1, Int32 k2, Int32 index)
+        public static Int32 HashMapFindOrInsert(HashMap* _this, Int32 k1, Int32 k2, Int32 index)
         {
             HashElement* _h;
             Int32 _tmp;
@@ -461,8 +461,8 @@ using System;
                 k1 = k2;
                 k2 = _tmp;
             }
-            _x = HashMapBucketIndex(a, k1, k2);
-            _h = ((HashElement*)*(int*)((nint)a + _x * 4));
+            _x = HashMapBucketIndex(_this, k1, k2);
+            _h = ((HashElement*)*(int*)((nint)_this + _x * 4));
             // Each element is 16 bytes: k1 at 0, k2 at 4, the stored index at 8, and the next
             // pointer at 12. If the pair is already present, the stored index is returned and the
             // passed index is ignored.
@@ -475,8 +475,8 @@ using System;
             *(Int32*)((nint)_h + 0) = k1;
             *(Int32*)((nint)_h + 4) = k2;
             *(Int32*)((nint)_h + 8) = index;
-            *(int*)((nint)_h + 12) = (int)(((HashElement*)*(int*)((nint)a + _x * 4)));
-            *(int*)((nint)a + _x * 4) = (int)(_h);
+            *(int*)((nint)_h + 12) = (int)(((HashElement*)*(int*)((nint)_this + _x * 4)));
+            *(int*)((nint)_this + _x * 4) = (int)(_h);
             return index;
         }
 
@@ -484,7 +484,7 @@ using System;
         /// Same as HashMapFindOrInsert, except that an existing pair has its stored index overwritten with the new
         /// one.
         /// </summary>
-        public static Int32 HashMapInsertOrAssign(HashMap* a, Int32 k1, Int32 k2, Int32 index)
+        public static Int32 HashMapInsertOrAssign(HashMap* _this, Int32 k1, Int32 k2, Int32 index)
         {
             HashElement* _h;
             Int32 _tmp;
@@ -495,8 +495,8 @@ using System;
                 k1 = k2;
                 k2 = _tmp;
             }
-            _x = HashMapBucketIndex(a, k1, k2);
-            _h = ((HashElement*)*(int*)((nint)a + _x * 4));
+            _x = HashMapBucketIndex(_this, k1, k2);
+            _h = ((HashElement*)*(int*)((nint)_this + _x * 4));
             for (; _h != (HashElement*)((nint)0); _h = ((HashElement*)*(int*)((nint)_h + 12)))
                 if (*(Int32*)((nint)_h + 0) == k1 && *(Int32*)((nint)_h + 4) == k2)
                 {
@@ -509,20 +509,20 @@ using System;
             *(Int32*)((nint)_h + 0) = k1;
             *(Int32*)((nint)_h + 4) = k2;
             *(Int32*)((nint)_h + 8) = index;
-            *(int*)((nint)_h + 12) = (int)(((HashElement*)*(int*)((nint)a + _x * 4)));
-            *(int*)((nint)a + _x * 4) = (int)(_h);
+            *(int*)((nint)_h + 12) = (int)(((HashElement*)*(int*)((nint)_this + _x * 4)));
+            *(int*)((nint)_this + _x * 4) = (int)(_h);
             Int32 ret_val2;
             ret_val2 = index;
             return ret_val2;
         }
 
-        public static void HashMapDestruct(HashMap* a)
+        public static void HashMapDestruct(HashMap* _this)
         {
             HashElement* _h;
             HashElement* _tmp;
             Int32 _i;
             for (_i = 0; _i < 65536; _i++)
-                for (_h = ((HashElement*)*(int*)((nint)a + _i * 4)); _h != (HashElement*)((nint)0);)
+                for (_h = ((HashElement*)*(int*)((nint)_this + _i * 4)); _h != (HashElement*)((nint)0);)
                 {
                     // The next pointer is read before the element is deleted, because it lives
                     // inside the freed block.
@@ -533,7 +533,7 @@ using System;
             return;
         }
 
-        public static void MeshSplitLongNonManifoldEdges(Mesh* a, std.vector_float* verlist, std.vector_float* verattrlist, std.vector_int* edgelist, std.vector_vector_int* edge2facelist, std.vector_int* nmedgelist, std.vector_int* normedgelist, std.vector_int* facelist, HashMap* ver2edgehash)
+        public static void MeshSplitLongNonManifoldEdges(Mesh* _this, std.vector_float* verlist, std.vector_float* verattrlist, std.vector_int* edgelist, std.vector_vector_int* edge2facelist, std.vector_int* nmedgelist, std.vector_int* normedgelist, std.vector_int* facelist, HashMap* ver2edgehash)
         {
             Int32 _i;
             Single _weight;
@@ -559,12 +559,12 @@ using System;
                 // while 3.9 / 2.0 gives 1 and the edge is left alone.
                 _iter = (Int32)(_weight / _tmp);
                 if (_iter > 1)
-                    SplitNonManifoldEdge(a, _iter, _i, verlist, verattrlist, edgelist, edge2facelist, nmedgelist, normedgelist, facelist, ver2edgehash);
+                    SplitNonManifoldEdge(_this, _iter, _i, verlist, verattrlist, edgelist, edge2facelist, nmedgelist, normedgelist, facelist, ver2edgehash);
             }
             return;
         }
 
-        public static void MeshClassifyEdges(Mesh* a, std.vector_int* normedgelist, std.vector_int* nmedgelist, std.vector_int* ctredgelist, std.vector_int* edgetypelist)
+        public static void MeshClassifyEdges(Mesh* _this, std.vector_int* normedgelist, std.vector_int* nmedgelist, std.vector_int* ctredgelist, std.vector_int* edgetypelist)
         {
             Int32 _i;
             Int32 _j;
@@ -580,7 +580,7 @@ using System;
             return;
         }
 
-        public static void MeshInitializeEdgeWeights(Mesh* a, std.vector_int* edgelist, std.vector_float* wlist)
+        public static void MeshInitializeEdgeWeights(Mesh* _this, std.vector_int* edgelist, std.vector_float* wlist)
         {
             Int32 _i;
             Int32 _nmesh;
@@ -598,12 +598,12 @@ using System;
         /// capped at 0.4. For example, 4 neighbours that each have 4 neighbours give sum 1, then /4
         /// = 0.25, +1 = 1.25, and w = 0.8, which is capped to 0.4.
         /// </summary>
-        public static void MeshComputeSmoothingWeights(Mesh* a, std.vector_vector_int* verneighbr, std.vector_float* w2list)
+        public static void MeshComputeSmoothingWeights(Mesh* _this, std.vector_vector_int* verneighbr, std.vector_float* w2list)
         {
             Int32 _verip;
             Int32 _ver2ip;
             Int32 _nmesh;
-            _nmesh = *(Int32*)((nint)a + 48);
+            _nmesh = *(Int32*)((nint)_this + 48);
             Int32* _neighn;
             _neighn = (Int32*)(NewArray((UInt32)(_nmesh * 4)));
             // All neighbour counts are cached first because the inner loop reads the counts of
@@ -633,7 +633,7 @@ using System;
         /// (times-1)*dalpha, so alphan itself is never used. For example 0.2 to 0.6 in 4 steps uses
         /// 0.2, 0.3, 0.4 and 0.5. If times is 0, nothing runs.
         /// </summary>
-        public static void MeshSmooth(Mesh* a, Single alpha0, Single alphan, Int32 times, Int32 stimes)
+        public static void MeshSmooth(Mesh* _this, Single alpha0, Single alphan, Int32 times, Int32 stimes)
         {
             Int32 _i;
             Single _alpha;
@@ -643,8 +643,8 @@ using System;
             for (_i = 0; _i < times; _i++)
             {
                 // Each step calls SetMeshSmoothingStep with the current alpha before running SmoothMeshVertices stimes.
-                SetMeshSmoothingStep(a, _alpha);
-                SmoothMeshVertices(a, stimes);
+                SetMeshSmoothingStep(_this, _alpha);
+                SmoothMeshVertices(_this, stimes);
                 _alpha += _dalpha;
             }
             return;
@@ -653,51 +653,51 @@ using System;
         /// <summary>
         /// The integer near and far planes are stored as floats.
         /// </summary>
-        public static void MeshSetView(Mesh* a, Int32 width, Int32 height, Int32 nearplane, Int32 farplane)
+        public static void MeshSetView(Mesh* _this, Int32 width, Int32 height, Int32 nearplane, Int32 farplane)
         {
-            *(Int32*)((nint)a + 324) = width;
-            *(Int32*)((nint)a + 328) = height;
-            *(Single*)((nint)a + 332) = nearplane;
-            *(Single*)((nint)a + 336) = farplane;
+            *(Int32*)((nint)_this + 324) = width;
+            *(Int32*)((nint)_this + 328) = height;
+            *(Single*)((nint)_this + 332) = nearplane;
+            *(Single*)((nint)_this + 336) = farplane;
             return;
         }
 
-        public static void MeshDrawSurface(Mesh* a)
+        public static void MeshDrawSurface(Mesh* _this)
         {
             glLineWidth(1);
             // The flag set by MeshSetSingleColor chooses DrawMeshInOneColor when nonzero and DrawMeshByPart otherwise.
-            if (*(Byte*)((nint)a + 320) != 0)
-                DrawMeshInOneColor(a);
+            if (*(Byte*)((nint)_this + 320) != 0)
+                DrawMeshInOneColor(_this);
             else
-                DrawMeshByPart(a);
+                DrawMeshByPart(_this);
             return;
         }
 
-        public static void MeshDrawJunctionPoints(Mesh* a)
+        public static void MeshDrawJunctionPoints(Mesh* _this)
         {
             // Nothing is drawn, and no GL state is touched, when the count at offset 388 is zero.
-            if (*(Int32*)((nint)a + 388) == 0)
+            if (*(Int32*)((nint)_this + 388) == 0)
                 return;
             glDisable(2896);
             glPointSize(3);
             glColor3f(1, 0, 0);
             glBegin(0);
             Int32 _i;
-            for (_i = 0; _i < *(Int32*)((nint)a + 388); _i++)
-                glVertex3fv((Single*)((nint)(*(Int32*)((nint)a + 380)) + _i * 3 * 4));
+            for (_i = 0; _i < *(Int32*)((nint)_this + 388); _i++)
+                glVertex3fv((Single*)((nint)(*(Int32*)((nint)_this + 380)) + _i * 3 * 4));
             glEnd();
             glEnable(2896);
             return;
         }
 
-        public static void MeshDrawNonManifoldVertices(Mesh* a)
+        public static void MeshDrawNonManifoldVertices(Mesh* _this)
         {
             Int32 _i;
             glPointSize(2);
             glBegin(0);
             glColor3f(1, 0, 0);
-            for (_i = 0; _i < IntVectorSize((std.vector_int*)((nint)a + 400)); _i++)
-                glVertex3fv((Single*)((nint)(*(Int32*)((nint)a + 56)) + *IntVectorAt((std.vector_int*)((nint)a + 400), (UInt32)(_i)) * 3 * 4));
+            for (_i = 0; _i < IntVectorSize((std.vector_int*)((nint)_this + 400)); _i++)
+                glVertex3fv((Single*)((nint)(*(Int32*)((nint)_this + 56)) + *IntVectorAt((std.vector_int*)((nint)_this + 400), (UInt32)(_i)) * 3 * 4));
             glEnd();
             return;
         }
@@ -707,27 +707,27 @@ using System;
         /// capability disabled after MeshDrawJunctionPoints is the same one that MeshDrawJunctionPoints re-enables on its own exit, which
         /// is why it is disabled again here.
         /// </summary>
-        public static void MeshDraw(Mesh* a)
+        public static void MeshDraw(Mesh* _this)
         {
-            if (*(Byte*)((nint)a + 319) != 0 && *(Int32*)((nint)a + 56) != 0)
-                MeshDrawSurface(a);
-            if (*(Byte*)((nint)a + 318) != 0 && *(Int32*)((nint)a + 24) != 0)
-                DrawMeshOutline(a);
-            if (*(Byte*)((nint)a + 396) != 0)
-                MeshDrawJunctionPoints(a);
+            if (*(Byte*)((nint)_this + 319) != 0 && *(Int32*)((nint)_this + 56) != 0)
+                MeshDrawSurface(_this);
+            if (*(Byte*)((nint)_this + 318) != 0 && *(Int32*)((nint)_this + 24) != 0)
+                DrawMeshOutline(_this);
+            if (*(Byte*)((nint)_this + 396) != 0)
+                MeshDrawJunctionPoints(_this);
             glDisable(2896);
-            MeshDrawNonManifoldVertices(a);
+            MeshDrawNonManifoldVertices(_this);
             // Element 0 is read only after the size check, which keeps an empty list from being
             // indexed.
-            if (IntVectorSize((std.vector_int*)((nint)a + 356)) > 0)
+            if (IntVectorSize((std.vector_int*)((nint)_this + 356)) > 0)
             {
                 Int32 _i;
                 glPointSize(2);
                 glBegin(0);
                 glColor3f(0, 0, 1);
-                glVertex3fv((Single*)((nint)(*(Int32*)((nint)a + 56)) + *IntVectorAt((std.vector_int*)((nint)a + 356), 0) * 3 * 4));
-                for (_i = 1; _i < IntVectorSize((std.vector_int*)((nint)a + 356)); _i++)
-                    glVertex3fv((Single*)((nint)(*(Int32*)((nint)a + 56)) + *IntVectorAt((std.vector_int*)((nint)a + 356), (UInt32)(_i)) * 3 * 4));
+                glVertex3fv((Single*)((nint)(*(Int32*)((nint)_this + 56)) + *IntVectorAt((std.vector_int*)((nint)_this + 356), 0) * 3 * 4));
+                for (_i = 1; _i < IntVectorSize((std.vector_int*)((nint)_this + 356)); _i++)
+                    glVertex3fv((Single*)((nint)(*(Int32*)((nint)_this + 56)) + *IntVectorAt((std.vector_int*)((nint)_this + 356), (UInt32)(_i)) * 3 * 4));
                 glEnd();
             }
             glEnable(2896);
@@ -738,60 +738,60 @@ using System;
         /// Flips the flag byte: zero becomes true and nonzero becomes false. MeshToggleOutline, MeshToggleSurface and MeshToggleCurrentPartOnly do
         /// the same at their own offsets.
         /// </summary>
-        public static void MeshToggleFlatShading(Mesh* a)
+        public static void MeshToggleFlatShading(Mesh* _this)
         {
-            *(Boolean*)((nint)a + 316) = *(Byte*)((nint)a + 316) == 0 ? true : false;
+            *(Boolean*)((nint)_this + 316) = *(Byte*)((nint)_this + 316) == 0 ? true : false;
             return;
         }
 
-        public static void MeshSetWireframe(Mesh* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean wireframe)
+        public static void MeshSetWireframe(Mesh* _this, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean wireframe)
         {
-            *(Boolean*)((nint)a + 317) = wireframe;
+            *(Boolean*)((nint)_this + 317) = wireframe;
             return;
         }
 
-        public static void MeshToggleOutline(Mesh* a)
+        public static void MeshToggleOutline(Mesh* _this)
         {
-            *(Boolean*)((nint)a + 318) = *(Byte*)((nint)a + 318) == 0 ? true : false;
+            *(Boolean*)((nint)_this + 318) = *(Byte*)((nint)_this + 318) == 0 ? true : false;
             return;
         }
 
-        public static void MeshToggleSurface(Mesh* a)
+        public static void MeshToggleSurface(Mesh* _this)
         {
-            *(Boolean*)((nint)a + 319) = *(Byte*)((nint)a + 319) == 0 ? true : false;
+            *(Boolean*)((nint)_this + 319) = *(Byte*)((nint)_this + 319) == 0 ? true : false;
             return;
         }
 
-        public static void MeshSetSingleColor(Mesh* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean showAll)
+        public static void MeshSetSingleColor(Mesh* _this, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean showAll)
         {
-            *(Boolean*)((nint)a + 320) = showAll;
+            *(Boolean*)((nint)_this + 320) = showAll;
             return;
         }
 
-        public static void MeshToggleCurrentPartOnly(Mesh* a)
+        public static void MeshToggleCurrentPartOnly(Mesh* _this)
         {
-            *(Boolean*)((nint)a + 321) = *(Byte*)((nint)a + 321) == 0 ? true : false;
+            *(Boolean*)((nint)_this + 321) = *(Byte*)((nint)_this + 321) == 0 ? true : false;
             return;
         }
 
-        public static void MeshSetShowFaceEdges(Mesh* a, Int32 showoutline)
+        public static void MeshSetShowFaceEdges(Mesh* _this, Int32 showoutline)
         {
             // Any nonzero value is stored as 1.
             if (showoutline == 0)
-                *(SByte*)((nint)a + 322) = 0;
+                *(SByte*)((nint)_this + 322) = 0;
             else
-                *(SByte*)((nint)a + 322) = 1;
+                *(SByte*)((nint)_this + 322) = 1;
             return;
         }
 
-        public static void MeshNextPart(Mesh* a)
+        public static void MeshNextPart(Mesh* _this)
         {
             // The early return on an empty list avoids a modulo by zero. The index wraps round, so
             // with 3 entries, 2 advances to 0.
-            if (IntVectorSize((std.vector_int*)((nint)a + 80)) == 0)
+            if (IntVectorSize((std.vector_int*)((nint)_this + 80)) == 0)
                 return;
-            *(Int32*)((nint)a + 96) = *(Int32*)((nint)a + 96) + 1;
-            *(Int32*)((nint)a + 96) = (Int32)((UInt32)(*(Int32*)((nint)a + 96)) % IntVectorSize((std.vector_int*)((nint)a + 80)));
+            *(Int32*)((nint)_this + 96) = *(Int32*)((nint)_this + 96) + 1;
+            *(Int32*)((nint)_this + 96) = (Int32)((UInt32)(*(Int32*)((nint)_this + 96)) % IntVectorSize((std.vector_int*)((nint)_this + 80)));
             return;
         }
     }

@@ -410,23 +410,23 @@ internal static unsafe partial class Module
         Fl_Widget_Redraw(_this);
     }
 
-    public static void CommonLineCaseOffCallback(Fl_Round_Button* _this, void* __unnamed001)
+    public static void CommonLineCaseOffCallback(Fl_Round_Button* _this, void* data)
     {
-        CommonLineCaseOffSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, __unnamed001);
+        CommonLineCaseOffSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, data);
     }
 
     /// <summary>
     /// The value input at 24 picks the current subspace.
     /// </summary>
-    public static void CurrentSubspaceChanged(MainFrm* _this, Fl_Value_Input* __unnamed001, void* __unnamed002)
+    public static void CurrentSubspaceChanged(MainFrm* _this, Fl_Value_Input* widget, void* data)
     {
         GLWindowSetCurrentSubspace((GLWindow*)(*(int*)((nint)_this + 4)), (int)Fl_Valuator_Value((Fl_Valuator*)(*(int*)((nint)_this + 24))));
         RedrawWindow();
     }
 
-    public static void CurrentSubspaceCallback(Fl_Value_Input* _this, void* __unnamed001)
+    public static void CurrentSubspaceCallback(Fl_Value_Input* _this, void* data)
     {
-        CurrentSubspaceChanged((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, __unnamed001);
+        CurrentSubspaceChanged((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, data);
     }
 
     /// <summary>
@@ -481,32 +481,32 @@ internal static unsafe partial class Module
         DeleteArray(fnames);
     }
 
-    public static void OpenContourFilesSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void OpenContourFilesSelected(MainFrm* _this, Fl_Menu_* widget, void* data)
     {
         OpenChosenFiles(_this, "Open contour files", &GLWindowOpenContourFiles);
     }
 
-    public static void OpenRadialContourFilesSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void OpenRadialContourFilesSelected(MainFrm* _this, Fl_Menu_* widget, void* data)
     {
         OpenChosenFiles(_this, "Open radial contour files", &GLWindowOpenRadialContourFiles);
     }
 
-    public static void OpenContourFilesWithPlaneListsSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void OpenContourFilesWithPlaneListsSelected(MainFrm* _this, Fl_Menu_* widget, void* data)
     {
         OpenChosenFiles(_this, "Open contour files with plane lists", &OpenContourFilesWithPlaneLists);
     }
 
-    public static void AddContourFilesSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void AddContourFilesSelected(MainFrm* _this, Fl_Menu_* widget, void* data)
     {
         OpenChosenFiles(_this, "Add contour files", &GLWindowAddContourFiles);
     }
 
-    public static void ShowNonManifoldVerticesSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void ShowNonManifoldVerticesSelected(MainFrm* _this, Fl_Menu_* widget, void* data)
     {
         GLWindowToggleNonManifoldVertices((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
-    public static void SaveMeshSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void SaveMeshSelected(MainFrm* _this, Fl_Menu_* widget, void* data)
     {
         sbyte* fname = fl_file_chooser(LowRegionString("Save mesh"), LowRegionString("*.ply"), null, 0);
         if (fname != null)
@@ -515,12 +515,12 @@ internal static unsafe partial class Module
         }
     }
 
-    public static void ShowContourVerticesSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void ShowContourVerticesSelected(MainFrm* _this, Fl_Menu_* widget, void* data)
     {
         GLWindowToggleContourVertices((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
-    public static void ShowJunctionPointsSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void ShowJunctionPointsSelected(MainFrm* _this, Fl_Menu_* widget, void* data)
     {
         GLWindowToggleJunctionPoints((GLWindow*)(*(int*)((nint)_this + 4)));
     }
@@ -528,7 +528,7 @@ internal static unsafe partial class Module
     /// <summary>
     /// Compute; in one-subspace mode the value input then runs over the new subspaces (ApplyOneSubspaceMode).
     /// </summary>
-    public static void ComputeSurfacesSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void ComputeSurfacesSelected(MainFrm* _this, Fl_Menu_* widget, void* data)
     {
         GLWindow* view = (GLWindow*)(*(int*)((nint)_this + 4));
         GLWindowComputeSurfaces(view);
@@ -541,7 +541,7 @@ internal static unsafe partial class Module
     /// <summary>
     /// Exit: hides the window, which ends Fl_Run and so the program.
     /// </summary>
-    public static void ExitSelected(MainFrm* _this, Fl_Menu_* __unnamed001, void* __unnamed002)
+    public static void ExitSelected(MainFrm* _this, Fl_Menu_* widget, void* data)
     {
         Fl_Widget_Hide((Fl_Widget*)(*(int*)_this));
     }

@@ -17,12 +17,12 @@ internal static unsafe partial class Module
 		}
 	}
 
-	public static void RecordAllocatorDestroyElement(global::std.allocator_set_int* a, global::std.set_int* _Ptr)
+	public static void RecordAllocatorDestroyElement(global::std.allocator_set_int* _this, global::std.set_int* _Ptr)
 	{
 		DestroyRecord(_Ptr);
 	}
 
-	public static void FloatVectorAllocatorDestroyElement(global::std.allocator_vector_float* a, global::std.vector_float* _Ptr)
+	public static void FloatVectorAllocatorDestroyElement(global::std.allocator_vector_float* _this, global::std.vector_float* _Ptr)
 	{
 		DestroyFloatVector(_Ptr);
 	}
@@ -38,40 +38,40 @@ internal static unsafe partial class Module
 	}
 
 	/// <summary>
-	/// Bit 0 of b decides whether the memory is freed after the contents are destroyed. With 0 the
+	/// Bit 0 of flags decides whether the memory is freed after the contents are destroyed. With 0 the
 	/// object is destroyed in place and its storage stays with the caller.
 	/// </summary>
-	public static void* RecordScalarDeletingDestructor(global::std.set_int* a, uint b)
+	public static void* RecordScalarDeletingDestructor(global::std.set_int* _this, uint flags)
 	{
-		RecordDestruct(a);
-		if ((b & 1) != 0)
+		RecordDestruct(_this);
+		if ((flags & 1) != 0)
 		{
-			delete(a);
+			delete(_this);
 		}
-		return a;
+		return _this;
 	}
 
-	public static void* FloatVectorScalarDeletingDestructor(global::std.vector_float* a, uint b)
+	public static void* FloatVectorScalarDeletingDestructor(global::std.vector_float* _this, uint flags)
 	{
-		FloatVectorDestruct(a);
-		if ((b & 1) != 0)
+		FloatVectorDestruct(_this);
+		if ((flags & 1) != 0)
 		{
-			delete(a);
+			delete(_this);
 		}
-		return a;
+		return _this;
 	}
 
 	/// <summary>
 	/// The handle at offset 20 is released only when it is nonzero. It is then zeroed so a repeated
 	/// call does not release it twice.
 	/// </summary>
-	public static void FreeSubspaceRecords(global::Ctr2SufManager* a)
+	public static void FreeSubspaceRecords(global::Ctr2SufManager* _this)
 	{
-		if (*(int*)((nint)a + 20) != 0)
+		if (*(int*)((nint)_this + 20) != 0)
 		{
-			DeleteArray((void*)*(int*)((nint)a + 20));
+			DeleteArray((void*)*(int*)((nint)_this + 20));
 		}
-		*(int*)((nint)a + 20) = 0;
+		*(int*)((nint)_this + 20) = 0;
 	}
 
 	/// <summary>
@@ -79,102 +79,102 @@ internal static unsafe partial class Module
 	/// cleared together, so the list at 72 needs at least count entries. The count is read once,
 	/// before any clearing.
 	/// </summary>
-	public static void ClearContourLists(global::Ctr2SufManager* a)
+	public static void ClearContourLists(global::Ctr2SufManager* _this)
 	{
-		*(sbyte*)((nint)a + 112) = 0;
-		FloatVectorClear((std.vector_float*)((nint)a + 40));
-		int count = (int)FloatVectorVectorSize((std.vector_vector_float*)((nint)a + 56));
+		*(sbyte*)((nint)_this + 112) = 0;
+		FloatVectorClear((std.vector_float*)((nint)_this + 40));
+		int count = (int)FloatVectorVectorSize((std.vector_vector_float*)((nint)_this + 56));
 		int index = 0;
 		while (index < count)
 		{
-			FloatVectorClear(FloatVectorVectorAt((std.vector_vector_float*)((nint)a + 56), (uint)index));
-			IntVectorClear(IntVectorVectorAt((std.vector_vector_int*)((nint)a + 72), (uint)index));
+			FloatVectorClear(FloatVectorVectorAt((std.vector_vector_float*)((nint)_this + 56), (uint)index));
+			IntVectorClear(IntVectorVectorAt((std.vector_vector_int*)((nint)_this + 72), (uint)index));
 			index++;
 		}
-		FloatVectorVectorClear((std.vector_vector_float*)((nint)a + 56));
-		IntVectorVectorClear((std.vector_vector_int*)((nint)a + 72));
+		FloatVectorVectorClear((std.vector_vector_float*)((nint)_this + 56));
+		IntVectorVectorClear((std.vector_vector_int*)((nint)_this + 72));
 	}
 
 	/// <summary>
 	/// Old contours are cleared before the mesh is freed and before loading, so AddContourFiles always fills
 	/// empty lists. The mesh pointer is zeroed so nothing later reaches the freed mesh.
 	/// </summary>
-	public static void OpenContourFiles(global::Ctr2SufManager* a, int filenum, sbyte** fnames)
+	public static void OpenContourFiles(global::Ctr2SufManager* _this, int filenum, sbyte** fnames)
 	{
-		Ctr2SufManagerReset(a);
-		ClearContourLists(a);
-		global::Mesh* mesh = (global::Mesh*)*(int*)((nint)a + 16);
+		Ctr2SufManagerReset(_this);
+		ClearContourLists(_this);
+		global::Mesh* mesh = (global::Mesh*)*(int*)((nint)_this + 16);
 		if (mesh != null)
 		{
 			MeshScalarDeletingDestructor(mesh, 1u);
 		}
-		*(int*)((nint)a + 16) = 0;
-		*(sbyte*)((nint)a + 113) = 0;
-		AddContourFiles(a, filenum, fnames);
+		*(int*)((nint)_this + 16) = 0;
+		*(sbyte*)((nint)_this + 113) = 0;
+		AddContourFiles(_this, filenum, fnames);
 	}
 
 	/// <summary>
 	/// LoadContourFiles fills the lists at 40, 56 and 72, the float at 88 and the flag at 112. FitViewAndAlignCommonLinePoints runs only
 	/// after that, on the new data.
 	/// </summary>
-	public static void AddContourFiles(global::Ctr2SufManager* a, int filenum, sbyte** fnames)
+	public static void AddContourFiles(global::Ctr2SufManager* _this, int filenum, sbyte** fnames)
 	{
-		LoadContourFiles(filenum, fnames, (std.vector_float*)((nint)a + 40), (std.vector_vector_float*)((nint)a + 56), (std.vector_vector_int*)((nint)a + 72), (float*)((nint)a + 88), (bool*)((nint)a + 112));
-		FitViewAndAlignCommonLinePoints(a);
+		LoadContourFiles(filenum, fnames, (std.vector_float*)((nint)_this + 40), (std.vector_vector_float*)((nint)_this + 56), (std.vector_vector_int*)((nint)_this + 72), (float*)((nint)_this + 88), (bool*)((nint)_this + 112));
+		FitViewAndAlignCommonLinePoints(_this);
 	}
 
-	public static void FloatVectorClear(global::std.vector_float* a)
+	public static void FloatVectorClear(global::std.vector_float* _this)
 	{
-		FloatVectorEraseAll(a);
+		FloatVectorEraseAll(_this);
 	}
 
-	public static uint FloatVectorVectorSize(global::std.vector_vector_float* a)
+	public static uint FloatVectorVectorSize(global::std.vector_vector_float* _this)
 	{
 		// The element count is (last - first) >> 4 for 16-byte elements, and 0 when there is no
 		// block. For example, first 0x1000 and last 0x1030 give 3.
-		return (*(int*)((nint)a + 4) != 0) ? (uint)(*(int*)((nint)a + 8) - *(int*)((nint)a + 4) >> 4) : 0u;
+		return (*(int*)((nint)_this + 4) != 0) ? (uint)(*(int*)((nint)_this + 8) - *(int*)((nint)_this + 4) >> 4) : 0u;
 	}
 
-	public static void FloatVectorVectorClear(global::std.vector_vector_float* a)
+	public static void FloatVectorVectorClear(global::std.vector_vector_float* _this)
 	{
-		FloatVectorVectorEraseAll(a);
+		FloatVectorVectorEraseAll(_this);
 	}
 
-	public static global::std.vector_vector_float.iterator* FloatVectorVectorBegin(global::std.vector_vector_float* a, global::std.vector_vector_float.iterator* b)
+	public static global::std.vector_vector_float.iterator* FloatVectorVectorBegin(global::std.vector_vector_float* _this, global::std.vector_vector_float.iterator* result)
 	{
-		FloatVectorIteratorConstruct(b, (std.vector_float*)*(int*)((nint)a + 4));
-		return b;
+		FloatVectorIteratorConstruct(result, (std.vector_float*)*(int*)((nint)_this + 4));
+		return result;
 	}
 
-	public static global::std.vector_float* FloatVectorIteratorDereference(global::std.vector_vector_float.iterator* a)
+	public static global::std.vector_float* FloatVectorIteratorDereference(global::std.vector_vector_float.iterator* _this)
 	{
-		return FloatVectorConstIteratorDereference((std.vector_vector_float.const_iterator*)a);
+		return FloatVectorConstIteratorDereference((std.vector_vector_float.const_iterator*)_this);
 	}
 
-	public static global::std.vector_vector_float.iterator* FloatVectorIteratorConstruct(global::std.vector_vector_float.iterator* a, global::std.vector_float* _Ptr)
+	public static global::std.vector_vector_float.iterator* FloatVectorIteratorConstruct(global::std.vector_vector_float.iterator* _this, global::std.vector_float* _Ptr)
 	{
-		FloatVectorConstIteratorConstruct((std.vector_vector_float.const_iterator*)a, _Ptr);
-		return a;
+		FloatVectorConstIteratorConstruct((std.vector_vector_float.const_iterator*)_this, _Ptr);
+		return _this;
 	}
 
 	/// <summary>
 	/// Steps by whole 16-byte elements. Pointers here are stored as 32-bit ints throughout.
 	/// </summary>
-	public static global::std.vector_vector_float.iterator* FloatVectorIteratorAddAssign(global::std.vector_vector_float.iterator* a, int _Off)
+	public static global::std.vector_vector_float.iterator* FloatVectorIteratorAddAssign(global::std.vector_vector_float.iterator* _this, int _Off)
 	{
-		*(int*)a = *(int*)a + _Off * 16;
-		return a;
+		*(int*)_this = *(int*)_this + _Off * 16;
+		return _this;
 	}
 
-	public static global::std.vector_float* FloatVectorConstIteratorDereference(global::std.vector_vector_float.const_iterator* a)
+	public static global::std.vector_float* FloatVectorConstIteratorDereference(global::std.vector_vector_float.const_iterator* _this)
 	{
-		return (std.vector_float*)*(int*)a;
+		return (std.vector_float*)*(int*)_this;
 	}
 
-	public static global::std.vector_vector_float.const_iterator* FloatVectorConstIteratorConstruct(global::std.vector_vector_float.const_iterator* a, global::std.vector_float* _Ptr)
+	public static global::std.vector_vector_float.const_iterator* FloatVectorConstIteratorConstruct(global::std.vector_vector_float.const_iterator* _this, global::std.vector_float* _Ptr)
 	{
-		*(int*)a = (int)_Ptr;
-		return a;
+		*(int*)_this = (int)_Ptr;
+		return _this;
 	}
 
 	public static sbyte* CharTraitsAssign(sbyte* _First, uint _Count, sbyte _Ch)
@@ -182,174 +182,174 @@ internal static unsafe partial class Module
 		return (sbyte*)memset(_First, _Ch, _Count);
 	}
 
-	public static global::lconv* Locinfo_GetLconv(global::std._Locinfo* a)
+	public static global::lconv* Locinfo_GetLconv(global::std._Locinfo* _this)
 	{
 		return localeconv();
 	}
 
-	public static global::std.locale.id* Locale_Id_Construct(global::std.locale.id* a, uint _Val)
+	public static global::std.locale.id* Locale_Id_Construct(global::std.locale.id* _this, uint _Val)
 	{
-		((int*)a)[0] = (int)_Val;
-		return a;
+		((int*)_this)[0] = (int)_Val;
+		return _this;
 	}
 
 	/// <summary>
 	/// Does nothing when the first field is zero.
 	/// </summary>
-	public static void Locale_Destruct(global::std.locale* a)
+	public static void Locale_Destruct(global::std.locale* _this)
 	{
-		if (*(int*)a != 0)
+		if (*(int*)_this != 0)
 		{
-			DeleteFacet(Facet_Decref((std.locale.facet*)*(int*)a));
+			DeleteFacet(Facet_Decref((std.locale.facet*)*(int*)_this));
 		}
 	}
 
-	public static int Ios_Base_Precision(global::std.ios_base* a)
+	public static int Ios_Base_Precision(global::std.ios_base* _this)
 	{
-		return ((int*)a)[5];
+		return ((int*)_this)[5];
 	}
 
-	public static global::std.locale* Ios_Base_GetLoc(global::std.ios_base* a, global::std.locale* b)
+	public static global::std.locale* Ios_Base_GetLoc(global::std.ios_base* _this, global::std.locale* result)
 	{
-		Locale_Construct(b, (std.locale*)((int*)a)[9]);
-		return b;
+		Locale_Construct(result, (std.locale*)((int*)_this)[9]);
+		return result;
 	}
 
 	/// <summary>
 	/// Passes the stored values at offsets 168, 172 and 256 to 300 to DescribeSubspace unchanged. Every pointer
 	/// argument receives output.
 	/// </summary>
-	public static void Ctr2SufManagerDescribeSubspace(global::Ctr2SufManager* a, int spaci, int* subvernum, float** subver, int* subedgenum, int** subedge, int* subfacenum, int** subfaceedgenum, int*** subface, float** subparam, int** subver2wver, int** subedge2wedge, int* majptnum, float** majpt, int* maseamnum, int** maseam, global::MapArraySR* doubleface2sheet, int** seamonsheetnum, int*** seamonsheet, float** sheettab, int** ver2jpt)
+	public static void Ctr2SufManagerDescribeSubspace(global::Ctr2SufManager* _this, int spaci, int* subvernum, float** subver, int* subedgenum, int** subedge, int* subfacenum, int** subfaceedgenum, int*** subface, float** subparam, int** subver2wver, int** subedge2wedge, int* majptnum, float** majpt, int* maseamnum, int** maseam, global::MapArraySR* doubleface2sheet, int** seamonsheetnum, int*** seamonsheet, float** sheettab, int** ver2jpt)
 	{
-		DescribeSubspace(*(int*)((nint)a + 168), *(int*)((nint)a + 172), *(int*)((nint)a + 256), *(int*)((nint)a + 260), *(int*)((nint)a + 264), *(int*)((nint)a + 268), *(int*)((nint)a + 272), *(int*)((nint)a + 276), *(int*)((nint)a + 280), *(int*)((nint)a + 284), *(int*)((nint)a + 288), *(int*)((nint)a + 292), *(int*)((nint)a + 296), *(int*)((nint)a + 300), spaci, subvernum, subver, subedgenum, subedge, subfacenum, subfaceedgenum, subface, subparam, subver2wver, subedge2wedge, majptnum, majpt, maseamnum, maseam, doubleface2sheet, seamonsheetnum, seamonsheet, sheettab, ver2jpt);
+		DescribeSubspace(*(int*)((nint)_this + 168), *(int*)((nint)_this + 172), *(int*)((nint)_this + 256), *(int*)((nint)_this + 260), *(int*)((nint)_this + 264), *(int*)((nint)_this + 268), *(int*)((nint)_this + 272), *(int*)((nint)_this + 276), *(int*)((nint)_this + 280), *(int*)((nint)_this + 284), *(int*)((nint)_this + 288), *(int*)((nint)_this + 292), *(int*)((nint)_this + 296), *(int*)((nint)_this + 300), spaci, subvernum, subver, subedgenum, subedge, subfacenum, subfaceedgenum, subface, subparam, subver2wver, subedge2wedge, majptnum, majpt, maseamnum, maseam, doubleface2sheet, seamonsheetnum, seamonsheet, sheettab, ver2jpt);
 	}
 
-	public static void EdgeRegItemDestruct(global::EdgeRegItem* a)
+	public static void EdgeRegItemDestruct(global::EdgeRegItem* _this)
 	{
-		CorrespnCtrEdgesDestruct((std.vector_correspnCtrEdge*)((nint)a + 4));
+		CorrespnCtrEdgesDestruct((std.vector_correspnCtrEdge*)((nint)_this + 4));
 	}
 
-	public static void RecordVectorClear(global::std.vector_set_int* a)
+	public static void RecordVectorClear(global::std.vector_set_int* _this)
 	{
-		RecordVectorTidy(a);
+		RecordVectorTidy(_this);
 	}
 
-	public static void CorrespnCtrEdgesDestruct(global::std.vector_correspnCtrEdge* a)
+	public static void CorrespnCtrEdgesDestruct(global::std.vector_correspnCtrEdge* _this)
 	{
-		CorrespnCtrEdgesTidy(a);
+		CorrespnCtrEdgesTidy(_this);
 	}
 
-	public static uint CorrespnCtrEdgesSize(global::std.vector_correspnCtrEdge* a)
+	public static uint CorrespnCtrEdgesSize(global::std.vector_correspnCtrEdge* _this)
 	{
 		// The count divides by the 12-byte element size, so the byte distance must be a multiple
 		// of 12.
-		return (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 12) : 0u;
+		return (*(int*)((nint)_this + 4) != 0) ? (uint)((*(int*)((nint)_this + 8) - *(int*)((nint)_this + 4)) / 12) : 0u;
 	}
 
-	public static void CorrespnCtrEdgesClear(global::std.vector_correspnCtrEdge* a)
+	public static void CorrespnCtrEdgesClear(global::std.vector_correspnCtrEdge* _this)
 	{
-		CorrespnCtrEdgesTidy(a);
+		CorrespnCtrEdgesTidy(_this);
 	}
 
-	public static void SubspaceCtrVerListsDestruct(global::std.vector_vector_SUBSPACECTRVER* a)
+	public static void SubspaceCtrVerListsDestruct(global::std.vector_vector_SUBSPACECTRVER* _this)
 	{
-		SubspaceCtrVerListsTidy(a);
+		SubspaceCtrVerListsTidy(_this);
 	}
 
-	public static uint SubspaceCtrVerListsSize(global::std.vector_vector_SUBSPACECTRVER* a)
+	public static uint SubspaceCtrVerListsSize(global::std.vector_vector_SUBSPACECTRVER* _this)
 	{
-		return (*(int*)((nint)a + 4) != 0) ? (uint)(*(int*)((nint)a + 8) - *(int*)((nint)a + 4) >> 4) : 0u;
+		return (*(int*)((nint)_this + 4) != 0) ? (uint)(*(int*)((nint)_this + 8) - *(int*)((nint)_this + 4) >> 4) : 0u;
 	}
 
-	public static void SubspaceCtrVerListsClear(global::std.vector_vector_SUBSPACECTRVER* a)
+	public static void SubspaceCtrVerListsClear(global::std.vector_vector_SUBSPACECTRVER* _this)
 	{
-		SubspaceCtrVerListsTidy(a);
+		SubspaceCtrVerListsTidy(_this);
 	}
 
-	public static void SubspaceCtrEdgeListsDestruct(global::std.vector_vector_SUBSPACECTREDGE* a)
+	public static void SubspaceCtrEdgeListsDestruct(global::std.vector_vector_SUBSPACECTREDGE* _this)
 	{
-		SubspaceCtrEdgeListsTidy(a);
+		SubspaceCtrEdgeListsTidy(_this);
 	}
 
-	public static uint SubspaceCtrEdgeListsSize(global::std.vector_vector_SUBSPACECTREDGE* a)
+	public static uint SubspaceCtrEdgeListsSize(global::std.vector_vector_SUBSPACECTREDGE* _this)
 	{
-		return (*(int*)((nint)a + 4) != 0) ? (uint)(*(int*)((nint)a + 8) - *(int*)((nint)a + 4) >> 4) : 0u;
+		return (*(int*)((nint)_this + 4) != 0) ? (uint)(*(int*)((nint)_this + 8) - *(int*)((nint)_this + 4) >> 4) : 0u;
 	}
 
-	public static void SubspaceCtrEdgeListsClear(global::std.vector_vector_SUBSPACECTREDGE* a)
+	public static void SubspaceCtrEdgeListsClear(global::std.vector_vector_SUBSPACECTREDGE* _this)
 	{
-		SubspaceCtrEdgeListsTidy(a);
+		SubspaceCtrEdgeListsTidy(_this);
 	}
 
-	public static void EdgeRegItemsDestruct(global::std.vector_EdgeRegItem* a)
+	public static void EdgeRegItemsDestruct(global::std.vector_EdgeRegItem* _this)
 	{
-		EdgeRegItemsTidy(a);
+		EdgeRegItemsTidy(_this);
 	}
 
-	public static uint EdgeRegItemsSize(global::std.vector_EdgeRegItem* a)
+	public static uint EdgeRegItemsSize(global::std.vector_EdgeRegItem* _this)
 	{
 		// Counts 20-byte elements.
-		return (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 20) : 0u;
+		return (*(int*)((nint)_this + 4) != 0) ? (uint)((*(int*)((nint)_this + 8) - *(int*)((nint)_this + 4)) / 20) : 0u;
 	}
 
-	public static void EdgeRegItemsClear(global::std.vector_EdgeRegItem* a)
+	public static void EdgeRegItemsClear(global::std.vector_EdgeRegItem* _this)
 	{
-		EdgeRegItemsTidy(a);
+		EdgeRegItemsTidy(_this);
 	}
 
-	public static uint SubspaceCtrVersSize(global::std.vector_SUBSPACECTRVER* a)
+	public static uint SubspaceCtrVersSize(global::std.vector_SUBSPACECTRVER* _this)
 	{
-		return (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 20) : 0u;
+		return (*(int*)((nint)_this + 4) != 0) ? (uint)((*(int*)((nint)_this + 8) - *(int*)((nint)_this + 4)) / 20) : 0u;
 	}
 
-	public static void SubspaceCtrVersClear(global::std.vector_SUBSPACECTRVER* a)
+	public static void SubspaceCtrVersClear(global::std.vector_SUBSPACECTRVER* _this)
 	{
-		SubspaceCtrVersTidy(a);
+		SubspaceCtrVersTidy(_this);
 	}
 
-	public static uint SubspaceCtrEdgesSize(global::std.vector_SUBSPACECTREDGE* a)
+	public static uint SubspaceCtrEdgesSize(global::std.vector_SUBSPACECTREDGE* _this)
 	{
 		// Counts 28-byte elements.
-		return (*(int*)((nint)a + 4) != 0) ? (uint)((*(int*)((nint)a + 8) - *(int*)((nint)a + 4)) / 28) : 0u;
+		return (*(int*)((nint)_this + 4) != 0) ? (uint)((*(int*)((nint)_this + 8) - *(int*)((nint)_this + 4)) / 28) : 0u;
 	}
 
-	public static void SubspaceCtrEdgesClear(global::std.vector_SUBSPACECTREDGE* a)
+	public static void SubspaceCtrEdgesClear(global::std.vector_SUBSPACECTREDGE* _this)
 	{
-		SubspaceCtrEdgesTidy(a);
+		SubspaceCtrEdgesTidy(_this);
 	}
 
 	/// <summary>
 	/// Destroys the used range [first, last), then frees the block using its full capacity (end -
 	/// first) / 12. It zeroes all three pointers so a second call does nothing.
 	/// </summary>
-	public static void CorrespnCtrEdgesTidy(global::std.vector_correspnCtrEdge* a)
+	public static void CorrespnCtrEdgesTidy(global::std.vector_correspnCtrEdge* _this)
 	{
-		if (*(int*)((nint)a + 4) != 0)
+		if (*(int*)((nint)_this + 4) != 0)
 		{
-			CorrespnCtrEdgesDestroy(a, (global::correspnCtrEdge*)*(int*)((nint)a + 4), (global::correspnCtrEdge*)*(int*)((nint)a + 8));
-			CorrespnCtrEdgeAllocatorDeallocate((std.allocator_correspnCtrEdge*)a, (global::correspnCtrEdge*)*(int*)((nint)a + 4), (uint)((*(int*)((nint)a + 12) - *(int*)((nint)a + 4)) / 12));
+			CorrespnCtrEdgesDestroy(_this, (global::correspnCtrEdge*)*(int*)((nint)_this + 4), (global::correspnCtrEdge*)*(int*)((nint)_this + 8));
+			CorrespnCtrEdgeAllocatorDeallocate((std.allocator_correspnCtrEdge*)_this, (global::correspnCtrEdge*)*(int*)((nint)_this + 4), (uint)((*(int*)((nint)_this + 12) - *(int*)((nint)_this + 4)) / 12));
 		}
-		((int*)a)[1] = 0;
-		((int*)a)[2] = 0;
-		((int*)a)[3] = 0;
+		((int*)_this)[1] = 0;
+		((int*)_this)[2] = 0;
+		((int*)_this)[3] = 0;
 	}
 
-	public static global::std.vector_float.const_iterator* FloatVectorBegin(global::std.vector_float* a, global::std.vector_float.const_iterator* b)
+	public static global::std.vector_float.const_iterator* FloatVectorBegin(global::std.vector_float* _this, global::std.vector_float.const_iterator* result)
 	{
-		FloatConstIteratorConstruct(b, (float*)*(int*)((nint)a + 4));
-		return b;
+		FloatConstIteratorConstruct(result, (float*)*(int*)((nint)_this + 4));
+		return result;
 	}
 
-	public static global::std.vector_float.const_iterator* FloatVectorEnd(global::std.vector_float* a, global::std.vector_float.const_iterator* b)
+	public static global::std.vector_float.const_iterator* FloatVectorEnd(global::std.vector_float* _this, global::std.vector_float.const_iterator* result)
 	{
-		FloatConstIteratorConstruct(b, (float*)*(int*)((nint)a + 8));
-		return b;
+		FloatConstIteratorConstruct(result, (float*)*(int*)((nint)_this + 8));
+		return result;
 	}
 
-	public static global::std.vector_vector_SUBSPACECTRVER.iterator* SubspaceCtrVerListsBegin(global::std.vector_vector_SUBSPACECTRVER* a, global::std.vector_vector_SUBSPACECTRVER.iterator* b)
+	public static global::std.vector_vector_SUBSPACECTRVER.iterator* SubspaceCtrVerListsBegin(global::std.vector_vector_SUBSPACECTRVER* _this, global::std.vector_vector_SUBSPACECTRVER.iterator* result)
 	{
-		SubspaceCtrVerListIteratorConstruct(b, (std.vector_SUBSPACECTRVER*)*(int*)((nint)a + 4));
-		return b;
+		SubspaceCtrVerListIteratorConstruct(result, (std.vector_SUBSPACECTRVER*)*(int*)((nint)_this + 4));
+		return result;
 	}
 
 	/// <summary>
@@ -357,24 +357,24 @@ internal static unsafe partial class Module
 	/// list. Otherwise first = last = the new block and end = first + _Capacity * 16 bytes.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool SubspaceCtrVerListsBuy(global::std.vector_vector_SUBSPACECTRVER* a, uint _Capacity)
+	public static bool SubspaceCtrVerListsBuy(global::std.vector_vector_SUBSPACECTRVER* _this, uint _Capacity)
 	{
-		((int*)a)[1] = 0;
-		((int*)a)[2] = 0;
-		((int*)a)[3] = 0;
+		((int*)_this)[1] = 0;
+		((int*)_this)[2] = 0;
+		((int*)_this)[3] = 0;
 		if (_Capacity == 0)
 		{
 			return false;
 		}
-		if (SubspaceCtrVerListsMaxSize(a) < _Capacity)
+		if (SubspaceCtrVerListsMaxSize(_this) < _Capacity)
 		{
-			SubspaceCtrVerListsXlen(a);
+			SubspaceCtrVerListsXlen(_this);
 		}
 		else
 		{
-			((int*)a)[1] = (int)SubspaceCtrVerListAllocatorAllocate((std.allocator_vector_SUBSPACECTRVER*)a, _Capacity);
-			((int*)a)[2] = ((int*)a)[1];
-			((int*)a)[3] = ((int*)a)[1] + (int)_Capacity * 16;
+			((int*)_this)[1] = (int)SubspaceCtrVerListAllocatorAllocate((std.allocator_vector_SUBSPACECTRVER*)_this, _Capacity);
+			((int*)_this)[2] = ((int*)_this)[1];
+			((int*)_this)[3] = ((int*)_this)[1] + (int)_Capacity * 16;
 		}
 		return true;
 	}
@@ -382,308 +382,308 @@ internal static unsafe partial class Module
 	/// <summary>
 	/// Same teardown as CorrespnCtrEdgesTidy for 16-byte elements. The capacity is (end - first) &gt;&gt; 4.
 	/// </summary>
-	public static void SubspaceCtrVerListsTidy(global::std.vector_vector_SUBSPACECTRVER* a)
+	public static void SubspaceCtrVerListsTidy(global::std.vector_vector_SUBSPACECTRVER* _this)
 	{
-		if (*(int*)((nint)a + 4) != 0)
+		if (*(int*)((nint)_this + 4) != 0)
 		{
-			SubspaceCtrVerListsDestroy(a, (std.vector_SUBSPACECTRVER*)*(int*)((nint)a + 4), (std.vector_SUBSPACECTRVER*)*(int*)((nint)a + 8));
-			SubspaceCtrVerListAllocatorDeallocate((std.allocator_vector_SUBSPACECTRVER*)a, (std.vector_SUBSPACECTRVER*)*(int*)((nint)a + 4), (uint)(*(int*)((nint)a + 12) - *(int*)((nint)a + 4) >> 4));
+			SubspaceCtrVerListsDestroy(_this, (std.vector_SUBSPACECTRVER*)*(int*)((nint)_this + 4), (std.vector_SUBSPACECTRVER*)*(int*)((nint)_this + 8));
+			SubspaceCtrVerListAllocatorDeallocate((std.allocator_vector_SUBSPACECTRVER*)_this, (std.vector_SUBSPACECTRVER*)*(int*)((nint)_this + 4), (uint)(*(int*)((nint)_this + 12) - *(int*)((nint)_this + 4) >> 4));
 		}
-		((int*)a)[1] = 0;
-		((int*)a)[2] = 0;
-		((int*)a)[3] = 0;
+		((int*)_this)[1] = 0;
+		((int*)_this)[2] = 0;
+		((int*)_this)[3] = 0;
 	}
 
-	public static global::std._Vector_val_vector_SUBSPACECTRVER* SubspaceCtrVerListsValueConstruct(global::std._Vector_val_vector_SUBSPACECTRVER* a, global::std.allocator_vector_SUBSPACECTRVER* _Al)
+	public static global::std._Vector_val_vector_SUBSPACECTRVER* SubspaceCtrVerListsValueConstruct(global::std._Vector_val_vector_SUBSPACECTRVER* _this, global::std.allocator_vector_SUBSPACECTRVER* _Al)
 	{
-		SubspaceCtrVerListAllocatorConstruct((std.allocator_vector_SUBSPACECTRVER*)a, _Al);
-		return a;
+		SubspaceCtrVerListAllocatorConstruct((std.allocator_vector_SUBSPACECTRVER*)_this, _Al);
+		return _this;
 	}
 
-	public static global::std.allocator_vector_SUBSPACECTRVER* SubspaceCtrVerListAllocatorConstruct(global::std.allocator_vector_SUBSPACECTRVER* a)
+	public static global::std.allocator_vector_SUBSPACECTRVER* SubspaceCtrVerListAllocatorConstruct(global::std.allocator_vector_SUBSPACECTRVER* _this)
 	{
-		return a;
+		return _this;
 	}
 
-	public static global::std.vector_vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeListsBegin(global::std.vector_vector_SUBSPACECTREDGE* a, global::std.vector_vector_SUBSPACECTREDGE.iterator* b)
+	public static global::std.vector_vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeListsBegin(global::std.vector_vector_SUBSPACECTREDGE* _this, global::std.vector_vector_SUBSPACECTREDGE.iterator* result)
 	{
-		SubspaceCtrEdgeListIteratorConstruct(b, (std.vector_SUBSPACECTREDGE*)*(int*)((nint)a + 4));
-		return b;
+		SubspaceCtrEdgeListIteratorConstruct(result, (std.vector_SUBSPACECTREDGE*)*(int*)((nint)_this + 4));
+		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool SubspaceCtrEdgeListsBuy(global::std.vector_vector_SUBSPACECTREDGE* a, uint _Capacity)
+	public static bool SubspaceCtrEdgeListsBuy(global::std.vector_vector_SUBSPACECTREDGE* _this, uint _Capacity)
 	{
-		((int*)a)[1] = 0;
-		((int*)a)[2] = 0;
-		((int*)a)[3] = 0;
+		((int*)_this)[1] = 0;
+		((int*)_this)[2] = 0;
+		((int*)_this)[3] = 0;
 		if (_Capacity == 0)
 		{
 			return false;
 		}
-		if (SubspaceCtrEdgeListsMaxSize(a) < _Capacity)
+		if (SubspaceCtrEdgeListsMaxSize(_this) < _Capacity)
 		{
-			SubspaceCtrEdgeListsXlen(a);
+			SubspaceCtrEdgeListsXlen(_this);
 		}
 		else
 		{
-			((int*)a)[1] = (int)SubspaceCtrEdgeListAllocatorAllocate((std.allocator_vector_SUBSPACECTREDGE*)a, _Capacity);
-			((int*)a)[2] = ((int*)a)[1];
-			((int*)a)[3] = ((int*)a)[1] + (int)_Capacity * 16;
+			((int*)_this)[1] = (int)SubspaceCtrEdgeListAllocatorAllocate((std.allocator_vector_SUBSPACECTREDGE*)_this, _Capacity);
+			((int*)_this)[2] = ((int*)_this)[1];
+			((int*)_this)[3] = ((int*)_this)[1] + (int)_Capacity * 16;
 		}
 		return true;
 	}
 
-	public static void SubspaceCtrEdgeListsTidy(global::std.vector_vector_SUBSPACECTREDGE* a)
+	public static void SubspaceCtrEdgeListsTidy(global::std.vector_vector_SUBSPACECTREDGE* _this)
 	{
-		if (*(int*)((nint)a + 4) != 0)
+		if (*(int*)((nint)_this + 4) != 0)
 		{
-			SubspaceCtrEdgeListsDestroy(a, (std.vector_SUBSPACECTREDGE*)*(int*)((nint)a + 4), (std.vector_SUBSPACECTREDGE*)*(int*)((nint)a + 8));
-			SubspaceCtrEdgeListAllocatorDeallocate((std.allocator_vector_SUBSPACECTREDGE*)a, (std.vector_SUBSPACECTREDGE*)*(int*)((nint)a + 4), (uint)(*(int*)((nint)a + 12) - *(int*)((nint)a + 4) >> 4));
+			SubspaceCtrEdgeListsDestroy(_this, (std.vector_SUBSPACECTREDGE*)*(int*)((nint)_this + 4), (std.vector_SUBSPACECTREDGE*)*(int*)((nint)_this + 8));
+			SubspaceCtrEdgeListAllocatorDeallocate((std.allocator_vector_SUBSPACECTREDGE*)_this, (std.vector_SUBSPACECTREDGE*)*(int*)((nint)_this + 4), (uint)(*(int*)((nint)_this + 12) - *(int*)((nint)_this + 4) >> 4));
 		}
-		((int*)a)[1] = 0;
-		((int*)a)[2] = 0;
-		((int*)a)[3] = 0;
+		((int*)_this)[1] = 0;
+		((int*)_this)[2] = 0;
+		((int*)_this)[3] = 0;
 	}
 
-	public static global::std._Vector_val_vector_SUBSPACECTREDGE* SubspaceCtrEdgeListsValueConstruct(global::std._Vector_val_vector_SUBSPACECTREDGE* a, global::std.allocator_vector_SUBSPACECTREDGE* _Al)
+	public static global::std._Vector_val_vector_SUBSPACECTREDGE* SubspaceCtrEdgeListsValueConstruct(global::std._Vector_val_vector_SUBSPACECTREDGE* _this, global::std.allocator_vector_SUBSPACECTREDGE* _Al)
 	{
-		SubspaceCtrEdgeListAllocatorConstruct((std.allocator_vector_SUBSPACECTREDGE*)a, _Al);
-		return a;
+		SubspaceCtrEdgeListAllocatorConstruct((std.allocator_vector_SUBSPACECTREDGE*)_this, _Al);
+		return _this;
 	}
 
-	public static global::std.allocator_vector_SUBSPACECTREDGE* SubspaceCtrEdgeListAllocatorConstruct(global::std.allocator_vector_SUBSPACECTREDGE* a)
+	public static global::std.allocator_vector_SUBSPACECTREDGE* SubspaceCtrEdgeListAllocatorConstruct(global::std.allocator_vector_SUBSPACECTREDGE* _this)
 	{
-		return a;
+		return _this;
 	}
 
-	public static global::std.vector_EdgeRegItem.iterator* EdgeRegItemsBegin(global::std.vector_EdgeRegItem* a, global::std.vector_EdgeRegItem.iterator* b)
+	public static global::std.vector_EdgeRegItem.iterator* EdgeRegItemsBegin(global::std.vector_EdgeRegItem* _this, global::std.vector_EdgeRegItem.iterator* result)
 	{
-		EdgeRegItemIteratorConstruct(b, (global::EdgeRegItem*)*(int*)((nint)a + 4));
-		return b;
+		EdgeRegItemIteratorConstruct(result, (global::EdgeRegItem*)*(int*)((nint)_this + 4));
+		return result;
 	}
 
 	/// <summary>
 	/// Same steps as SubspaceCtrVerListsBuy, but with 20-byte elements and EdgeRegItemAllocatorMaxSize's limit.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool EdgeRegItemsBuy(global::std.vector_EdgeRegItem* a, uint _Capacity)
+	public static bool EdgeRegItemsBuy(global::std.vector_EdgeRegItem* _this, uint _Capacity)
 	{
-		((int*)a)[1] = 0;
-		((int*)a)[2] = 0;
-		((int*)a)[3] = 0;
+		((int*)_this)[1] = 0;
+		((int*)_this)[2] = 0;
+		((int*)_this)[3] = 0;
 		if (_Capacity == 0)
 		{
 			return false;
 		}
-		if (EdgeRegItemsMaxSize(a) < _Capacity)
+		if (EdgeRegItemsMaxSize(_this) < _Capacity)
 		{
-			EdgeRegItemsXlen(a);
+			EdgeRegItemsXlen(_this);
 		}
 		else
 		{
-			((int*)a)[1] = (int)EdgeRegItemAllocatorAllocate((std.allocator_EdgeRegItem*)a, _Capacity);
-			((int*)a)[2] = ((int*)a)[1];
-			((int*)a)[3] = ((int*)a)[1] + (int)_Capacity * 20;
+			((int*)_this)[1] = (int)EdgeRegItemAllocatorAllocate((std.allocator_EdgeRegItem*)_this, _Capacity);
+			((int*)_this)[2] = ((int*)_this)[1];
+			((int*)_this)[3] = ((int*)_this)[1] + (int)_Capacity * 20;
 		}
 		return true;
 	}
 
-	public static void EdgeRegItemsTidy(global::std.vector_EdgeRegItem* a)
+	public static void EdgeRegItemsTidy(global::std.vector_EdgeRegItem* _this)
 	{
-		if (*(int*)((nint)a + 4) != 0)
+		if (*(int*)((nint)_this + 4) != 0)
 		{
-			EdgeRegItemsDestroy(a, (global::EdgeRegItem*)*(int*)((nint)a + 4), (global::EdgeRegItem*)*(int*)((nint)a + 8));
-			EdgeRegItemAllocatorDeallocate((std.allocator_EdgeRegItem*)a, (global::EdgeRegItem*)*(int*)((nint)a + 4), (uint)((*(int*)((nint)a + 12) - *(int*)((nint)a + 4)) / 20));
+			EdgeRegItemsDestroy(_this, (global::EdgeRegItem*)*(int*)((nint)_this + 4), (global::EdgeRegItem*)*(int*)((nint)_this + 8));
+			EdgeRegItemAllocatorDeallocate((std.allocator_EdgeRegItem*)_this, (global::EdgeRegItem*)*(int*)((nint)_this + 4), (uint)((*(int*)((nint)_this + 12) - *(int*)((nint)_this + 4)) / 20));
 		}
-		((int*)a)[1] = 0;
-		((int*)a)[2] = 0;
-		((int*)a)[3] = 0;
+		((int*)_this)[1] = 0;
+		((int*)_this)[2] = 0;
+		((int*)_this)[3] = 0;
 	}
 
-	public static global::std._Vector_val_EdgeRegItem* EdgeRegItemsValueConstruct(global::std._Vector_val_EdgeRegItem* a, global::std.allocator_EdgeRegItem* _Al)
+	public static global::std._Vector_val_EdgeRegItem* EdgeRegItemsValueConstruct(global::std._Vector_val_EdgeRegItem* _this, global::std.allocator_EdgeRegItem* _Al)
 	{
-		EdgeRegItemAllocatorConstruct((std.allocator_EdgeRegItem*)a, _Al);
-		return a;
+		EdgeRegItemAllocatorConstruct((std.allocator_EdgeRegItem*)_this, _Al);
+		return _this;
 	}
 
-	public static global::std.allocator_EdgeRegItem* EdgeRegItemAllocatorConstruct(global::std.allocator_EdgeRegItem* a)
+	public static global::std.allocator_EdgeRegItem* EdgeRegItemAllocatorConstruct(global::std.allocator_EdgeRegItem* _this)
 	{
-		return a;
+		return _this;
 	}
 
-	public static void SubspaceCtrVersTidy(global::std.vector_SUBSPACECTRVER* a)
+	public static void SubspaceCtrVersTidy(global::std.vector_SUBSPACECTRVER* _this)
 	{
-		if (*(int*)((nint)a + 4) != 0)
+		if (*(int*)((nint)_this + 4) != 0)
 		{
-			SubspaceCtrVersDestroy(a, (global::SUBSPACECTRVER*)*(int*)((nint)a + 4), (global::SUBSPACECTRVER*)*(int*)((nint)a + 8));
-			SubspaceCtrVerAllocatorDeallocate((std.allocator_SUBSPACECTRVER*)a, (global::SUBSPACECTRVER*)*(int*)((nint)a + 4), (uint)((*(int*)((nint)a + 12) - *(int*)((nint)a + 4)) / 20));
+			SubspaceCtrVersDestroy(_this, (global::SUBSPACECTRVER*)*(int*)((nint)_this + 4), (global::SUBSPACECTRVER*)*(int*)((nint)_this + 8));
+			SubspaceCtrVerAllocatorDeallocate((std.allocator_SUBSPACECTRVER*)_this, (global::SUBSPACECTRVER*)*(int*)((nint)_this + 4), (uint)((*(int*)((nint)_this + 12) - *(int*)((nint)_this + 4)) / 20));
 		}
-		((int*)a)[1] = 0;
-		((int*)a)[2] = 0;
-		((int*)a)[3] = 0;
+		((int*)_this)[1] = 0;
+		((int*)_this)[2] = 0;
+		((int*)_this)[3] = 0;
 	}
 
-	public static global::std.vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgesBegin(global::std.vector_SUBSPACECTREDGE* a, global::std.vector_SUBSPACECTREDGE.iterator* b)
+	public static global::std.vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgesBegin(global::std.vector_SUBSPACECTREDGE* _this, global::std.vector_SUBSPACECTREDGE.iterator* result)
 	{
-		SubspaceCtrEdgeIteratorConstruct(b, (global::SUBSPACECTREDGE*)*(int*)((nint)a + 4));
-		return b;
+		SubspaceCtrEdgeIteratorConstruct(result, (global::SUBSPACECTREDGE*)*(int*)((nint)_this + 4));
+		return result;
 	}
 
-	public static void SubspaceCtrEdgesTidy(global::std.vector_SUBSPACECTREDGE* a)
+	public static void SubspaceCtrEdgesTidy(global::std.vector_SUBSPACECTREDGE* _this)
 	{
-		if (*(int*)((nint)a + 4) != 0)
+		if (*(int*)((nint)_this + 4) != 0)
 		{
-			SubspaceCtrEdgesDestroy(a, (global::SUBSPACECTREDGE*)*(int*)((nint)a + 4), (global::SUBSPACECTREDGE*)*(int*)((nint)a + 8));
-			SubspaceCtrEdgeAllocatorDeallocate((std.allocator_SUBSPACECTREDGE*)a, (global::SUBSPACECTREDGE*)*(int*)((nint)a + 4), (uint)((*(int*)((nint)a + 12) - *(int*)((nint)a + 4)) / 28));
+			SubspaceCtrEdgesDestroy(_this, (global::SUBSPACECTREDGE*)*(int*)((nint)_this + 4), (global::SUBSPACECTREDGE*)*(int*)((nint)_this + 8));
+			SubspaceCtrEdgeAllocatorDeallocate((std.allocator_SUBSPACECTREDGE*)_this, (global::SUBSPACECTREDGE*)*(int*)((nint)_this + 4), (uint)((*(int*)((nint)_this + 12) - *(int*)((nint)_this + 4)) / 28));
 		}
-		((int*)a)[1] = 0;
-		((int*)a)[2] = 0;
-		((int*)a)[3] = 0;
+		((int*)_this)[1] = 0;
+		((int*)_this)[2] = 0;
+		((int*)_this)[3] = 0;
 	}
 
 	/// <summary>
 	/// Starts with the flag byte cleared and keeps _Sb at offset 4. OstreambufIteratorFailed reports that flag.
 	/// </summary>
-	public static global::std.ostreambuf_iterator_char* OstreambufIteratorConstruct(global::std.ostreambuf_iterator_char* a, global::std.basic_streambuf_char* _Sb)
+	public static global::std.ostreambuf_iterator_char* OstreambufIteratorConstruct(global::std.ostreambuf_iterator_char* _this, global::std.basic_streambuf_char* _Sb)
 	{
-		((byte*)a)[0] = 0;
-		((int*)a)[1] = (int)_Sb;
-		return a;
+		((byte*)_this)[0] = 0;
+		((int*)_this)[1] = (int)_Sb;
+		return _this;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool OstreambufIteratorFailed(global::std.ostreambuf_iterator_char* a)
+	public static bool OstreambufIteratorFailed(global::std.ostreambuf_iterator_char* _this)
 	{
-		return ((byte*)a)[0] != 0;
+		return ((byte*)_this)[0] != 0;
 	}
 
-	public static global::std.vector_SUBSPACECTRVER* SubspaceCtrVerListIteratorDereference(global::std.vector_vector_SUBSPACECTRVER.iterator* a)
+	public static global::std.vector_SUBSPACECTRVER* SubspaceCtrVerListIteratorDereference(global::std.vector_vector_SUBSPACECTRVER.iterator* _this)
 	{
-		return SubspaceCtrVerListConstIteratorDereference((std.vector_vector_SUBSPACECTRVER.const_iterator*)a);
+		return SubspaceCtrVerListConstIteratorDereference((std.vector_vector_SUBSPACECTRVER.const_iterator*)_this);
 	}
 
-	public static global::std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListIteratorDereference(global::std.vector_vector_SUBSPACECTREDGE.iterator* a)
+	public static global::std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListIteratorDereference(global::std.vector_vector_SUBSPACECTREDGE.iterator* _this)
 	{
-		return SubspaceCtrEdgeListConstIteratorDereference((std.vector_vector_SUBSPACECTREDGE.const_iterator*)a);
+		return SubspaceCtrEdgeListConstIteratorDereference((std.vector_vector_SUBSPACECTREDGE.const_iterator*)_this);
 	}
 
-	public static global::EdgeRegItem* EdgeRegItemIteratorDereference(global::std.vector_EdgeRegItem.iterator* a)
+	public static global::EdgeRegItem* EdgeRegItemIteratorDereference(global::std.vector_EdgeRegItem.iterator* _this)
 	{
-		return EdgeRegItemConstIteratorDereference((std.vector_EdgeRegItem.const_iterator*)a);
+		return EdgeRegItemConstIteratorDereference((std.vector_EdgeRegItem.const_iterator*)_this);
 	}
 
-	public static global::SUBSPACECTREDGE* SubspaceCtrEdgeIteratorDereference(global::std.vector_SUBSPACECTREDGE.iterator* a)
+	public static global::SUBSPACECTREDGE* SubspaceCtrEdgeIteratorDereference(global::std.vector_SUBSPACECTREDGE.iterator* _this)
 	{
-		return SubspaceCtrEdgeConstIteratorDereference((std.vector_SUBSPACECTREDGE.const_iterator*)a);
+		return SubspaceCtrEdgeConstIteratorDereference((std.vector_SUBSPACECTREDGE.const_iterator*)_this);
 	}
 
-	public static global::std.basic_string_char* StringAssign(global::std.basic_string_char* a, global::std.basic_string_char* _Right)
+	public static global::std.basic_string_char* StringAssign(global::std.basic_string_char* _this, global::std.basic_string_char* _Right)
 	{
-		return StringAssign(a, _Right, 0u, BasicStringNpos);
+		return StringAssign(_this, _Right, 0u, BasicStringNpos);
 	}
 
-	public static void CorrespnCtrEdgesDestroy(global::std.vector_correspnCtrEdge* a, global::correspnCtrEdge* _First, global::correspnCtrEdge* _Last)
+	public static void CorrespnCtrEdgesDestroy(global::std.vector_correspnCtrEdge* _this, global::correspnCtrEdge* _First, global::correspnCtrEdge* _Last)
 	{
-		CorrespnCtrEdgesDestroyRange(_First, _Last, (std.allocator_correspnCtrEdge*)a, CorrespnCtrEdgePointerCategory(&_First, &_Last));
+		CorrespnCtrEdgesDestroyRange(_First, _Last, (std.allocator_correspnCtrEdge*)_this, CorrespnCtrEdgePointerCategory(&_First, &_Last));
 	}
 
-	public static void CorrespnCtrEdgeAllocatorDeallocate(global::std.allocator_correspnCtrEdge* a, global::correspnCtrEdge* _Ptr, uint count)
-	{
-		delete(_Ptr);
-	}
-
-	public static uint SubspaceCtrVerListsMaxSize(global::std.vector_vector_SUBSPACECTRVER* a)
-	{
-		return SubspaceCtrVerListAllocatorMaxSize((std.allocator_vector_SUBSPACECTRVER*)a);
-	}
-
-	public static void SubspaceCtrVerListsDestroy(global::std.vector_vector_SUBSPACECTRVER* a, global::std.vector_SUBSPACECTRVER* _First, global::std.vector_SUBSPACECTRVER* _Last)
-	{
-		SubspaceCtrVerListsDestroyRange(_First, _Last, (std.allocator_vector_SUBSPACECTRVER*)a, SubspaceCtrVerListPointerCategory(&_First, &_Last));
-	}
-
-	public static global::std.allocator_vector_SUBSPACECTRVER* SubspaceCtrVerListAllocatorConstruct(global::std.allocator_vector_SUBSPACECTRVER* a, global::std.allocator_vector_SUBSPACECTRVER* other)
-	{
-		return a;
-	}
-
-	public static void SubspaceCtrVerListAllocatorDeallocate(global::std.allocator_vector_SUBSPACECTRVER* a, global::std.vector_SUBSPACECTRVER* _Ptr, uint count)
+	public static void CorrespnCtrEdgeAllocatorDeallocate(global::std.allocator_correspnCtrEdge* _this, global::correspnCtrEdge* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
 
-	public static global::std.vector_SUBSPACECTRVER* SubspaceCtrVerListAllocatorAllocate(global::std.allocator_vector_SUBSPACECTRVER* a, uint _Count)
+	public static uint SubspaceCtrVerListsMaxSize(global::std.vector_vector_SUBSPACECTRVER* _this)
+	{
+		return SubspaceCtrVerListAllocatorMaxSize((std.allocator_vector_SUBSPACECTRVER*)_this);
+	}
+
+	public static void SubspaceCtrVerListsDestroy(global::std.vector_vector_SUBSPACECTRVER* _this, global::std.vector_SUBSPACECTRVER* _First, global::std.vector_SUBSPACECTRVER* _Last)
+	{
+		SubspaceCtrVerListsDestroyRange(_First, _Last, (std.allocator_vector_SUBSPACECTRVER*)_this, SubspaceCtrVerListPointerCategory(&_First, &_Last));
+	}
+
+	public static global::std.allocator_vector_SUBSPACECTRVER* SubspaceCtrVerListAllocatorConstruct(global::std.allocator_vector_SUBSPACECTRVER* _this, global::std.allocator_vector_SUBSPACECTRVER* other)
+	{
+		return _this;
+	}
+
+	public static void SubspaceCtrVerListAllocatorDeallocate(global::std.allocator_vector_SUBSPACECTRVER* _this, global::std.vector_SUBSPACECTRVER* _Ptr, uint count)
+	{
+		delete(_Ptr);
+	}
+
+	public static global::std.vector_SUBSPACECTRVER* SubspaceCtrVerListAllocatorAllocate(global::std.allocator_vector_SUBSPACECTRVER* _this, uint _Count)
 	{
 		return AllocateSubspaceCtrVerLists(_Count, null);
 	}
 
-	public static uint SubspaceCtrEdgeListsMaxSize(global::std.vector_vector_SUBSPACECTREDGE* a)
+	public static uint SubspaceCtrEdgeListsMaxSize(global::std.vector_vector_SUBSPACECTREDGE* _this)
 	{
-		return SubspaceCtrEdgeListAllocatorMaxSize((std.allocator_vector_SUBSPACECTREDGE*)a);
+		return SubspaceCtrEdgeListAllocatorMaxSize((std.allocator_vector_SUBSPACECTREDGE*)_this);
 	}
 
-	public static void SubspaceCtrEdgeListsDestroy(global::std.vector_vector_SUBSPACECTREDGE* a, global::std.vector_SUBSPACECTREDGE* _First, global::std.vector_SUBSPACECTREDGE* _Last)
+	public static void SubspaceCtrEdgeListsDestroy(global::std.vector_vector_SUBSPACECTREDGE* _this, global::std.vector_SUBSPACECTREDGE* _First, global::std.vector_SUBSPACECTREDGE* _Last)
 	{
-		SubspaceCtrEdgeListsDestroyRange(_First, _Last, (std.allocator_vector_SUBSPACECTREDGE*)a, SubspaceCtrEdgeListPointerCategory(&_First, &_Last));
+		SubspaceCtrEdgeListsDestroyRange(_First, _Last, (std.allocator_vector_SUBSPACECTREDGE*)_this, SubspaceCtrEdgeListPointerCategory(&_First, &_Last));
 	}
 
-	public static global::std.allocator_vector_SUBSPACECTREDGE* SubspaceCtrEdgeListAllocatorConstruct(global::std.allocator_vector_SUBSPACECTREDGE* a, global::std.allocator_vector_SUBSPACECTREDGE* other)
+	public static global::std.allocator_vector_SUBSPACECTREDGE* SubspaceCtrEdgeListAllocatorConstruct(global::std.allocator_vector_SUBSPACECTREDGE* _this, global::std.allocator_vector_SUBSPACECTREDGE* other)
 	{
-		return a;
+		return _this;
 	}
 
-	public static void SubspaceCtrEdgeListAllocatorDeallocate(global::std.allocator_vector_SUBSPACECTREDGE* a, global::std.vector_SUBSPACECTREDGE* _Ptr, uint count)
+	public static void SubspaceCtrEdgeListAllocatorDeallocate(global::std.allocator_vector_SUBSPACECTREDGE* _this, global::std.vector_SUBSPACECTREDGE* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
 
-	public static global::std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListAllocatorAllocate(global::std.allocator_vector_SUBSPACECTREDGE* a, uint _Count)
+	public static global::std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListAllocatorAllocate(global::std.allocator_vector_SUBSPACECTREDGE* _this, uint _Count)
 	{
 		return AllocateSubspaceCtrEdgeLists(_Count, null);
 	}
 
-	public static uint EdgeRegItemsMaxSize(global::std.vector_EdgeRegItem* a)
+	public static uint EdgeRegItemsMaxSize(global::std.vector_EdgeRegItem* _this)
 	{
-		return EdgeRegItemAllocatorMaxSize((std.allocator_EdgeRegItem*)a);
+		return EdgeRegItemAllocatorMaxSize((std.allocator_EdgeRegItem*)_this);
 	}
 
-	public static void EdgeRegItemsDestroy(global::std.vector_EdgeRegItem* a, global::EdgeRegItem* _First, global::EdgeRegItem* _Last)
+	public static void EdgeRegItemsDestroy(global::std.vector_EdgeRegItem* _this, global::EdgeRegItem* _First, global::EdgeRegItem* _Last)
 	{
-		EdgeRegItemsDestroyRange(_First, _Last, (std.allocator_EdgeRegItem*)a, EdgeRegItemPointerCategory(&_First, &_Last));
+		EdgeRegItemsDestroyRange(_First, _Last, (std.allocator_EdgeRegItem*)_this, EdgeRegItemPointerCategory(&_First, &_Last));
 	}
 
-	public static global::std.allocator_EdgeRegItem* EdgeRegItemAllocatorConstruct(global::std.allocator_EdgeRegItem* a, global::std.allocator_EdgeRegItem* other)
+	public static global::std.allocator_EdgeRegItem* EdgeRegItemAllocatorConstruct(global::std.allocator_EdgeRegItem* _this, global::std.allocator_EdgeRegItem* other)
 	{
-		return a;
+		return _this;
 	}
 
-	public static void EdgeRegItemAllocatorDeallocate(global::std.allocator_EdgeRegItem* a, global::EdgeRegItem* _Ptr, uint count)
+	public static void EdgeRegItemAllocatorDeallocate(global::std.allocator_EdgeRegItem* _this, global::EdgeRegItem* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
 
-	public static global::EdgeRegItem* EdgeRegItemAllocatorAllocate(global::std.allocator_EdgeRegItem* a, uint _Count)
+	public static global::EdgeRegItem* EdgeRegItemAllocatorAllocate(global::std.allocator_EdgeRegItem* _this, uint _Count)
 	{
 		return AllocateEdgeRegItems(_Count, null);
 	}
 
-	public static void SubspaceCtrVersDestroy(global::std.vector_SUBSPACECTRVER* a, global::SUBSPACECTRVER* _First, global::SUBSPACECTRVER* _Last)
+	public static void SubspaceCtrVersDestroy(global::std.vector_SUBSPACECTRVER* _this, global::SUBSPACECTRVER* _First, global::SUBSPACECTRVER* _Last)
 	{
-		SubspaceCtrVersDestroyRange(_First, _Last, (std.allocator_SUBSPACECTRVER*)a, SubspaceCtrVerPointerCategory(&_First, &_Last));
+		SubspaceCtrVersDestroyRange(_First, _Last, (std.allocator_SUBSPACECTRVER*)_this, SubspaceCtrVerPointerCategory(&_First, &_Last));
 	}
 
-	public static void SubspaceCtrVerAllocatorDeallocate(global::std.allocator_SUBSPACECTRVER* a, global::SUBSPACECTRVER* _Ptr, uint count)
+	public static void SubspaceCtrVerAllocatorDeallocate(global::std.allocator_SUBSPACECTRVER* _this, global::SUBSPACECTRVER* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
 
-	public static void SubspaceCtrEdgesDestroy(global::std.vector_SUBSPACECTREDGE* a, global::SUBSPACECTREDGE* _First, global::SUBSPACECTREDGE* _Last)
+	public static void SubspaceCtrEdgesDestroy(global::std.vector_SUBSPACECTREDGE* _this, global::SUBSPACECTREDGE* _First, global::SUBSPACECTREDGE* _Last)
 	{
-		SubspaceCtrEdgesDestroyRange(_First, _Last, (std.allocator_SUBSPACECTREDGE*)a, SubspaceCtrEdgePointerCategory(&_First, &_Last));
+		SubspaceCtrEdgesDestroyRange(_First, _Last, (std.allocator_SUBSPACECTREDGE*)_this, SubspaceCtrEdgePointerCategory(&_First, &_Last));
 	}
 
-	public static void SubspaceCtrEdgeAllocatorDeallocate(global::std.allocator_SUBSPACECTREDGE* a, global::SUBSPACECTREDGE* _Ptr, uint count)
+	public static void SubspaceCtrEdgeAllocatorDeallocate(global::std.allocator_SUBSPACECTREDGE* _this, global::SUBSPACECTREDGE* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
@@ -694,7 +694,7 @@ internal static unsafe partial class Module
 	/// _Spec, then the conversion letter. At most 8 bytes with the terminator, so _Fmt must hold at
 	/// least 8.
 	/// </summary>
-	public static sbyte* NumPutFloatFormat(global::std.num_put_char* a, sbyte* _Fmt, sbyte _Spec, int _Flags)
+	public static sbyte* NumPutFloatFormat(global::std.num_put_char* _this, sbyte* _Fmt, sbyte _Spec, int _Flags)
 	{
 		sbyte* ptr = _Fmt;
 		ptr[0] = 37;
@@ -732,7 +732,7 @@ internal static unsafe partial class Module
 	/// length part and the conversion letter. It writes at most 8 bytes with the terminator. _Spec
 	/// must hold at least two chars, because _Spec[1] is the default conversion.
 	/// </summary>
-	public static sbyte* NumPutIntegerFormat(global::std.num_put_char* a, sbyte* _Fmt, sbyte* _Spec, int _Flags)
+	public static sbyte* NumPutIntegerFormat(global::std.num_put_char* _this, sbyte* _Fmt, sbyte* _Spec, int _Flags)
 	{
 		sbyte* ptr = _Fmt;
 		ptr[0] = 37;
@@ -772,106 +772,106 @@ internal static unsafe partial class Module
 		return _Fmt;
 	}
 
-	public static global::std.vector_vector_SUBSPACECTRVER.iterator* SubspaceCtrVerListIteratorConstruct(global::std.vector_vector_SUBSPACECTRVER.iterator* a, global::std.vector_SUBSPACECTRVER* _Ptr)
+	public static global::std.vector_vector_SUBSPACECTRVER.iterator* SubspaceCtrVerListIteratorConstruct(global::std.vector_vector_SUBSPACECTRVER.iterator* _this, global::std.vector_SUBSPACECTRVER* _Ptr)
 	{
-		SubspaceCtrVerListConstIteratorConstruct((std.vector_vector_SUBSPACECTRVER.const_iterator*)a, _Ptr);
-		return a;
+		SubspaceCtrVerListConstIteratorConstruct((std.vector_vector_SUBSPACECTRVER.const_iterator*)_this, _Ptr);
+		return _this;
 	}
 
-	public static global::std.vector_vector_SUBSPACECTRVER.iterator* SubspaceCtrVerListIteratorAddAssign(global::std.vector_vector_SUBSPACECTRVER.iterator* a, int _Off)
+	public static global::std.vector_vector_SUBSPACECTRVER.iterator* SubspaceCtrVerListIteratorAddAssign(global::std.vector_vector_SUBSPACECTRVER.iterator* _this, int _Off)
 	{
-		*(int*)a = *(int*)a + _Off * 16;
-		return a;
+		*(int*)_this = *(int*)_this + _Off * 16;
+		return _this;
 	}
 
-	public static global::std.vector_SUBSPACECTRVER* SubspaceCtrVerListConstIteratorDereference(global::std.vector_vector_SUBSPACECTRVER.const_iterator* a)
+	public static global::std.vector_SUBSPACECTRVER* SubspaceCtrVerListConstIteratorDereference(global::std.vector_vector_SUBSPACECTRVER.const_iterator* _this)
 	{
-		return (std.vector_SUBSPACECTRVER*)*(int*)a;
+		return (std.vector_SUBSPACECTRVER*)*(int*)_this;
 	}
 
-	public static global::std.vector_vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeListIteratorConstruct(global::std.vector_vector_SUBSPACECTREDGE.iterator* a, global::std.vector_SUBSPACECTREDGE* _Ptr)
+	public static global::std.vector_vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeListIteratorConstruct(global::std.vector_vector_SUBSPACECTREDGE.iterator* _this, global::std.vector_SUBSPACECTREDGE* _Ptr)
 	{
-		SubspaceCtrEdgeListConstIteratorConstruct((std.vector_vector_SUBSPACECTREDGE.const_iterator*)a, _Ptr);
-		return a;
+		SubspaceCtrEdgeListConstIteratorConstruct((std.vector_vector_SUBSPACECTREDGE.const_iterator*)_this, _Ptr);
+		return _this;
 	}
 
-	public static global::std.vector_vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeListIteratorAddAssign(global::std.vector_vector_SUBSPACECTREDGE.iterator* a, int _Off)
+	public static global::std.vector_vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeListIteratorAddAssign(global::std.vector_vector_SUBSPACECTREDGE.iterator* _this, int _Off)
 	{
-		*(int*)a = *(int*)a + _Off * 16;
-		return a;
+		*(int*)_this = *(int*)_this + _Off * 16;
+		return _this;
 	}
 
-	public static global::std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListConstIteratorDereference(global::std.vector_vector_SUBSPACECTREDGE.const_iterator* a)
+	public static global::std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListConstIteratorDereference(global::std.vector_vector_SUBSPACECTREDGE.const_iterator* _this)
 	{
-		return (std.vector_SUBSPACECTREDGE*)*(int*)a;
+		return (std.vector_SUBSPACECTREDGE*)*(int*)_this;
 	}
 
-	public static global::std.vector_EdgeRegItem.iterator* EdgeRegItemIteratorConstruct(global::std.vector_EdgeRegItem.iterator* a, global::EdgeRegItem* _Ptr)
+	public static global::std.vector_EdgeRegItem.iterator* EdgeRegItemIteratorConstruct(global::std.vector_EdgeRegItem.iterator* _this, global::EdgeRegItem* _Ptr)
 	{
-		EdgeRegItemConstIteratorConstruct((std.vector_EdgeRegItem.const_iterator*)a, _Ptr);
-		return a;
+		EdgeRegItemConstIteratorConstruct((std.vector_EdgeRegItem.const_iterator*)_this, _Ptr);
+		return _this;
 	}
 
 	/// <summary>
 	/// Steps by 20-byte elements.
 	/// </summary>
-	public static global::std.vector_EdgeRegItem.iterator* EdgeRegItemIteratorAddAssign(global::std.vector_EdgeRegItem.iterator* a, int _Off)
+	public static global::std.vector_EdgeRegItem.iterator* EdgeRegItemIteratorAddAssign(global::std.vector_EdgeRegItem.iterator* _this, int _Off)
 	{
-		*(int*)a = *(int*)a + _Off * 20;
-		return a;
+		*(int*)_this = *(int*)_this + _Off * 20;
+		return _this;
 	}
 
-	public static global::EdgeRegItem* EdgeRegItemConstIteratorDereference(global::std.vector_EdgeRegItem.const_iterator* a)
+	public static global::EdgeRegItem* EdgeRegItemConstIteratorDereference(global::std.vector_EdgeRegItem.const_iterator* _this)
 	{
-		return (EdgeRegItem*)*(int*)a;
+		return (EdgeRegItem*)*(int*)_this;
 	}
 
-	public static global::std.vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeIteratorConstruct(global::std.vector_SUBSPACECTREDGE.iterator* a, global::SUBSPACECTREDGE* _Ptr)
+	public static global::std.vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeIteratorConstruct(global::std.vector_SUBSPACECTREDGE.iterator* _this, global::SUBSPACECTREDGE* _Ptr)
 	{
-		SubspaceCtrEdgeConstIteratorConstruct((std.vector_SUBSPACECTREDGE.const_iterator*)a, _Ptr);
-		return a;
+		SubspaceCtrEdgeConstIteratorConstruct((std.vector_SUBSPACECTREDGE.const_iterator*)_this, _Ptr);
+		return _this;
 	}
 
 	/// <summary>
 	/// Steps by 28-byte elements.
 	/// </summary>
-	public static global::std.vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeIteratorAddAssign(global::std.vector_SUBSPACECTREDGE.iterator* a, int _Off)
+	public static global::std.vector_SUBSPACECTREDGE.iterator* SubspaceCtrEdgeIteratorAddAssign(global::std.vector_SUBSPACECTREDGE.iterator* _this, int _Off)
 	{
-		*(int*)a = *(int*)a + _Off * 28;
-		return a;
+		*(int*)_this = *(int*)_this + _Off * 28;
+		return _this;
 	}
 
-	public static global::SUBSPACECTREDGE* SubspaceCtrEdgeConstIteratorDereference(global::std.vector_SUBSPACECTREDGE.const_iterator* a)
+	public static global::SUBSPACECTREDGE* SubspaceCtrEdgeConstIteratorDereference(global::std.vector_SUBSPACECTREDGE.const_iterator* _this)
 	{
-		return (SUBSPACECTREDGE*)*(int*)a;
+		return (SUBSPACECTREDGE*)*(int*)_this;
 	}
 
-	public static sbyte NumpunctDoDecimalPoint(global::std.numpunct_char* a)
+	public static sbyte NumpunctDoDecimalPoint(global::std.numpunct_char* _this)
 	{
-		return ((sbyte*)a)[12];
+		return ((sbyte*)_this)[12];
 	}
 
-	public static sbyte NumpunctDoThousandsSep(global::std.numpunct_char* a)
+	public static sbyte NumpunctDoThousandsSep(global::std.numpunct_char* _this)
 	{
-		return ((sbyte*)a)[13];
+		return ((sbyte*)_this)[13];
 	}
 
-	public static global::std.basic_string_char* NumpunctDoGrouping(global::std.numpunct_char* a, global::std.basic_string_char* b)
+	public static global::std.basic_string_char* NumpunctDoGrouping(global::std.numpunct_char* _this, global::std.basic_string_char* result)
 	{
-		StringConstruct(b, (sbyte*)((int*)a)[2]);
-		return b;
+		StringConstruct(result, (sbyte*)((int*)_this)[2]);
+		return result;
 	}
 
-	public static global::std.basic_string_char* NumpunctDoFalseName(global::std.numpunct_char* a, global::std.basic_string_char* b)
+	public static global::std.basic_string_char* NumpunctDoFalseName(global::std.numpunct_char* _this, global::std.basic_string_char* result)
 	{
-		StringConstruct(b, (sbyte*)((int*)a)[4]);
-		return b;
+		StringConstruct(result, (sbyte*)((int*)_this)[4]);
+		return result;
 	}
 
-	public static global::std.basic_string_char* NumpunctDoTrueName(global::std.numpunct_char* a, global::std.basic_string_char* b)
+	public static global::std.basic_string_char* NumpunctDoTrueName(global::std.numpunct_char* _this, global::std.basic_string_char* result)
 	{
-		StringConstruct(b, (sbyte*)((int*)a)[5]);
-		return b;
+		StringConstruct(result, (sbyte*)((int*)_this)[5]);
+		return result;
 	}
 
 	/// <summary>
@@ -879,62 +879,62 @@ internal static unsafe partial class Module
 	/// 20). The buffer grows to the new length before the fill, and the length is set only after
 	/// the fill.
 	/// </summary>
-	public static global::std.basic_string_char* StringAppend(global::std.basic_string_char* a, uint _Count, sbyte _Ch)
+	public static global::std.basic_string_char* StringAppend(global::std.basic_string_char* _this, uint _Count, sbyte _Ch)
 	{
-		if ((uint)((int)BasicStringNpos - ((int*)a)[5]) <= _Count)
+		if ((uint)((int)BasicStringNpos - ((int*)_this)[5]) <= _Count)
 		{
-			StringBaseXlen((std._String_base*)a);
+			StringBaseXlen((std._String_base*)_this);
 		}
 		if (0 < _Count)
 		{
-			uint off = (uint)((int*)a)[5] + _Count;
-			if (StringGrow(a, off, false))
+			uint off = (uint)((int*)_this)[5] + _Count;
+			if (StringGrow(_this, off, false))
 			{
-				CharTraitsAssign((sbyte*)((nint)StringMyptr(a) + ((int*)a)[5]), _Count, _Ch);
-				StringEos(a, off);
+				CharTraitsAssign((sbyte*)((nint)StringMyptr(_this) + ((int*)_this)[5]), _Count, _Ch);
+				StringEos(_this, off);
 			}
 		}
-		return a;
+		return _this;
 	}
 
 	/// <summary>
 	/// An _Off past the current length raises StringBaseXran. The tail from _Off is moved _Count places right
 	/// before the gap is filled. For example, inserting 2 'x' at 1 in "abc" gives "axxbc".
 	/// </summary>
-	public static global::std.basic_string_char* StringInsert(global::std.basic_string_char* a, uint _Off, uint _Count, sbyte _Ch)
+	public static global::std.basic_string_char* StringInsert(global::std.basic_string_char* _this, uint _Off, uint _Count, sbyte _Ch)
 	{
-		if ((uint)((int*)a)[5] < _Off)
+		if ((uint)((int*)_this)[5] < _Off)
 		{
-			StringBaseXran((std._String_base*)a);
+			StringBaseXran((std._String_base*)_this);
 		}
-		if ((uint)((int)BasicStringNpos - ((int*)a)[5]) <= _Count)
+		if ((uint)((int)BasicStringNpos - ((int*)_this)[5]) <= _Count)
 		{
-			StringBaseXlen((std._String_base*)a);
+			StringBaseXlen((std._String_base*)_this);
 		}
 		if (0 < _Count)
 		{
-			uint off = (uint)((int*)a)[5] + _Count;
-			if (StringGrow(a, off, false))
+			uint off = (uint)((int*)_this)[5] + _Count;
+			if (StringGrow(_this, off, false))
 			{
-				CharTraitsMove((sbyte*)((nint)StringMyptr(a) + (int)_Off + (int)_Count), (sbyte*)((nint)StringMyptr(a) + (int)_Off), (uint)((int*)a)[5] - _Off);
-				CharTraitsAssign((sbyte*)((nint)StringMyptr(a) + (int)_Off), _Count, _Ch);
-				StringEos(a, off);
+				CharTraitsMove((sbyte*)((nint)StringMyptr(_this) + (int)_Off + (int)_Count), (sbyte*)((nint)StringMyptr(_this) + (int)_Off), (uint)((int*)_this)[5] - _Off);
+				CharTraitsAssign((sbyte*)((nint)StringMyptr(_this) + (int)_Off), _Count, _Ch);
+				StringEos(_this, off);
 			}
 		}
-		return a;
+		return _this;
 	}
 
 	/// <summary>
 	/// The maximum element count for 16-byte elements: 268435455 * 16 = 4294967280 still fits in 32
 	/// bits. The zero test never holds, so num is always returned.
 	/// </summary>
-	public static uint SubspaceCtrVerListAllocatorMaxSize(global::std.allocator_vector_SUBSPACECTRVER* a)
+	public static uint SubspaceCtrVerListAllocatorMaxSize(global::std.allocator_vector_SUBSPACECTRVER* _this)
 	{
 		uint num = 268435455u;
 		return (0 >= num) ? 1u : num;
 	}
 
-	public static uint SubspaceCtrEdgeListAllocatorMaxSize(global::std.allocator_vector_SUBSPACECTREDGE* a)
+	public static uint SubspaceCtrEdgeListAllocatorMaxSize(global::std.allocator_vector_SUBSPACECTREDGE* _this)
 	{
 		uint num = 268435455u;
 		return (0 >= num) ? 1u : num;
@@ -944,61 +944,61 @@ internal static unsafe partial class Module
 	/// 214748364 is the largest count whose 20-byte size fits in 32 bits, since 4294967295 / 20 =
 	/// 214748364.75.
 	/// </summary>
-	public static uint EdgeRegItemAllocatorMaxSize(global::std.allocator_EdgeRegItem* a)
+	public static uint EdgeRegItemAllocatorMaxSize(global::std.allocator_EdgeRegItem* _this)
 	{
 		uint num = 214748364u;
 		return (0 >= num) ? 1u : num;
 	}
 
-	public static global::std.ostreambuf_iterator_char* OstreambufIteratorDereference(global::std.ostreambuf_iterator_char* a)
+	public static global::std.ostreambuf_iterator_char* OstreambufIteratorDereference(global::std.ostreambuf_iterator_char* _this)
 	{
-		return a;
+		return _this;
 	}
 
-	public static global::std.ostreambuf_iterator_char* OstreambufIteratorIncrement(global::std.ostreambuf_iterator_char* a)
+	public static global::std.ostreambuf_iterator_char* OstreambufIteratorIncrement(global::std.ostreambuf_iterator_char* _this)
 	{
-		return a;
+		return _this;
 	}
 
-	public static global::std.vector_vector_SUBSPACECTRVER.const_iterator* SubspaceCtrVerListConstIteratorConstruct(global::std.vector_vector_SUBSPACECTRVER.const_iterator* a, global::std.vector_SUBSPACECTRVER* _Ptr)
+	public static global::std.vector_vector_SUBSPACECTRVER.const_iterator* SubspaceCtrVerListConstIteratorConstruct(global::std.vector_vector_SUBSPACECTRVER.const_iterator* _this, global::std.vector_SUBSPACECTRVER* _Ptr)
 	{
-		*(int*)a = (int)_Ptr;
-		return a;
+		*(int*)_this = (int)_Ptr;
+		return _this;
 	}
 
-	public static global::std.vector_vector_SUBSPACECTREDGE.const_iterator* SubspaceCtrEdgeListConstIteratorConstruct(global::std.vector_vector_SUBSPACECTREDGE.const_iterator* a, global::std.vector_SUBSPACECTREDGE* _Ptr)
+	public static global::std.vector_vector_SUBSPACECTREDGE.const_iterator* SubspaceCtrEdgeListConstIteratorConstruct(global::std.vector_vector_SUBSPACECTREDGE.const_iterator* _this, global::std.vector_SUBSPACECTREDGE* _Ptr)
 	{
-		*(int*)a = (int)_Ptr;
-		return a;
+		*(int*)_this = (int)_Ptr;
+		return _this;
 	}
 
-	public static global::std.vector_EdgeRegItem.const_iterator* EdgeRegItemConstIteratorConstruct(global::std.vector_EdgeRegItem.const_iterator* a, global::EdgeRegItem* _Ptr)
+	public static global::std.vector_EdgeRegItem.const_iterator* EdgeRegItemConstIteratorConstruct(global::std.vector_EdgeRegItem.const_iterator* _this, global::EdgeRegItem* _Ptr)
 	{
-		*(int*)a = (int)_Ptr;
-		return a;
+		*(int*)_this = (int)_Ptr;
+		return _this;
 	}
 
-	public static global::std.vector_SUBSPACECTREDGE.const_iterator* SubspaceCtrEdgeConstIteratorConstruct(global::std.vector_SUBSPACECTREDGE.const_iterator* a, global::SUBSPACECTREDGE* _Ptr)
+	public static global::std.vector_SUBSPACECTREDGE.const_iterator* SubspaceCtrEdgeConstIteratorConstruct(global::std.vector_SUBSPACECTREDGE.const_iterator* _this, global::SUBSPACECTREDGE* _Ptr)
 	{
-		*(int*)a = (int)_Ptr;
-		return a;
+		*(int*)_this = (int)_Ptr;
+		return _this;
 	}
 
 	/// <summary>
 	/// Runs DebugHeapDelete on the ints at indices 2, 4 and 5, the same fields NumpunctDoGrouping, NumpunctDoFalseName and NumpunctDoTrueName pass to StringConstruct.
 	/// </summary>
-	public static void NumpunctTidy(global::std.numpunct_char* a)
+	public static void NumpunctTidy(global::std.numpunct_char* _this)
 	{
-		DebugHeapDelete((void*)((int*)a)[2]);
-		DebugHeapDelete((void*)((int*)a)[4]);
-		DebugHeapDelete((void*)((int*)a)[5]);
+		DebugHeapDelete((void*)((int*)_this)[2]);
+		DebugHeapDelete((void*)((int*)_this)[4]);
+		DebugHeapDelete((void*)((int*)_this)[5]);
 	}
 
-	public static global::std.basic_string_char* StringAppend(global::std.basic_string_char* a, global::std.basic_string_char* _Right, uint _Roff, uint _Count)
+	public static global::std.basic_string_char* StringAppend(global::std.basic_string_char* _this, global::std.basic_string_char* _Right, uint _Roff, uint _Count)
 	{
 		if (StringSize(_Right) < _Roff)
 		{
-			StringBaseXran((std._String_base*)a);
+			StringBaseXran((std._String_base*)_this);
 		}
 		// _Count is clipped to what _Right holds after _Roff. For example, a length of 5, _Roff 3
 		// and _Count 10 copy 2 chars.
@@ -1007,20 +1007,20 @@ internal static unsafe partial class Module
 		{
 			_Count = num;
 		}
-		if ((uint)((int)BasicStringNpos - ((int*)a)[5]) <= _Count)
+		if ((uint)((int)BasicStringNpos - ((int*)_this)[5]) <= _Count)
 		{
-			StringBaseXlen((std._String_base*)a);
+			StringBaseXlen((std._String_base*)_this);
 		}
 		if (0 < _Count)
 		{
-			uint off = (uint)((int*)a)[5] + _Count;
-			if (StringGrow(a, off, false))
+			uint off = (uint)((int*)_this)[5] + _Count;
+			if (StringGrow(_this, off, false))
 			{
-				CharTraitsCopy((sbyte*)((nint)StringMyptr(a) + ((int*)a)[5]), (sbyte*)((nint)StringMyptrConst(_Right) + (int)_Roff), _Count);
-				StringEos(a, off);
+				CharTraitsCopy((sbyte*)((nint)StringMyptr(_this) + ((int*)_this)[5]), (sbyte*)((nint)StringMyptrConst(_Right) + (int)_Roff), _Count);
+				StringEos(_this, off);
 			}
 		}
-		return a;
+		return _this;
 	}
 
 	/// <summary>
@@ -1041,9 +1041,9 @@ internal static unsafe partial class Module
 		return (EdgeRegItem*)@new(_Count * 20u);
 	}
 
-	public static float* FloatVectorUninitializedCopy(global::std.vector_float* a, global::std.vector_float.const_iterator _First, global::std.vector_float.const_iterator _Last, float* _Ptr)
+	public static float* FloatVectorUninitializedCopy(global::std.vector_float* _this, global::std.vector_float.const_iterator _First, global::std.vector_float.const_iterator _Last, float* _Ptr)
 	{
-		return UninitializedCopyFloats(_First, _Last, _Ptr, (std.allocator_float*)a);
+		return UninitializedCopyFloats(_First, _Last, _Ptr, (std.allocator_float*)_this);
 	}
 
 	/// <summary>

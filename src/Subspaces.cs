@@ -320,34 +320,34 @@ internal static unsafe partial class Module
     /// computation made, makes the plain arrays (MakePlainArrays), marks each contour vertex's side of every
     /// plane, cuts the box into subspaces, describes each one (Ctr2SufManagerDescribeSubspace, DescribeSubspace) and builds the surfaces.
     /// </summary>
-    public static void ComputeSubspacesAndSurfaces(Ctr2SufManager* a)
+    public static void ComputeSubspacesAndSurfaces(Ctr2SufManager* _this)
     {
-        if (*(sbyte*)((nint)a + 112) == 0 || FloatVectorSize((std.vector_float*)((nint)a + 40)) < 4u)
+        if (*(sbyte*)((nint)_this + 112) == 0 || FloatVectorSize((std.vector_float*)((nint)_this + 40)) < 4u)
         {
             WriteConsoleLine("Nothing to compute: open contour files first.");
             return;
         }
 
-        ReleaseComputation(a);
+        ReleaseComputation(_this);
         int planenum;
-        float* param = (float*)((nint)a + 40);
-        float** ctrvers = (float**)((nint)a + 56);
+        float* param = (float*)((nint)_this + 40);
+        float** ctrvers = (float**)((nint)_this + 56);
         int* ctrvernum;
-        int** ctredges = (int**)((nint)a + 72);
+        int** ctredges = (int**)((nint)_this + 72);
         int* ctredgenum;
-        int** ver2planelistpos = (int**)((nint)a + 116);
-        MakePlainArrays(&planenum, &param, &ctrvers, &ctrvernum, &ctredges, &ctredgenum, &ver2planelistpos, (std.vector_vector_int*)((nint)a + 132));
-        *(int*)((nint)a + 168) = planenum;
-        *(int*)((nint)a + 172) = (int)param;
-        *(int*)((nint)a + 256) = (int)ctrvernum;
-        *(int*)((nint)a + 260) = (int)ctrvers;
-        *(int*)((nint)a + 264) = (int)ctredgenum;
-        *(int*)((nint)a + 268) = (int)ctredges;
-        *(int*)((nint)a + 272) = (int)ver2planelistpos;
-        *(int*)((nint)a + 276) = (int)((nint)a + 132);
+        int** ver2planelistpos = (int**)((nint)_this + 116);
+        MakePlainArrays(&planenum, &param, &ctrvers, &ctrvernum, &ctredges, &ctredgenum, &ver2planelistpos, (std.vector_vector_int*)((nint)_this + 132));
+        *(int*)((nint)_this + 168) = planenum;
+        *(int*)((nint)_this + 172) = (int)param;
+        *(int*)((nint)_this + 256) = (int)ctrvernum;
+        *(int*)((nint)_this + 260) = (int)ctrvers;
+        *(int*)((nint)_this + 264) = (int)ctredgenum;
+        *(int*)((nint)_this + 268) = (int)ctredges;
+        *(int*)((nint)_this + 272) = (int)ver2planelistpos;
+        *(int*)((nint)_this + 276) = (int)((nint)_this + 132);
 
         // The box: the contours' bounding box grown by a quarter of its largest side each way.
-        float* bbox = (float*)((nint)a + 88);
+        float* bbox = (float*)((nint)_this + 88);
         float* box = (float*)NewArray(24u);
         float grow = 0f;
         for (int i = 0; i < 3; i++)
@@ -362,15 +362,15 @@ internal static unsafe partial class Module
             box[i + 3] = bbox[i + 3] + grow;
         }
 
-        *(int*)((nint)a + 280) = (int)box;
-        MarkVertexSides(a, planenum, param, ctrvernum, (int*)ctrvers, (int*)ver2planelistpos);
-        PartitionSpace(a, planenum, param, box);
+        *(int*)((nint)_this + 280) = (int)box;
+        MarkVertexSides(_this, planenum, param, ctrvernum, (int*)ctrvers, (int*)ver2planelistpos);
+        PartitionSpace(_this, planenum, param, box);
 
-        int subspacenum = *(int*)((nint)a + 300);
+        int subspacenum = *(int*)((nint)_this + 300);
         byte* records = (byte*)NewArray((uint)(subspacenum * SubspaceRecordSize) + 4u);
         memset(records, 0, (uint)(subspacenum * SubspaceRecordSize) + 4u);
-        *(int*)((nint)a + 20) = (int)records;
-        *(int*)((nint)a + 476) = subspacenum;
+        *(int*)((nint)_this + 20) = (int)records;
+        *(int*)((nint)_this + 476) = subspacenum;
         for (int s = 0; s < subspacenum; s++)
         {
             // Each record: the counts and the 4-byte addresses of DescribeSubspace's arrays in the order of its
@@ -389,7 +389,7 @@ internal static unsafe partial class Module
             int** seamonsheet;
             float* sheettab;
             int* ver2jpt;
-            Ctr2SufManagerDescribeSubspace(a, s, r, &subver, r + 2, &subedge, r + 4, &subfaceedgenum, &subface, &subparam, &subver2wver, &subedge2wedge, r + 10, &majpt, r + 12, &maseam, (MapArraySR*)(r + 14), &seamonsheetnum, &seamonsheet, &sheettab, &ver2jpt);
+            Ctr2SufManagerDescribeSubspace(_this, s, r, &subver, r + 2, &subedge, r + 4, &subfaceedgenum, &subface, &subparam, &subver2wver, &subedge2wedge, r + 10, &majpt, r + 12, &maseam, (MapArraySR*)(r + 14), &seamonsheetnum, &seamonsheet, &sheettab, &ver2jpt);
             r[1] = (int)subver;
             r[3] = (int)subedge;
             r[5] = (int)subfaceedgenum;
@@ -409,13 +409,13 @@ internal static unsafe partial class Module
             }
         }
 
-        if (*(int*)((nint)a + 472) >= subspacenum)
+        if (*(int*)((nint)_this + 472) >= subspacenum)
         {
-            *(int*)((nint)a + 472) = 0;
+            *(int*)((nint)_this + 472) = 0;
         }
 
         WriteConsoleLine("Computed: " + planenum + " planes, " + subspacenum + " subspaces.");
-        BuildSurfaces(a);
+        BuildSurfaces(_this);
     }
 
     /// <summary>
@@ -423,17 +423,17 @@ internal static unsafe partial class Module
     /// on the planes its plane list names, and in the common-line case (216) on every radial plane
     /// when it lies on the common line.
     /// </summary>
-    public static void MarkVertexSides(Ctr2SufManager* a, int planenum, float* param, int* ctrvernum, int* ctrvers, int* ver2planelistpos)
+    public static void MarkVertexSides(Ctr2SufManager* _this, int planenum, float* param, int* ctrvernum, int* ctrvers, int* ver2planelistpos)
     {
         int* marks = (int*)NewArray((uint)(planenum * 4) + 4u);
         int* firstvertex = (int*)NewArray((uint)(planenum * 4) + 4u);
         int* firstedge = (int*)NewArray((uint)(planenum * 4) + 4u);
-        std.vector_vector_int* lists = (std.vector_vector_int*)((nint)a + 132);
+        std.vector_vector_int* lists = (std.vector_vector_int*)((nint)_this + 132);
         std.vector_float* ssver = (std.vector_float*)@new(16u);
         std.vector_int* overlist = (std.vector_int*)@new(16u);
         std.vector_int* vermark = (std.vector_int*)@new(16u);
-        bool commonline = *(sbyte*)((nint)a + 216) != 0 && *(int*)((nint)a + 148) > 1;
-        float* centre = (float*)((nint)a + 24);
+        bool commonline = *(sbyte*)((nint)_this + 216) != 0 && *(int*)((nint)_this + 148) > 1;
+        float* centre = (float*)((nint)_this + 24);
         int vertices = 0;
         int edges = 0;
         for (int p = 0; p < planenum; p++)
@@ -443,7 +443,7 @@ internal static unsafe partial class Module
             firstvertex[p] = vertices;
             firstedge[p] = edges;
             vertices += vernum;
-            edges += ((int*)(*(int*)((nint)a + 264)))[p];
+            edges += ((int*)(*(int*)((nint)_this + 264)))[p];
             marks[p] = (int)NewArray((uint)(vernum * planenum * 4) + 4u);
             FloatVectorTidy(ssver);
             IntVectorTidy(overlist);
@@ -469,7 +469,7 @@ internal static unsafe partial class Module
                         *IntVectorAt(vermark, (uint)v) = 0;
                     }
 
-                    if (commonline && q < *(int*)((nint)a + 148) && p < *(int*)((nint)a + 148) && DistanceToLine(vers + v * 3, (float*)((nint)a + 176), (float*)((nint)a + 152)) < centre[3] * 0.001f)
+                    if (commonline && q < *(int*)((nint)_this + 148) && p < *(int*)((nint)_this + 148) && DistanceToLine(vers + v * 3, (float*)((nint)_this + 176), (float*)((nint)_this + 152)) < centre[3] * 0.001f)
                     {
                         *IntVectorAt(vermark, (uint)v) = 0;
                     }
@@ -483,9 +483,9 @@ internal static unsafe partial class Module
             }
         }
 
-        *(int*)((nint)a + 288) = (int)marks;
-        *(int*)((nint)a + 292) = (int)firstvertex;
-        *(int*)((nint)a + 296) = (int)firstedge;
+        *(int*)((nint)_this + 288) = (int)marks;
+        *(int*)((nint)_this + 292) = (int)firstvertex;
+        *(int*)((nint)_this + 296) = (int)firstedge;
         FloatVectorDestruct(ssver);
         IntVectorTidy(overlist);
         IntVectorTidy(vermark);
@@ -498,7 +498,7 @@ internal static unsafe partial class Module
     /// Cuts the box by every plane in turn, keeping the parts that are not empty, and stores each
     /// subspace's side of every plane (284) and their count (300).
     /// </summary>
-    public static void PartitionSpace(Ctr2SufManager* a, int planenum, float* param, float* box)
+    public static void PartitionSpace(Ctr2SufManager* _this, int planenum, float* param, float* box)
     {
         // Each live cell: its three lists and its sides so far, in parallel lists of addresses.
         std.vector_int* cells = (std.vector_int*)@new(16u);
@@ -574,8 +574,8 @@ internal static unsafe partial class Module
         int cellnum = (int)(IntVectorSize(cells) / 3u);
         int* signs = (int*)NewArray((uint)(cellnum * planenum * 4) + 4u);
         memcpy(signs, IntVectorAt(sides, 0u), (uint)(cellnum * planenum * 4));
-        *(int*)((nint)a + 284) = (int)signs;
-        *(int*)((nint)a + 300) = cellnum;
+        *(int*)((nint)_this + 284) = (int)signs;
+        *(int*)((nint)_this + 300) = cellnum;
         for (uint c = 0; c < (uint)cellnum; c++)
         {
             DeleteCell((std.vector_vector_float*)*IntVectorAt(cells, c * 3u), (std.vector_float*)*IntVectorAt(cells, c * 3u + 1u), (std.vector_int*)*IntVectorAt(cells, c * 3u + 2u));
@@ -1134,11 +1134,11 @@ internal static unsafe partial class Module
     /// Frees what the last computation made: each subspace's arrays, the plain arrays and the
     /// partition, and the handle at 20 through FreeSubspaceRecords; no subspaces are left.
     /// </summary>
-    public static void ReleaseComputation(Ctr2SufManager* a)
+    public static void ReleaseComputation(Ctr2SufManager* _this)
     {
-        int planenum = *(int*)((nint)a + 168);
-        byte* records = (byte*)*(int*)((nint)a + 20);
-        for (int s = 0; records != null && s < *(int*)((nint)a + 476); s++)
+        int planenum = *(int*)((nint)_this + 168);
+        byte* records = (byte*)*(int*)((nint)_this + 20);
+        for (int s = 0; records != null && s < *(int*)((nint)_this + 476); s++)
         {
             int* r = (int*)(records + s * SubspaceRecordSize);
             DeleteArrayOfArrays((int*)r[6], r[4]);
@@ -1153,26 +1153,26 @@ internal static unsafe partial class Module
 
         }
 
-        FreeSubspaceRecords(a);
+        FreeSubspaceRecords(_this);
         foreach (int field in new[] { 172, 256, 264, 280, 284, 292, 296 })
         {
-            if (*(int*)((nint)a + field) != 0)
+            if (*(int*)((nint)_this + field) != 0)
             {
-                DeleteArray((void*)*(int*)((nint)a + field));
+                DeleteArray((void*)*(int*)((nint)_this + field));
             }
 
-            *(int*)((nint)a + field) = 0;
+            *(int*)((nint)_this + field) = 0;
         }
 
         foreach (int field in new[] { 260, 268, 272, 288 })
         {
-            DeleteArrayOfArrays((int*)*(int*)((nint)a + field), planenum);
-            *(int*)((nint)a + field) = 0;
+            DeleteArrayOfArrays((int*)*(int*)((nint)_this + field), planenum);
+            *(int*)((nint)_this + field) = 0;
         }
 
-        *(int*)((nint)a + 168) = 0;
-        *(int*)((nint)a + 300) = 0;
-        *(int*)((nint)a + 476) = 0;
+        *(int*)((nint)_this + 168) = 0;
+        *(int*)((nint)_this + 300) = 0;
+        *(int*)((nint)_this + 476) = 0;
     }
 
     public static void DeleteArrayOfArrays(int* arrays, int count)
@@ -1216,15 +1216,15 @@ internal static unsafe partial class Module
     /// The current subspace (472): its contour edges in their materials' colours, and its medial
     /// axis (the seams as blue lines and the junction points as points), then its surface.
     /// </summary>
-    public static void DrawCurrentSubspace(Ctr2SufManager* a)
+    public static void DrawCurrentSubspace(Ctr2SufManager* _this)
     {
-        int current = *(int*)((nint)a + 472);
-        if (current < 0 || current >= *(int*)((nint)a + 476))
+        int current = *(int*)((nint)_this + 472);
+        if (current < 0 || current >= *(int*)((nint)_this + 476))
         {
             return;
         }
 
-        int* r = (int*)(*(int*)((nint)a + 20) + current * SubspaceRecordSize);
+        int* r = (int*)(*(int*)((nint)_this + 20) + current * SubspaceRecordSize);
         float* rgb = stackalloc float[3];
         float* subver = (float*)r[1];
         int* subedge = (int*)r[3];
@@ -1264,7 +1264,7 @@ internal static unsafe partial class Module
         glEnd();
         glEnable(2929);
         glEnable(2896);
-        DrawSubspaceSurface(a, current);
+        DrawSubspaceSurface(_this, current);
     }
 
 }

@@ -21,34 +21,34 @@ using System.Runtime.InteropServices;
 /// </summary>
 internal static unsafe partial class Module
 {
-    public static Mesh* MeshConstruct(Mesh* a)
+    public static Mesh* MeshConstruct(Mesh* _this)
     {
-        memset(a, 0, 416u);
-        *(byte*)((nint)a + 319) = 1;
-        return a;
+        memset(_this, 0, 416u);
+        *(byte*)((nint)_this + 319) = 1;
+        return _this;
     }
 
     /// <summary>
     /// The Mesh's destructor: its lists and arrays.
     /// </summary>
-    public static void MeshDestruct(Mesh* a)
+    public static void MeshDestruct(Mesh* _this)
     {
-        FloatVectorTidy((std.vector_float*)((nint)a + 60));
+        FloatVectorTidy((std.vector_float*)((nint)_this + 60));
         foreach (int list in new[] { 80, 100, 116, 132, 148, 164, 356, 400 })
         {
-            IntVectorTidy((std.vector_int*)((nint)a + list));
+            IntVectorTidy((std.vector_int*)((nint)_this + list));
         }
 
-        IntVectorVectorTidy((std.vector_vector_int*)((nint)a + 184));
-        FloatVectorTidy((std.vector_float*)((nint)a + 200));
+        IntVectorVectorTidy((std.vector_vector_int*)((nint)_this + 184));
+        FloatVectorTidy((std.vector_float*)((nint)_this + 200));
         foreach (int array in new[] { 12, 16, 24, 380 })
         {
-            if (*(int*)((nint)a + array) != 0)
+            if (*(int*)((nint)_this + array) != 0)
             {
-                DeleteArray((void*)*(int*)((nint)a + array));
+                DeleteArray((void*)*(int*)((nint)_this + array));
             }
 
-            *(int*)((nint)a + array) = 0;
+            *(int*)((nint)_this + array) = 0;
         }
     }
 
@@ -56,32 +56,32 @@ internal static unsafe partial class Module
     /// Points the Mesh's plain fields at its lists again after they changed, and recomputes the
     /// normals.
     /// </summary>
-    public static void MeshSync(Mesh* a)
+    public static void MeshSync(Mesh* _this)
     {
-        std.vector_float* vers = (std.vector_float*)((nint)a + 60);
-        *(int*)((nint)a + 48) = (int)(FloatVectorSize(vers) / 3u);
-        *(int*)((nint)a + 56) = (FloatVectorSize(vers) == 0u) ? 0 : (int)FloatVectorAt(vers, 0u);
-        *(int*)((nint)a + 0) = (int)(IntVectorSize((std.vector_int*)((nint)a + 100)) / 3u);
-        *(int*)((nint)a + 4) = (int)IntVectorAt((std.vector_int*)((nint)a + 100), 0u);
-        *(int*)((nint)a + 8) = (int)IntVectorAt((std.vector_int*)((nint)a + 116), 0u);
-        *(int*)((nint)a + 28) = (int)IntVectorAt((std.vector_int*)((nint)a + 132), 0u);
-        *(int*)((nint)a + 32) = (int)IntVectorAt((std.vector_int*)((nint)a + 148), 0u);
-        *(int*)((nint)a + 52) = (int)IntVectorAt((std.vector_int*)((nint)a + 164), 0u);
-        int vernum = *(int*)((nint)a + 48);
-        int facenum = *(int*)a;
+        std.vector_float* vers = (std.vector_float*)((nint)_this + 60);
+        *(int*)((nint)_this + 48) = (int)(FloatVectorSize(vers) / 3u);
+        *(int*)((nint)_this + 56) = (FloatVectorSize(vers) == 0u) ? 0 : (int)FloatVectorAt(vers, 0u);
+        *(int*)((nint)_this + 0) = (int)(IntVectorSize((std.vector_int*)((nint)_this + 100)) / 3u);
+        *(int*)((nint)_this + 4) = (int)IntVectorAt((std.vector_int*)((nint)_this + 100), 0u);
+        *(int*)((nint)_this + 8) = (int)IntVectorAt((std.vector_int*)((nint)_this + 116), 0u);
+        *(int*)((nint)_this + 28) = (int)IntVectorAt((std.vector_int*)((nint)_this + 132), 0u);
+        *(int*)((nint)_this + 32) = (int)IntVectorAt((std.vector_int*)((nint)_this + 148), 0u);
+        *(int*)((nint)_this + 52) = (int)IntVectorAt((std.vector_int*)((nint)_this + 164), 0u);
+        int vernum = *(int*)((nint)_this + 48);
+        int facenum = *(int*)_this;
         foreach (int array in new[] { 12, 16 })
         {
-            if (*(int*)((nint)a + array) != 0)
+            if (*(int*)((nint)_this + array) != 0)
             {
-                DeleteArray((void*)*(int*)((nint)a + array));
+                DeleteArray((void*)*(int*)((nint)_this + array));
             }
         }
 
         float* facenormals = (float*)NewArray((uint)(facenum * 12) + 4u);
         float* vernormals = (float*)NewArray((uint)(vernum * 12) + 4u);
         memset(vernormals, 0, (uint)(vernum * 12) + 4u);
-        float* ver = (float*)*(int*)((nint)a + 56);
-        int* faces = (int*)*(int*)((nint)a + 4);
+        float* ver = (float*)*(int*)((nint)_this + 56);
+        int* faces = (int*)*(int*)((nint)_this + 4);
         float* e1 = stackalloc float[3];
         float* e2 = stackalloc float[3];
         for (int f = 0; f < facenum; f++)
@@ -109,8 +109,8 @@ internal static unsafe partial class Module
             }
         }
 
-        *(int*)((nint)a + 12) = (int)facenormals;
-        *(int*)((nint)a + 16) = (int)vernormals;
+        *(int*)((nint)_this + 12) = (int)facenormals;
+        *(int*)((nint)_this + 16) = (int)vernormals;
     }
 
     // --- The surface in each subspace ---
@@ -120,12 +120,12 @@ internal static unsafe partial class Module
     /// edge that a ray from there within the plane meets (left or right of it seen along the
     /// plane's normal), or 0 (the outside) when it meets none.
     /// </summary>
-    public static int MaterialOnPlane(Ctr2SufManager* a, int p, float* pt)
+    public static int MaterialOnPlane(Ctr2SufManager* _this, int p, float* pt)
     {
-        float* plane = (float*)*(int*)((nint)a + 172) + p * 4;
-        float* vers = (float*)((int*)*(int*)((nint)a + 260))[p];
-        int* edges = (int*)((int*)*(int*)((nint)a + 268))[p];
-        int edgenum = ((int*)*(int*)((nint)a + 264))[p];
+        float* plane = (float*)*(int*)((nint)_this + 172) + p * 4;
+        float* vers = (float*)((int*)*(int*)((nint)_this + 260))[p];
+        int* edges = (int*)((int*)*(int*)((nint)_this + 268))[p];
+        int edgenum = ((int*)*(int*)((nint)_this + 264))[p];
         float* xaxis = stackalloc float[3];
         float* yaxis = stackalloc float[3];
         float* rel = stackalloc float[3];
@@ -206,11 +206,11 @@ internal static unsafe partial class Module
     /// The surface of subspace s from its record: the walls of its separating contour faces' edges
     /// and the parts of its sheets with two materials.
     /// </summary>
-    public static void BuildSubspaceSurface(Ctr2SufManager* a, int s, std.vector_float* points, std.vector_int* polys)
+    public static void BuildSubspaceSurface(Ctr2SufManager* _this, int s, std.vector_float* points, std.vector_int* polys)
     {
-        int* r = (int*)(*(int*)((nint)a + 20) + s * SubspaceRecordSize);
-        int planenum = *(int*)((nint)a + 168);
-        float* param = (float*)*(int*)((nint)a + 172);
+        int* r = (int*)(*(int*)((nint)_this + 20) + s * SubspaceRecordSize);
+        int planenum = *(int*)((nint)_this + 168);
+        float* param = (float*)*(int*)((nint)_this + 172);
         int facenum = r[4];
         float* faceplanes = (float*)r[7];
         float* subver = (float*)r[1];
@@ -223,7 +223,7 @@ internal static unsafe partial class Module
             contourfaces += (source[f] >= 0) ? 1 : 0;
         }
 
-        float* box = (float*)*(int*)((nint)a + 280);
+        float* box = (float*)*(int*)((nint)_this + 280);
         float reach = PointDistance(box, box + 3) * 2f;
         float* inward = stackalloc float[3];
         float* half = stackalloc float[4];
@@ -323,7 +323,7 @@ internal static unsafe partial class Module
                 ReversePolygon(poly, n);
             }
 
-            CutSheetAndKeepTwoMaterials(a, r, poly, n, f, g, source, faceplanes, s, points, polys);
+            CutSheetAndKeepTwoMaterials(_this, r, poly, n, f, g, source, faceplanes, s, points, polys);
         }
 
         DeleteArray(poly);
@@ -425,7 +425,7 @@ internal static unsafe partial class Module
     /// each piece then carries one material from each face (MaterialOnPlane at its centre), and the
     /// pieces where they differ are surface, front toward face f.
     /// </summary>
-    public static void CutSheetAndKeepTwoMaterials(Ctr2SufManager* a, int* r, float* poly, int n, int f, int g, int* source, float* faceplanes, int s, std.vector_float* points, std.vector_int* polys)
+    public static void CutSheetAndKeepTwoMaterials(Ctr2SufManager* _this, int* r, float* poly, int n, int f, int g, int* source, float* faceplanes, int s, std.vector_float* points, std.vector_int* polys)
     {
         std.vector_vector_float* pieces = (std.vector_vector_float*)@new(16u);
         std.vector_vector_float* next = (std.vector_vector_float*)@new(16u);
@@ -509,8 +509,8 @@ internal static unsafe partial class Module
                 }
             }
 
-            int front = (source[f] >= 0) ? MaterialOnPlane(a, source[f], centre) : 0;
-            int back = (source[g] >= 0) ? MaterialOnPlane(a, source[g], centre) : 0;
+            int front = (source[f] >= 0) ? MaterialOnPlane(_this, source[f], centre) : 0;
+            int back = (source[g] >= 0) ? MaterialOnPlane(_this, source[g], centre) : 0;
             if (front != back)
             {
                 AddSurfacePolygon(points, polys, FloatVectorAt(piece, 0u), m, front, back, s, 0);
@@ -572,14 +572,14 @@ internal static unsafe partial class Module
     /// Mesh at 16 (points within ten times PointEqualTolerance are one vertex, and a point lying on a polygon's
     /// side is added to that side), cut into triangles, then refined and smoothed.
     /// </summary>
-    public static void BuildSurfaces(Ctr2SufManager* a)
+    public static void BuildSurfaces(Ctr2SufManager* _this)
     {
         std.vector_float* points = (std.vector_float*)@new(16u);
         std.vector_int* polys = (std.vector_int*)@new(16u);
-        int subspacenum = *(int*)((nint)a + 476);
+        int subspacenum = *(int*)((nint)_this + 476);
         for (int s = 0; s < subspacenum; s++)
         {
-            BuildSubspaceSurface(a, s, points, polys);
+            BuildSubspaceSurface(_this, s, points, polys);
         }
 
         Mesh* mesh = MeshConstruct((Mesh*)@new(416u));
@@ -589,14 +589,14 @@ internal static unsafe partial class Module
         IntVectorTidy(polys);
         delete(points);
         delete(polys);
-        Mesh* old = (Mesh*)*(int*)((nint)a + 16);
+        Mesh* old = (Mesh*)*(int*)((nint)_this + 16);
         if (old != null)
         {
             MeshScalarDeletingDestructor(old, 1u);
         }
 
-        *(int*)((nint)a + 16) = (int)mesh;
-        *(sbyte*)((nint)a + 113) = 1;
+        *(int*)((nint)_this + 16) = (int)mesh;
+        *(sbyte*)((nint)_this + 113) = 1;
         if (*(int*)mesh == 0)
         {
             WriteConsoleLine("No surface: every subspace's faces carry one material only.");
@@ -606,23 +606,23 @@ internal static unsafe partial class Module
             return;
         }
 
-        RefineAndSmoothMesh(mesh, contourpairs, ContourEdgeLength(a), 0.1f, 0.5f, 4, 5);
+        RefineAndSmoothMesh(mesh, contourpairs, ContourEdgeLength(_this), 0.1f, 0.5f, 4, 5);
         IntVectorTidy(contourpairs);
         delete(contourpairs);
         int open = OpenEdgeCount(mesh);
         WriteConsoleLine("Surface: " + *(int*)((nint)mesh + 48) + " vertices, " + *(int*)mesh + " faces, " + IntVectorSize((std.vector_int*)((nint)mesh + 80)) + " material pairs" + (open > 0 ? ", " + open + " open edges: these contours cannot close everywhere" : ", closed") + ".");
     }
 
-    public static float ContourEdgeLength(Ctr2SufManager* a)
+    public static float ContourEdgeLength(Ctr2SufManager* _this)
     {
         float sum = 0f;
         int count = 0;
-        int planenum = *(int*)((nint)a + 168);
+        int planenum = *(int*)((nint)_this + 168);
         for (int p = 0; p < planenum; p++)
         {
-            float* vers = (float*)((int*)*(int*)((nint)a + 260))[p];
-            int* edges = (int*)((int*)*(int*)((nint)a + 268))[p];
-            for (int e = 0; e < ((int*)*(int*)((nint)a + 264))[p]; e++)
+            float* vers = (float*)((int*)*(int*)((nint)_this + 260))[p];
+            int* edges = (int*)((int*)*(int*)((nint)_this + 268))[p];
+            for (int e = 0; e < ((int*)*(int*)((nint)_this + 264))[p]; e++)
             {
                 sum += PointDistance(vers + edges[e * 4] * 3, vers + edges[e * 4 + 1] * 3);
                 count++;
@@ -638,7 +638,7 @@ internal static unsafe partial class Module
     /// that lies on a polygon's side to that side so that the parts meet edge to edge, and keeps
     /// each wall's side on its contour (two vertices) in contourpairs.
     /// </summary>
-    public static void WeldSurfacePolygons(Mesh* a, std.vector_float* points, std.vector_int* polys, std.vector_int* contourpairs)
+    public static void WeldSurfacePolygons(Mesh* _this, std.vector_float* points, std.vector_int* polys, std.vector_int* contourpairs)
     {
         int polynum = (int)(IntVectorSize(polys) / 6u);
         int pointnum = (int)(FloatVectorSize(points) / 3u);
@@ -679,17 +679,17 @@ internal static unsafe partial class Module
 
             if (vertexof[i] < 0)
             {
-                vertexof[i] = AddMeshVertex(a, FloatVectorAt(points, (uint)(i * 3)), 0);
+                vertexof[i] = AddMeshVertex(_this, FloatVectorAt(points, (uint)(i * 3)), 0);
             }
 
             if (contour[i] != 0)
             {
-                *IntVectorAt((std.vector_int*)((nint)a + 164), (uint)vertexof[i]) = 1;
+                *IntVectorAt((std.vector_int*)((nint)_this + 164), (uint)vertexof[i]) = 1;
             }
         }
 
         // The vertices by x, to find those near a polygon's side.
-        std.vector_float* vers = (std.vector_float*)((nint)a + 60);
+        std.vector_float* vers = (std.vector_float*)((nint)_this + 60);
         int vernum = (int)(FloatVectorSize(vers) / 3u);
         int[] byx = new int[vernum];
         float[] vx = new float[vernum];
@@ -783,26 +783,26 @@ internal static unsafe partial class Module
             }
 
             DeleteArray(corners);
-            TriangulateRing(a, ring, info);
+            TriangulateRing(_this, ring, info);
         }
 
         IntVectorTidy(ring);
         delete(ring);
         DeleteArray(vertexof);
         DeleteArray(contour);
-        MeshSync(a);
+        MeshSync(_this);
     }
 
-    public static int AddMeshVertex(Mesh* a, float* pt, int kind)
+    public static int AddMeshVertex(Mesh* _this, float* pt, int kind)
     {
-        std.vector_float* vers = (std.vector_float*)((nint)a + 60);
+        std.vector_float* vers = (std.vector_float*)((nint)_this + 60);
         int n = (int)(FloatVectorSize(vers) / 3u);
         for (int i = 0; i < 3; i++)
         {
             FloatVectorPushBack(vers, pt[i]);
         }
 
-        IntVectorPushBack((std.vector_int*)((nint)a + 164), &kind);
+        IntVectorPushBack((std.vector_int*)((nint)_this + 164), &kind);
         return n;
     }
 
@@ -810,7 +810,7 @@ internal static unsafe partial class Module
     /// Cuts a convex ring of vertices into triangles (from its first vertex, or from its centre
     /// when points lie along its sides) with the polygon's materials, subspace and part.
     /// </summary>
-    public static void TriangulateRing(Mesh* a, std.vector_int* ring, int* info)
+    public static void TriangulateRing(Mesh* _this, std.vector_int* ring, int* info)
     {
         int n = (int)IntVectorSize(ring);
         if (n < 3)
@@ -819,7 +819,7 @@ internal static unsafe partial class Module
         }
 
         int pair = Math.Min(info[2], info[3]) * 65536 + Math.Max(info[2], info[3]);
-        std.vector_int* parts = (std.vector_int*)((nint)a + 80);
+        std.vector_int* parts = (std.vector_int*)((nint)_this + 80);
         int part = findPosInArray(IntVectorAt(parts, 0u), (int)IntVectorSize(parts), pair);
         if (part < 0)
         {
@@ -830,7 +830,7 @@ internal static unsafe partial class Module
         int centre = -1;
         if (n > 3)
         {
-            std.vector_float* vers = (std.vector_float*)((nint)a + 60);
+            std.vector_float* vers = (std.vector_float*)((nint)_this + 60);
             float* c = stackalloc float[] { 0f, 0f, 0f };
             for (int i = 0; i < n; i++)
             {
@@ -840,7 +840,7 @@ internal static unsafe partial class Module
                 }
             }
 
-            centre = (n > info[1]) ? AddMeshVertex(a, c, 0) : -1;
+            centre = (n > info[1]) ? AddMeshVertex(_this, c, 0) : -1;
         }
 
         for (int i = 1; i + (centre < 0 ? 1 : 0) < n; i++)
@@ -848,10 +848,10 @@ internal static unsafe partial class Module
             int v0 = (centre < 0) ? *IntVectorAt(ring, 0u) : centre;
             int v1 = *IntVectorAt(ring, (uint)(centre < 0 ? i : i - 1));
             int v2 = *IntVectorAt(ring, (uint)(centre < 0 ? i + 1 : i % n));
-            AddMeshFace(a, v0, v1, v2, info[2], info[3], info[4], part);
+            AddMeshFace(_this, v0, v1, v2, info[2], info[3], info[4], part);
             if (centre >= 0 && i == n - 1)
             {
-                AddMeshFace(a, centre, *IntVectorAt(ring, (uint)(n - 1)), *IntVectorAt(ring, 0u), info[2], info[3], info[4], part);
+                AddMeshFace(_this, centre, *IntVectorAt(ring, (uint)(n - 1)), *IntVectorAt(ring, 0u), info[2], info[3], info[4], part);
             }
         }
     }
@@ -860,7 +860,7 @@ internal static unsafe partial class Module
     /// Adds a face; every face is turned so that its front (where its normal points) is the higher
     /// of its two materials, which orients each part's faces alike.
     /// </summary>
-    public static void AddMeshFace(Mesh* a, int v0, int v1, int v2, int front, int back, int subspace, int part)
+    public static void AddMeshFace(Mesh* _this, int v0, int v1, int v2, int front, int back, int subspace, int part)
     {
         if (front < back)
         {
@@ -872,22 +872,22 @@ internal static unsafe partial class Module
             back = swap;
         }
 
-        IntVectorPushBack((std.vector_int*)((nint)a + 100), &v0);
-        IntVectorPushBack((std.vector_int*)((nint)a + 100), &v1);
-        IntVectorPushBack((std.vector_int*)((nint)a + 100), &v2);
-        IntVectorPushBack((std.vector_int*)((nint)a + 116), &front);
-        IntVectorPushBack((std.vector_int*)((nint)a + 116), &back);
-        IntVectorPushBack((std.vector_int*)((nint)a + 132), &subspace);
-        IntVectorPushBack((std.vector_int*)((nint)a + 148), &part);
+        IntVectorPushBack((std.vector_int*)((nint)_this + 100), &v0);
+        IntVectorPushBack((std.vector_int*)((nint)_this + 100), &v1);
+        IntVectorPushBack((std.vector_int*)((nint)_this + 100), &v2);
+        IntVectorPushBack((std.vector_int*)((nint)_this + 116), &front);
+        IntVectorPushBack((std.vector_int*)((nint)_this + 116), &back);
+        IntVectorPushBack((std.vector_int*)((nint)_this + 132), &subspace);
+        IntVectorPushBack((std.vector_int*)((nint)_this + 148), &part);
     }
 
-    public static int OpenEdgeCount(Mesh* a)
+    public static int OpenEdgeCount(Mesh* _this)
     {
         HashMap* hash = (HashMap*)@new(262144u);
         HashMapConstruct(hash);
         std.vector_int* counts = (std.vector_int*)@new(16u);
-        int* faces = (int*)*(int*)((nint)a + 4);
-        for (int f = 0; f < *(int*)a; f++)
+        int* faces = (int*)*(int*)((nint)_this + 4);
+        for (int f = 0; f < *(int*)_this; f++)
         {
             for (int k = 0; k < 3; k++)
             {
@@ -923,7 +923,7 @@ internal static unsafe partial class Module
     /// the contours' edge length (MeshSplitLongNonManifoldEdges), and smooths the inner vertices with steps from alpha0 to
     /// alphan (MeshSmooth: times steps of stimes passes); contour vertices stay.
     /// </summary>
-    public static void RefineAndSmoothMesh(Mesh* a, std.vector_int* contourpairs, float edgelength, float alpha0, float alphan, int times, int stimes)
+    public static void RefineAndSmoothMesh(Mesh* _this, std.vector_int* contourpairs, float edgelength, float alpha0, float alphan, int times, int stimes)
     {
         HashMap* hash = (HashMap*)@new(262144u);
         HashMap* contourhash = (HashMap*)@new(262144u);
@@ -941,22 +941,22 @@ internal static unsafe partial class Module
         std.vector_int* edgetypelist = (std.vector_int*)@new(16u);
         std.vector_float* verattrlist = (std.vector_float*)@new(16u);
         std.vector_float* wlist = (std.vector_float*)@new(16u);
-        BuildMeshEdges(a, hash, contourhash, edgelist, edge2facelist, nmedgelist, normedgelist, ctredgelist);
+        BuildMeshEdges(_this, hash, contourhash, edgelist, edge2facelist, nmedgelist, normedgelist, ctredgelist);
         HashMapDestruct(contourhash);
         delete(contourhash);
-        MeshClassifyEdges(a, normedgelist, nmedgelist, ctredgelist, edgetypelist);
-        for (uint v = 0; v < FloatVectorSize((std.vector_float*)((nint)a + 60)) / 3u; v++)
+        MeshClassifyEdges(_this, normedgelist, nmedgelist, ctredgelist, edgetypelist);
+        for (uint v = 0; v < FloatVectorSize((std.vector_float*)((nint)_this + 60)) / 3u; v++)
         {
             FloatVectorPushBack(verattrlist, edgelength);
         }
 
-        MeshSplitLongNonManifoldEdges(a, (std.vector_float*)((nint)a + 60), verattrlist, edgelist, edge2facelist, nmedgelist, normedgelist, (std.vector_int*)((nint)a + 100), hash);
-        MeshSync(a);
+        MeshSplitLongNonManifoldEdges(_this, (std.vector_float*)((nint)_this + 60), verattrlist, edgelist, edge2facelist, nmedgelist, normedgelist, (std.vector_int*)((nint)_this + 100), hash);
+        MeshSync(_this);
 
         // The outline (DrawMeshOutline): the contour and non-manifold edges.
-        if (*(int*)((nint)a + 24) != 0)
+        if (*(int*)((nint)_this + 24) != 0)
         {
-            DeleteArray((void*)*(int*)((nint)a + 24));
+            DeleteArray((void*)*(int*)((nint)_this + 24));
         }
 
         int outlinenum = (int)(IntVectorSize(ctredgelist) + IntVectorSize(nmedgelist));
@@ -968,8 +968,8 @@ internal static unsafe partial class Module
             outline[i * 2 + 1] = *IntVectorAt(edgelist, (uint)(e * 2 + 1));
         }
 
-        *(int*)((nint)a + 20) = outlinenum;
-        *(int*)((nint)a + 24) = (int)outline;
+        *(int*)((nint)_this + 20) = outlinenum;
+        *(int*)((nint)_this + 24) = (int)outline;
 
         // The vertices on non-manifold curves, and their neighbours for smoothing: along the
         // curve for those, all of them for the inner vertices.
@@ -978,7 +978,7 @@ internal static unsafe partial class Module
             int e = *IntVectorAt(nmedgelist, i);
             for (int k = 0; k < 2; k++)
             {
-                int* kind = IntVectorAt((std.vector_int*)((nint)a + 164), (uint)*IntVectorAt(edgelist, (uint)(e * 2 + k)));
+                int* kind = IntVectorAt((std.vector_int*)((nint)_this + 164), (uint)*IntVectorAt(edgelist, (uint)(e * 2 + k)));
                 if (*kind == 0)
                 {
                     *kind = 2;
@@ -986,20 +986,20 @@ internal static unsafe partial class Module
             }
         }
 
-        std.vector_vector_int* neighbours = (std.vector_vector_int*)((nint)a + 184);
+        std.vector_vector_int* neighbours = (std.vector_vector_int*)((nint)_this + 184);
         IntVectorVectorTidy(neighbours);
-        IntVectorVectorResize(neighbours, FloatVectorSize((std.vector_float*)((nint)a + 60)) / 3u);
+        IntVectorVectorResize(neighbours, FloatVectorSize((std.vector_float*)((nint)_this + 60)) / 3u);
         for (uint e = 0; e < IntVectorSize(edgelist) / 2u; e++)
         {
             int v0 = *IntVectorAt(edgelist, e * 2u);
             int v1 = *IntVectorAt(edgelist, e * 2u + 1u);
             bool curve = findPosInArray(IntVectorAt(nmedgelist, 0u), (int)IntVectorSize(nmedgelist), (int)e) >= 0;
-            if (*IntVectorAt((std.vector_int*)((nint)a + 164), (uint)v0) != 2 || curve)
+            if (*IntVectorAt((std.vector_int*)((nint)_this + 164), (uint)v0) != 2 || curve)
             {
                 IntVectorPushBack(IntVectorVectorAt(neighbours, (uint)v0), &v1);
             }
 
-            if (*IntVectorAt((std.vector_int*)((nint)a + 164), (uint)v1) != 2 || curve)
+            if (*IntVectorAt((std.vector_int*)((nint)_this + 164), (uint)v1) != 2 || curve)
             {
                 IntVectorPushBack(IntVectorVectorAt(neighbours, (uint)v1), &v0);
             }
@@ -1011,16 +1011,16 @@ internal static unsafe partial class Module
             FloatVectorPushBack(wlist, 0f);
         }
 
-        MeshInitializeEdgeWeights(a, edgelist, wlist);
-        FloatVectorTidy((std.vector_float*)((nint)a + 200));
-        for (int v = 0; v < *(int*)((nint)a + 48); v++)
+        MeshInitializeEdgeWeights(_this, edgelist, wlist);
+        FloatVectorTidy((std.vector_float*)((nint)_this + 200));
+        for (int v = 0; v < *(int*)((nint)_this + 48); v++)
         {
-            FloatVectorPushBack((std.vector_float*)((nint)a + 200), 0f);
+            FloatVectorPushBack((std.vector_float*)((nint)_this + 200), 0f);
         }
 
-        MeshComputeSmoothingWeights(a, neighbours, (std.vector_float*)((nint)a + 200));
-        MeshSmooth(a, alpha0, alphan, times, stimes);
-        MeshSync(a);
+        MeshComputeSmoothingWeights(_this, neighbours, (std.vector_float*)((nint)_this + 200));
+        MeshSmooth(_this, alpha0, alphan, times, stimes);
+        MeshSync(_this);
         HashMapDestruct(hash);
         delete(hash);
         IntVectorTidy(edgelist);
@@ -1046,11 +1046,11 @@ internal static unsafe partial class Module
     /// more faces is non-manifold, one that the contour hash holds (a wall's side on a contour)
     /// is a contour edge, and the others are ordinary.
     /// </summary>
-    public static void BuildMeshEdges(Mesh* a, HashMap* hash, HashMap* contourhash, std.vector_int* edgelist, std.vector_vector_int* edge2facelist, std.vector_int* nmedgelist, std.vector_int* normedgelist, std.vector_int* ctredgelist)
+    public static void BuildMeshEdges(Mesh* _this, HashMap* hash, HashMap* contourhash, std.vector_int* edgelist, std.vector_vector_int* edge2facelist, std.vector_int* nmedgelist, std.vector_int* normedgelist, std.vector_int* ctredgelist)
     {
         HashMapConstruct(hash);
-        int* faces = IntVectorAt((std.vector_int*)((nint)a + 100), 0u);
-        int facenum = (int)(IntVectorSize((std.vector_int*)((nint)a + 100)) / 3u);
+        int* faces = IntVectorAt((std.vector_int*)((nint)_this + 100), 0u);
+        int facenum = (int)(IntVectorSize((std.vector_int*)((nint)_this + 100)) / 3u);
         for (int f = 0; f < facenum; f++)
         {
             for (int k = 0; k < 3; k++)
@@ -1118,7 +1118,7 @@ internal static unsafe partial class Module
     /// towards its third vertex, and the lists kept consistent: the pieces after the first are new
     /// non-manifold edges, the new edges to the third vertices ordinary, the hash knows them all.
     /// </summary>
-    public static void SplitNonManifoldEdge(Mesh* a, int iter, int nmedgei, std.vector_float* verlist, std.vector_float* verattrlist, std.vector_int* edgelist, std.vector_vector_int* edge2facelist, std.vector_int* nmedgelist, std.vector_int* normedgelist, std.vector_int* facelist, HashMap* ver2edgehash)
+    public static void SplitNonManifoldEdge(Mesh* _this, int iter, int nmedgei, std.vector_float* verlist, std.vector_float* verattrlist, std.vector_int* edgelist, std.vector_vector_int* edge2facelist, std.vector_int* nmedgelist, std.vector_int* normedgelist, std.vector_int* facelist, HashMap* ver2edgehash)
     {
         int e = *IntVectorAt(nmedgelist, (uint)nmedgei);
         int va = *IntVectorAt(edgelist, (uint)(e * 2));
@@ -1138,7 +1138,7 @@ internal static unsafe partial class Module
 
             FloatVectorPushBack(verattrlist, *FloatVectorAt(verattrlist, (uint)va));
             int kind = 0;
-            IntVectorPushBack((std.vector_int*)((nint)a + 164), &kind);
+            IntVectorPushBack((std.vector_int*)((nint)_this + 164), &kind);
         }
 
         // The first piece keeps the edge's index; the others are new non-manifold edges.
@@ -1171,10 +1171,10 @@ internal static unsafe partial class Module
 
             bool forward = face[start] == va;
             int third = face[(start + 2) % 3];
-            int front = *IntVectorAt((std.vector_int*)((nint)a + 116), (uint)(f * 2));
-            int back = *IntVectorAt((std.vector_int*)((nint)a + 116), (uint)(f * 2 + 1));
-            int subspace = *IntVectorAt((std.vector_int*)((nint)a + 132), (uint)f);
-            int part = *IntVectorAt((std.vector_int*)((nint)a + 148), (uint)f);
+            int front = *IntVectorAt((std.vector_int*)((nint)_this + 116), (uint)(f * 2));
+            int back = *IntVectorAt((std.vector_int*)((nint)_this + 116), (uint)(f * 2 + 1));
+            int subspace = *IntVectorAt((std.vector_int*)((nint)_this + 132), (uint)f);
+            int part = *IntVectorAt((std.vector_int*)((nint)_this + 148), (uint)f);
             int previous = f;
             for (int i = 0; i < iter; i++)
             {
@@ -1191,7 +1191,7 @@ internal static unsafe partial class Module
                 else
                 {
                     index = (int)(IntVectorSize(facelist) / 3u);
-                    AddMeshFace(a, p0, p1, third, front, back, subspace, part);
+                    AddMeshFace(_this, p0, p1, third, front, back, subspace, part);
                 }
 
                 IntVectorPushBack(IntVectorVectorAt(edge2facelist, (uint)pieces[forward ? i : iter - 1 - i]), &index);
@@ -1245,9 +1245,9 @@ internal static unsafe partial class Module
     /// <summary>
     /// Sets the smoothing step for the passes that follow (SmoothMeshVertices).
     /// </summary>
-    public static void SetMeshSmoothingStep(Mesh* a, float alpha)
+    public static void SetMeshSmoothingStep(Mesh* _this, float alpha)
     {
-        *(float*)((nint)a + 180) = alpha;
+        *(float*)((nint)_this + 180) = alpha;
     }
 
     /// <summary>
@@ -1256,17 +1256,17 @@ internal static unsafe partial class Module
     /// non-manifold curve whose curve goes on, which keeps the curve a curve); contour vertices
     /// and the vertices where curves meet stay.
     /// </summary>
-    public static void SmoothMeshVertices(Mesh* a, int stimes)
+    public static void SmoothMeshVertices(Mesh* _this, int stimes)
     {
-        std.vector_float* vers = (std.vector_float*)((nint)a + 60);
-        std.vector_vector_int* neighbours = (std.vector_vector_int*)((nint)a + 184);
+        std.vector_float* vers = (std.vector_float*)((nint)_this + 60);
+        std.vector_vector_int* neighbours = (std.vector_vector_int*)((nint)_this + 184);
         int vernum = (int)(FloatVectorSize(vers) / 3u);
-        if (IntVectorVectorSize(neighbours) < (uint)vernum || FloatVectorSize((std.vector_float*)((nint)a + 200)) < (uint)vernum)
+        if (IntVectorVectorSize(neighbours) < (uint)vernum || FloatVectorSize((std.vector_float*)((nint)_this + 200)) < (uint)vernum)
         {
             return;
         }
 
-        float alpha = *(float*)((nint)a + 180);
+        float alpha = *(float*)((nint)_this + 180);
         float* moved = (float*)NewArray((uint)(vernum * 12) + 4u);
         float* avg = stackalloc float[3];
         for (int pass = 0; pass < stimes; pass++)
@@ -1275,7 +1275,7 @@ internal static unsafe partial class Module
             {
                 float* pv = FloatVectorAt(vers, (uint)(v * 3));
                 memcpy(moved + v * 3, pv, 12u);
-                int kind = *IntVectorAt((std.vector_int*)((nint)a + 164), (uint)v);
+                int kind = *IntVectorAt((std.vector_int*)((nint)_this + 164), (uint)v);
                 std.vector_int* list = IntVectorVectorAt(neighbours, (uint)v);
                 int count = (int)IntVectorSize(list);
                 if (kind == 1 || count == 0 || (kind == 2 && count != 2))
@@ -1289,7 +1289,7 @@ internal static unsafe partial class Module
                     AddVector(avg, FloatVectorAt(vers, (uint)(*IntVectorAt(list, (uint)i) * 3)), avg);
                 }
 
-                float step = alpha * *FloatVectorAt((std.vector_float*)((nint)a + 200), (uint)v);
+                float step = alpha * *FloatVectorAt((std.vector_float*)((nint)_this + 200), (uint)v);
                 for (int k = 0; k < 3; k++)
                 {
                     moved[v * 3 + k] = pv[k] + step * (avg[k] / count - pv[k]);
@@ -1307,15 +1307,15 @@ internal static unsafe partial class Module
     /// <summary>
     /// The outline at 24: the contour and non-manifold edges as dark lines.
     /// </summary>
-    public static void DrawMeshOutline(Mesh* a)
+    public static void DrawMeshOutline(Mesh* _this)
     {
-        float* vers = (float*)*(int*)((nint)a + 56);
-        int* outline = (int*)*(int*)((nint)a + 24);
+        float* vers = (float*)*(int*)((nint)_this + 56);
+        int* outline = (int*)*(int*)((nint)_this + 24);
         glDisable(2896);
         glLineWidth(2.5f);
         glColor3f(0.1f, 0.1f, 0.1f);
         glBegin(1);
-        for (int i = 0; i < *(int*)((nint)a + 20); i++)
+        for (int i = 0; i < *(int*)((nint)_this + 20); i++)
         {
             glVertex3fv(vers + outline[i * 2] * 3);
             glVertex3fv(vers + outline[i * 2 + 1] * 3);
@@ -1329,20 +1329,20 @@ internal static unsafe partial class Module
     /// <summary>
     /// All of the surface in one colour (MeshSetSingleColor's showAll), with its normals.
     /// </summary>
-    public static void DrawMeshInOneColor(Mesh* a)
+    public static void DrawMeshInOneColor(Mesh* _this)
     {
         glColor3f(0.75f, 0.75f, 0.7f);
-        DrawMeshFaces(a, -1, -1, false);
+        DrawMeshFaces(_this, -1, -1, false);
     }
 
     /// <summary>
     /// The surface with its normals, each part (material pair) in its colour; with the toggle at
     /// 321 only the current part (96, MeshNextPart) is drawn.
     /// </summary>
-    public static void DrawMeshByPart(Mesh* a)
+    public static void DrawMeshByPart(Mesh* _this)
     {
-        int only = (*(byte*)((nint)a + 321) != 0 && IntVectorSize((std.vector_int*)((nint)a + 80)) > 0u) ? *(int*)((nint)a + 96) : -1;
-        DrawMeshFaces(a, only, -1, true);
+        int only = (*(byte*)((nint)_this + 321) != 0 && IntVectorSize((std.vector_int*)((nint)_this + 80)) > 0u) ? *(int*)((nint)_this + 96) : -1;
+        DrawMeshFaces(_this, only, -1, true);
     }
 
     /// <summary>
@@ -1350,19 +1350,19 @@ internal static unsafe partial class Module
     /// with the vertex normals (flat with the face normals while 316 is set), coloured by their
     /// material pair when colour is set; with the outline flag (322) their sides as lines.
     /// </summary>
-    public static void DrawMeshFaces(Mesh* a, int onlypart, int onlysubspace, bool colour)
+    public static void DrawMeshFaces(Mesh* _this, int onlypart, int onlysubspace, bool colour)
     {
-        float* vers = (float*)*(int*)((nint)a + 56);
-        int* faces = (int*)*(int*)((nint)a + 4);
-        int* labels = (int*)*(int*)((nint)a + 8);
-        int* subspaces = (int*)*(int*)((nint)a + 28);
-        int* parts = (int*)*(int*)((nint)a + 32);
-        float* facenormals = (float*)*(int*)((nint)a + 12);
-        float* vernormals = (float*)*(int*)((nint)a + 16);
-        bool flat = *(byte*)((nint)a + 316) != 0;
+        float* vers = (float*)*(int*)((nint)_this + 56);
+        int* faces = (int*)*(int*)((nint)_this + 4);
+        int* labels = (int*)*(int*)((nint)_this + 8);
+        int* subspaces = (int*)*(int*)((nint)_this + 28);
+        int* parts = (int*)*(int*)((nint)_this + 32);
+        float* facenormals = (float*)*(int*)((nint)_this + 12);
+        float* vernormals = (float*)*(int*)((nint)_this + 16);
+        bool flat = *(byte*)((nint)_this + 316) != 0;
         float* rgb = stackalloc float[3];
         float* other = stackalloc float[3];
-        for (int pass = 0; pass < ((*(byte*)((nint)a + 322) != 0) ? 2 : 1); pass++)
+        for (int pass = 0; pass < ((*(byte*)((nint)_this + 322) != 0) ? 2 : 1); pass++)
         {
             if (pass == 1)
             {
@@ -1372,7 +1372,7 @@ internal static unsafe partial class Module
             }
 
             glBegin(4);
-            for (int f = 0; f < *(int*)a; f++)
+            for (int f = 0; f < *(int*)_this; f++)
             {
                 if ((onlypart >= 0 && parts[f] != onlypart) || (onlysubspace >= 0 && subspaces[f] != onlysubspace))
                 {
@@ -1407,9 +1407,9 @@ internal static unsafe partial class Module
         }
     }
 
-    public static void DrawSubspaceSurface(Ctr2SufManager* a, int current)
+    public static void DrawSubspaceSurface(Ctr2SufManager* _this, int current)
     {
-        Mesh* mesh = (Mesh*)*(int*)((nint)a + 16);
+        Mesh* mesh = (Mesh*)*(int*)((nint)_this + 16);
         if (mesh != null && *(int*)mesh > 0)
         {
             DrawMeshFaces(mesh, -1, current, true);

@@ -22,7 +22,7 @@ internal static unsafe partial class Module
         return (sbyte*)_Result;
     }
 
-    public unsafe static std._Container_base* CharTraitsOperatorAssign(std._Container_base* _Left, std._Container_base* __unnamed000)
+    public unsafe static std._Container_base* CharTraitsOperatorAssign(std._Container_base* _Left, std._Container_base* _Right)
     {
         return _Left;
     }
@@ -337,7 +337,7 @@ internal static unsafe partial class Module
         return _Left;
     }
 
-    public unsafe static std.allocator_char* CharAllocatorConstruct(std.allocator_char* _Alloc, std.allocator_char* __unnamed000)
+    public unsafe static std.allocator_char* CharAllocatorConstruct(std.allocator_char* _Alloc, std.allocator_char* other)
     {
         return _Alloc;
     }
@@ -550,9 +550,9 @@ internal static unsafe partial class Module
         DebugHeapDelete(_Ptr);
     }
 
-    public unsafe static std.allocator_int* IntAllocatorConstruct(std.allocator_int* __unnamed000, std.allocator_int* __unnamed001)
+    public unsafe static std.allocator_int* IntAllocatorConstruct(std.allocator_int* allocator, std.allocator_int* other)
     {
-        return __unnamed000;
+        return allocator;
     }
 
     /// <summary>
@@ -595,7 +595,7 @@ internal static unsafe partial class Module
         }
     }
 
-    public unsafe static sbyte* AllocateChars(uint _Count, sbyte* __unnamed001)
+    public unsafe static sbyte* AllocateChars(uint _Count, sbyte* unused)
     {
         void* result = @new(_Count);
         return (sbyte*)result;
@@ -955,73 +955,73 @@ internal static unsafe partial class Module
     /// Menu callbacks climb one parent level and read its user data (offset 12) as the MainFrm that
     /// owns the handler.
     /// </summary>
-    public unsafe static void OpenContourFilesCallback(Fl_Menu_* _this, void* __unnamed001)
+    public unsafe static void OpenContourFilesCallback(Fl_Menu_* _this, void* data)
     {
-        OpenContourFilesSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, __unnamed001);
+        OpenContourFilesSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, data);
     }
 
-    public unsafe static void OpenRadialContourFilesCallback(Fl_Menu_* _this, void* __unnamed001)
+    public unsafe static void OpenRadialContourFilesCallback(Fl_Menu_* _this, void* data)
     {
-        OpenRadialContourFilesSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, __unnamed001);
+        OpenRadialContourFilesSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, data);
     }
 
-    public unsafe static void OpenContourFilesWithPlaneListsCallback(Fl_Menu_* _this, void* __unnamed001)
+    public unsafe static void OpenContourFilesWithPlaneListsCallback(Fl_Menu_* _this, void* data)
     {
-        OpenContourFilesWithPlaneListsSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, __unnamed001);
+        OpenContourFilesWithPlaneListsSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, data);
     }
 
-    public unsafe static void AddContourFilesCallback(Fl_Menu_* _this, void* __unnamed001)
+    public unsafe static void AddContourFilesCallback(Fl_Menu_* _this, void* data)
     {
-        AddContourFilesSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, __unnamed001);
+        AddContourFilesSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, data);
     }
 
-    public unsafe static void ShowNonManifoldVerticesCallback(Fl_Menu_* _this, void* __unnamed001)
+    public unsafe static void ShowNonManifoldVerticesCallback(Fl_Menu_* _this, void* data)
     {
-        ShowNonManifoldVerticesSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, __unnamed001);
+        ShowNonManifoldVerticesSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, data);
     }
 
-    public unsafe static void SaveMeshCallback(Fl_Menu_* _this, void* __unnamed001)
+    public unsafe static void SaveMeshCallback(Fl_Menu_* _this, void* data)
     {
-        SaveMeshSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, __unnamed001);
+        SaveMeshSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, data);
     }
 
-    public unsafe static void ShowContourVerticesCallback(Fl_Menu_* _this, void* __unnamed001)
+    public unsafe static void ShowContourVerticesCallback(Fl_Menu_* _this, void* data)
     {
-        ShowContourVerticesSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, __unnamed001);
+        ShowContourVerticesSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, data);
     }
 
-    public unsafe static void ShowJunctionPointsCallback(Fl_Menu_* _this, void* __unnamed001)
+    public unsafe static void ShowJunctionPointsCallback(Fl_Menu_* _this, void* data)
     {
-        ShowJunctionPointsSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, __unnamed001);
+        ShowJunctionPointsSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, data);
     }
 
-    public unsafe static void ComputeSurfacesCallback(Fl_Menu_* _this, void* __unnamed001)
+    public unsafe static void ComputeSurfacesCallback(Fl_Menu_* _this, void* data)
     {
-        ComputeSurfacesSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, __unnamed001);
+        ComputeSurfacesSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, data);
     }
 
-    public unsafe static void ExitCallback(Fl_Menu_* _this, void* __unnamed001)
+    public unsafe static void ExitCallback(Fl_Menu_* _this, void* data)
     {
-        ExitSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, __unnamed001);
+        ExitSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)), _this, data);
     }
 
-    public unsafe static void OutlinesToggled(MainFrm* _this, Fl_Check_Button* __unnamed001, void* __unnamed002)
+    public unsafe static void OutlinesToggled(MainFrm* _this, Fl_Check_Button* widget, void* data)
     {
         GLWindowToggleOutlines((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
-    public unsafe static void OutlinesCallback(Fl_Check_Button* _this, void* __unnamed001)
+    public unsafe static void OutlinesCallback(Fl_Check_Button* _this, void* data)
     {
         // Climbs three parent levels and reads their user data as the MainFrm. This holds only
         // while the check button sits exactly three groups below the frame's top group, so
         // regrouping the widget breaks it.
-        OutlinesToggled((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, __unnamed001);
+        OutlinesToggled((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, data);
     }
 
     /// <summary>
     /// Passes the current check state of the button at 12 straight to GLWindowSetWireframe.
     /// </summary>
-    public unsafe static void WireframeToggled(MainFrm* _this, Fl_Check_Button* __unnamed001, void* __unnamed002)
+    public unsafe static void WireframeToggled(MainFrm* _this, Fl_Check_Button* widget, void* data)
     {
         if (Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 12))) != 0)
         {
@@ -1033,26 +1033,26 @@ internal static unsafe partial class Module
         }
     }
 
-    public unsafe static void WireframeCallback(Fl_Check_Button* _this, void* __unnamed001)
+    public unsafe static void WireframeCallback(Fl_Check_Button* _this, void* data)
     {
-        WireframeToggled((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, __unnamed001);
+        WireframeToggled((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, data);
     }
 
-    public unsafe static void ContoursToggled(MainFrm* _this, Fl_Check_Button* __unnamed001, void* __unnamed002)
+    public unsafe static void ContoursToggled(MainFrm* _this, Fl_Check_Button* widget, void* data)
     {
         GLWindowToggleContours((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
-    public unsafe static void ContoursCallback(Fl_Check_Button* _this, void* __unnamed001)
+    public unsafe static void ContoursCallback(Fl_Check_Button* _this, void* data)
     {
-        ContoursToggled((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, __unnamed001);
+        ContoursToggled((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, data);
     }
 
     /// <summary>
     /// Keeps the two round buttons exclusive. This one is set before ApplyOneSubspaceMode runs and the partner is
     /// cleared after, then Fl_Widget_Activate updates the object at 24.
     /// </summary>
-    public unsafe static void OneSubspaceModeOnSelected(MainFrm* _this, Fl_Round_Button* __unnamed001, void* __unnamed002)
+    public unsafe static void OneSubspaceModeOnSelected(MainFrm* _this, Fl_Round_Button* widget, void* data)
     {
         Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 16)), 1);
         ApplyOneSubspaceMode((GLWindow*)(*(int*)((nint)_this + 4)), true);
@@ -1060,16 +1060,16 @@ internal static unsafe partial class Module
         Fl_Widget_Activate((Fl_Widget*)(*(int*)((nint)_this + 24)));
     }
 
-    public unsafe static void OneSubspaceModeOnCallback(Fl_Round_Button* _this, void* __unnamed001)
+    public unsafe static void OneSubspaceModeOnCallback(Fl_Round_Button* _this, void* data)
     {
-        OneSubspaceModeOnSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, __unnamed001);
+        OneSubspaceModeOnSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, data);
     }
 
     /// <summary>
     /// The mirror of OneSubspaceModeOnSelected: the button at 20 is set, ApplyOneSubspaceMode gets false, the one at 16 is cleared, and
     /// Fl_Widget_Deactivate runs in place of Fl_Widget_Activate.
     /// </summary>
-    public unsafe static void OneSubspaceModeOffSelected(MainFrm* _this, Fl_Round_Button* __unnamed001, void* __unnamed002)
+    public unsafe static void OneSubspaceModeOffSelected(MainFrm* _this, Fl_Round_Button* widget, void* data)
     {
         Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 20)), 1);
         ApplyOneSubspaceMode((GLWindow*)(*(int*)((nint)_this + 4)), false);
@@ -1077,47 +1077,47 @@ internal static unsafe partial class Module
         Fl_Widget_Deactivate((Fl_Widget*)(*(int*)((nint)_this + 24)));
     }
 
-    public unsafe static void OneSubspaceModeOffCallback(Fl_Round_Button* _this, void* __unnamed001)
+    public unsafe static void OneSubspaceModeOffCallback(Fl_Round_Button* _this, void* data)
     {
-        OneSubspaceModeOffSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, __unnamed001);
+        OneSubspaceModeOffSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, data);
     }
 
-    public unsafe static void NextPartPressed(MainFrm* _this, Fl_Button* __unnamed001, void* __unnamed002)
+    public unsafe static void NextPartPressed(MainFrm* _this, Fl_Button* widget, void* data)
     {
         GLWindowShowNextPart((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
-    public unsafe static void NextPartCallback(Fl_Button* _this, void* __unnamed001)
+    public unsafe static void NextPartCallback(Fl_Button* _this, void* data)
     {
-        NextPartPressed((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, __unnamed001);
+        NextPartPressed((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, data);
     }
 
-    public unsafe static void SmoothMorePressed(MainFrm* _this, Fl_Button* __unnamed001, void* __unnamed002)
+    public unsafe static void SmoothMorePressed(MainFrm* _this, Fl_Button* widget, void* data)
     {
         GLWindowSmoothMore((GLWindow*)(*(int*)((nint)_this + 4)));
     }
 
-    public unsafe static void SmoothMoreCallback(Fl_Button* _this, void* __unnamed001)
+    public unsafe static void SmoothMoreCallback(Fl_Button* _this, void* data)
     {
-        SmoothMorePressed((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, __unnamed001);
+        SmoothMorePressed((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, data);
     }
 
     /// <summary>
     /// The same exclusive pattern for the buttons at 28 and 32, passing true to GLWindowSetCommonLineCaseAndReport.
     /// </summary>
-    public unsafe static void CommonLineCaseOnSelected(MainFrm* _this, Fl_Round_Button* __unnamed001, void* __unnamed002)
+    public unsafe static void CommonLineCaseOnSelected(MainFrm* _this, Fl_Round_Button* widget, void* data)
     {
         Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 28)), 1);
         GLWindowSetCommonLineCaseAndReport((GLWindow*)(*(int*)((nint)_this + 4)), true);
         Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 32)), 0);
     }
 
-    public unsafe static void CommonLineCaseOnCallback(Fl_Round_Button* _this, void* __unnamed001)
+    public unsafe static void CommonLineCaseOnCallback(Fl_Round_Button* _this, void* data)
     {
-        CommonLineCaseOnSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, __unnamed001);
+        CommonLineCaseOnSelected((MainFrm*)Fl_Widget_UserData((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)Fl_Widget_Parent((Fl_Widget*)_this)))), _this, data);
     }
 
-    public unsafe static void CommonLineCaseOffSelected(MainFrm* _this, Fl_Round_Button* __unnamed001, void* __unnamed002)
+    public unsafe static void CommonLineCaseOffSelected(MainFrm* _this, Fl_Round_Button* widget, void* data)
     {
         Fl_Button_Value(((Fl_Button*)*(int*)((nint)_this + 32)), 1);
         GLWindowSetCommonLineCaseAndReport((GLWindow*)(*(int*)((nint)_this + 4)), false);
