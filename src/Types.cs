@@ -21,7 +21,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct MAGenerator { }
 [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct DataProcessor { }
 
-// FLTK 1.1 objects as a 32-bit build lays them out (NOTES: FLTK objects as the code sees them).
+// FLTK 1.1 objects as a 32-bit build lays them out.
 [StructLayout(LayoutKind.Sequential, Size = 68)] internal struct Fl_Widget { }
 [StructLayout(LayoutKind.Sequential, Size = 88)] internal struct Fl_Group { }
 [StructLayout(LayoutKind.Sequential, Size = 124)] internal struct Fl_Window { }
@@ -156,7 +156,8 @@ internal static class std
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_MASeam { internal struct iterator { int p; } internal struct const_iterator { int p; } }
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_MAJunctionPoint { internal struct iterator { int p; } internal struct const_iterator { int p; } }
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_int_ptr { internal struct iterator { int p; } internal struct const_iterator { int p; } }
-    // Sets: allocator 0, head node 4, size 8; nodes of 20 bytes (cn) or 24 (hi).
+    // Trees (set<int>, map<int, int>): allocator 0, head node 4, size 8; nodes of 20 bytes
+    // (_Tree_nod_int) or 24 (_Tree_nod_int_int).
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct _Tree_int { internal struct iterator { int p; } internal struct const_iterator { int p; } }
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct set_int { }
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct _Tree_nod_int { [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct _Node { } }
