@@ -13,36 +13,36 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Lockit_Destruct(
-		std._Lockit* p0);
+		std._Lockit* _this);
 
 	/// <summary>
-	/// Constructs into p0 and returns it. That same object must reach Lockit_Destruct to release
+	/// Constructs into _this and returns it. That same object must reach Lockit_Destruct to release
 	/// the lock, on every path.
 	/// </summary>
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern std._Lockit* Lockit_Construct(
-		std._Lockit* p0,
-		int p1);
+		std._Lockit* _this,
+		int kind);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "operator_new")]
 	public unsafe static extern void* @new(
-		uint p0);
+		uint size);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "operator_delete")]
 	public unsafe static extern void delete(
-		void* p0);
+		void* block);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Gl_Window_Destruct(
-		Fl_Gl_Window* p0);
+		Fl_Gl_Window* _this);
 
 	/// <summary>
-	/// FLTK keeps the label pointer p5 without copying it, so the string must stay alive and
+	/// FLTK keeps the pointer label without copying it, so the string must stay alive and
 	/// unchanged while the window exists. Widgets constructed after the window are added to it
 	/// until Fl_Group_End.
 	/// </summary>
@@ -50,22 +50,22 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern Fl_Window* Fl_Window_Construct(
-		Fl_Window* p0,
-		int p1,
-		int p2,
-		int p3,
-		int p4,
-		sbyte* p5);
+		Fl_Window* _this,
+		int x,
+		int y,
+		int w,
+		int h,
+		sbyte* label);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Gl_Window_Show(
-		Fl_Gl_Window* p0);
+		Fl_Gl_Window* _this);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void DeleteArray(
-		void* p0);
+		void* block);
 
 	/// <summary>
 	/// Call before enabling GL_COLOR_MATERIAL. Once it is enabled, the chosen material parameters
@@ -74,8 +74,8 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glColorMaterial(
-		uint p0,
-		uint p1);
+		uint face,
+		uint mode);
 
 	/// <summary>
 	/// Shininess accepts 0 to 128. Values outside that range are rejected.
@@ -83,16 +83,16 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glMaterialf(
-		uint p0,
-		uint p1,
-		float p2);
+		uint face,
+		uint pname,
+		float param);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glMaterialfv(
-		uint p0,
-		uint p1,
-		float* p2);
+		uint face,
+		uint pname,
+		float* values);
 
 	/// <summary>
 	/// Colours and positions take 4 floats. A position with w = 0 is a directional light and w = 1
@@ -102,15 +102,15 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glLightfv(
-		uint p0,
-		uint p1,
-		float* p2);
+		uint light,
+		uint pname,
+		float* values);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glLightModeli(
-		uint p0,
-		int p1);
+		uint pname,
+		int param);
 
 	/// <summary>
 	/// Components are clamped to 0 to 1, so a byte colour must be divided by 255 (128 becomes
@@ -119,20 +119,20 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glClearColor(
-		float p0,
-		float p1,
-		float p2,
-		float p3);
+		float red,
+		float green,
+		float blue,
+		float alpha);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glLineWidth(
-		float p0);
+		float width);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glShadeModel(
-		uint p0);
+		uint mode);
 
 	/// <summary>
 	/// Counter-clockwise is the default. Polygon winding must agree, or culling hides visible
@@ -141,7 +141,7 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glFrontFace(
-		uint p0);
+		uint mode);
 
 	/// <summary>
 	/// Has no effect until GL_CULL_FACE is enabled.
@@ -149,12 +149,12 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glCullFace(
-		uint p0);
+		uint mode);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glEnable(
-		uint p0);
+		uint cap);
 
 	/// <summary>
 	/// Compares depths only while GL_DEPTH_TEST is enabled and the window has a depth buffer.
@@ -162,20 +162,20 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glDepthFunc(
-		uint p0);
+		uint func);
 
 	/// <summary>
-	/// p0 is the vertical field of view in degrees, p1 is width / height (800 x 600 gives 1.333),
-	/// and p2 and p3 are the near and far planes. Near must be above zero. Depth precision drops as
+	/// fovy is the vertical field of view in degrees, aspect is width / height (800 x 600 gives 1.333),
+	/// and zNear and zFar are the near and far planes. Near must be above zero. Depth precision drops as
 	/// far / near grows: with near 0.1 and far 1000, most depth values go to the first few units.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGLU)]
 	public unsafe static extern void gluPerspective(
-		double p0,
-		double p1,
-		double p2,
-		double p3);
+		double fovy,
+		double aspect,
+		double zNear,
+		double zFar);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
@@ -188,7 +188,7 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glMatrixMode(
-		uint p0);
+		uint mode);
 
 	/// <summary>
 	/// Recompute on every resize, and take the gluPerspective aspect from the same width and
@@ -197,10 +197,10 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glViewport(
-		int p0,
-		int p1,
-		int p2,
-		int p3);
+		int x,
+		int y,
+		int width,
+		int height);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
@@ -214,13 +214,13 @@ internal static unsafe partial class Module
 	public unsafe static extern void glFlush();
 
 	/// <summary>
-	/// p0 must hold 16 floats in column-major order, with the translation in p0[12], p0[13] and
-	/// p0[14]. A row-major array produces the transpose.
+	/// m must hold 16 floats in column-major order, with the translation in m[12], m[13] and
+	/// m[14]. A row-major array produces the transpose.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glMultMatrixf(
-		float* p0);
+		float* m);
 
 	/// <summary>
 	/// Multiplies onto the current matrix, so the transform called last is applied to vertices
@@ -229,15 +229,15 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glTranslatef(
-		float p0,
-		float p1,
-		float p2);
+		float x,
+		float y,
+		float z);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glPolygonMode(
-		uint p0,
-		uint p1);
+		uint face,
+		uint mode);
 
 	/// <summary>
 	/// The parameters are eye, centre and up vector. Up must not be parallel to the view direction:
@@ -246,15 +246,15 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGLU)]
 	public unsafe static extern void gluLookAt(
-		double p0,
-		double p1,
-		double p2,
-		double p3,
-		double p4,
-		double p5,
-		double p6,
-		double p7,
-		double p8);
+		double eyeX,
+		double eyeY,
+		double eyeZ,
+		double centerX,
+		double centerY,
+		double centerZ,
+		double upX,
+		double upY,
+		double upZ);
 
 	/// <summary>
 	/// Every push needs a pop in the same matrix mode. The modelview stack holds at least 32
@@ -270,7 +270,7 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glClear(
-		uint p0);
+		uint mask);
 
 	/// <summary>
 	/// A nonzero return means the event was used. Events an override does not consume should return
@@ -279,30 +279,30 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern int Fl_Window_Handle(
-		Fl_Window* p0,
-		int p1);
+		Fl_Window* _this,
+		int @event);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern int Fl_EventKey(
-		int p0);
+		int key);
 
 	/// <summary>
-	/// p1 must hold every value the query returns, such as 16 floats for a matrix.
+	/// values must hold every value the query returns, such as 16 floats for a matrix.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glGetFloatv(
-		uint p0,
-		float* p1);
+		uint pname,
+		float* values);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glRotatef(
-		float p0,
-		float p1,
-		float p2,
-		float p3);
+		float angle,
+		float x,
+		float y,
+		float z);
 
 	/// <summary>
 	/// A negative argument returns NaN.
@@ -310,12 +310,12 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibM)]
 	public unsafe static extern double sqrt(
-		double p0);
+		double x);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void String_Construct(
-		std._String_base* p0);
+		std._String_base* _this);
 
 	/// <summary>
 	/// The regions must not overlap. Use memmove when they might.
@@ -323,54 +323,54 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibC)]
 	public unsafe static extern void* memcpy(
-		void* p0,
-		void* p1,
-		uint p2);
+		void* dest,
+		void* src,
+		uint count);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibC)]
 	public unsafe static extern void* memmove(
-		void* p0,
-		void* p1,
-		uint p2);
+		void* dest,
+		void* src,
+		uint count);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void String_Destruct(
-		std._String_base* p0);
+		std._String_base* _this);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Exception_Destruct(
-		exception* p0);
+		exception* _this);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "Exception_Copy")]
 	public unsafe static extern exception* Exception_Construct(
-		exception* p0,
-		exception* p1);
+		exception* _this,
+		exception* other);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void __CxxUnregisterExceptionObject(
-		void* p0,
-		int p1);
+		void* storage,
+		int rethrow);
 
 	/// <summary>
-	/// Does not return. p1 describes the thrown type so a catch can match it.
+	/// Does not return. throwInfo describes the thrown type so a catch can match it.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void _CxxThrowException(
-		void* p0,
-		_s__ThrowInfo* p1);
+		void* exceptionObject,
+		_s__ThrowInfo* throwInfo);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern int __CxxRegisterExceptionObject(
-		void* p0,
-		void* p1);
+		void* exceptionPointers,
+		void* storage);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
@@ -379,32 +379,32 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern int __CxxDetectRethrow(
-		void* p0);
+		void* exceptionPointers);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern int __CxxExceptionFilter(
-		void* p0,
-		void* p1,
-		int p2,
-		void* p3);
+		void* exceptionPointers,
+		void* catchType,
+		int adjectives,
+		void* buildObject);
 
 	/// <summary>
-	/// p2 and p3 are the file name and line the debug heap records for leak reports. Release this
+	/// fileName and line are the file name and line the debug heap records for leak reports. Release this
 	/// memory only with DeleteArray.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "NewArray_debug")]
 	public unsafe static extern void* NewArray(
-		uint p0,
-		std._DebugHeapTag_t* p1,
-		sbyte* p2,
-		int p3);
+		uint size,
+		std._DebugHeapTag_t* tag,
+		sbyte* fileName,
+		int line);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_free")]
 	public unsafe static extern void free(
-		void* p0);
+		void* block);
 
 	/// <summary>
 	/// The stream pointer is invalid afterwards, even when EOF reports a failure.
@@ -412,7 +412,7 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_fclose")]
 	public unsafe static extern int fclose(
-		_iobuf* p0);
+		_iobuf* stream);
 
 	/// <summary>
 	/// Returns null on failure. Text mode turns "\r\n" into "\n", which changes byte counts and
@@ -421,15 +421,15 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_fopen")]
 	public unsafe static extern _iobuf* fopen(
-		sbyte* p0,
-		sbyte* p1);
+		sbyte* filename,
+		sbyte* mode);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Ios_Base_Clear(
-		std.ios_base* p0,
-		int p1,
-		bool p2);
+		std.ios_base* _this,
+		int state,
+		bool reraise);
 
 	/// <summary>
 	/// True from a throw until the matching catch. It is marshalled as one byte.
@@ -446,17 +446,17 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Mutex_Lock(
-		std._Mutex* p0);
+		std._Mutex* _this);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Mutex_Unlock(
-		std._Mutex* p0);
+		std._Mutex* _this);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibC)]
 	public unsafe static extern uint strlen(
-		sbyte* p0);
+		sbyte* str);
 
 	/// <summary>
 	/// The argument must be EOF or a value from 0 to 255. Characters read through sbyte* that are
@@ -465,12 +465,12 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibC)]
 	public unsafe static extern int toupper(
-		int p0);
+		int c);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibC)]
 	public unsafe static extern int tolower(
-		int p0);
+		int c);
 
 	/// <summary>
 	/// Only marks the widget. Drawing happens the next time the event loop flushes.
@@ -478,36 +478,36 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Widget_Redraw(
-		Fl_Widget* p0);
+		Fl_Widget* _this);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern int Fl_Run();
 
 	/// <summary>
-	/// The destination needs strlen(p1) + 1 bytes, so "mesh" needs 5.
+	/// The destination needs strlen(src) + 1 bytes, so "mesh" needs 5.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibC)]
 	public unsafe static extern sbyte* strcpy(
-		sbyte* p0,
-		sbyte* p1);
+		sbyte* dest,
+		sbyte* src);
 
 	/// <summary>
-	/// p1 is converted to one byte and repeated, so filling an int array with 1 gives 0x01010101
+	/// c is converted to one byte and repeated, so filling an int array with 1 gives 0x01010101
 	/// (16843009) in each element, not 1.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibC)]
 	public unsafe static extern void* memset(
-		void* p0,
-		int p1,
-		uint p2);
+		void* dest,
+		int c,
+		uint count);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void* NewArray(
-		uint p0);
+		uint size);
 
 	/// <summary>
 	/// Returns 0 when the dialog was cancelled.
@@ -515,22 +515,22 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern int File_Chooser_Count(
-		Fl_File_Chooser* p0);
+		Fl_File_Chooser* _this);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void File_Chooser_Show(
-		Fl_File_Chooser* p0);
+		Fl_File_Chooser* _this);
 
 	/// <summary>
-	/// p1 is 1-based, up to File_Chooser_Count. Returns null when nothing was chosen. Copy the text
+	/// index is 1-based, up to File_Chooser_Count. Returns null when nothing was chosen. Copy the text
 	/// before the chooser is reused or destructed.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern sbyte* File_Chooser_Value(
-		Fl_File_Chooser* p0,
-		int p1);
+		Fl_File_Chooser* _this,
+		int index);
 
 	/// <summary>
 	/// Blocks until an event arrives. A modal dialog loops on this while File_Chooser_Shown is
@@ -543,22 +543,22 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern int File_Chooser_Shown(
-		Fl_File_Chooser* p0);
+		Fl_File_Chooser* _this);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void File_Chooser_Destruct(
-		Fl_File_Chooser* p0);
+		Fl_File_Chooser* _this);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern Fl_File_Chooser* File_Chooser_Construct(
-		Fl_File_Chooser* p0,
-		sbyte* p1,
-		sbyte* p2,
-		int p3,
-		sbyte* p4);
+		Fl_File_Chooser* _this,
+		sbyte* directory,
+		sbyte* pattern,
+		int type,
+		sbyte* title);
 
 	/// <summary>
 	/// Handles pending events without blocking.
@@ -574,15 +574,15 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_fl_file_chooser")]
 	public unsafe static extern sbyte* fl_file_chooser(
-		sbyte* p0,
-		sbyte* p1,
-		sbyte* p2,
-		int p3);
+		sbyte* message,
+		sbyte* pattern,
+		sbyte* fname,
+		int relative);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Widget_Hide(
-		Fl_Widget* p0);
+		Fl_Widget* _this);
 
 	/// <summary>
 	/// Returns nonzero only when the state changed. For round buttons in a radio set it does not
@@ -591,41 +591,41 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern int Fl_Button_Value(
-		Fl_Button* p0,
-		int p1);
+		Fl_Button* _this,
+		int value);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Widget_Show(
-		Fl_Widget* p0);
+		Fl_Widget* _this);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern int Fl_Valuator_Value(
-		Fl_Valuator* p0,
-		double p1);
+		Fl_Valuator* _this,
+		double value);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	[SpecialName]
 	public unsafe static extern Fl_Value_Input* Fl_Value_Input_Construct(
-		Fl_Value_Input* p0,
-		int p1,
-		int p2,
-		int p3,
-		int p4,
-		sbyte* p5);
+		Fl_Value_Input* _this,
+		int x,
+		int y,
+		int w,
+		int h,
+		sbyte* label);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	[SpecialName]
 	public unsafe static extern Fl_Button* Fl_Button_Construct(
-		Fl_Button* p0,
-		int p1,
-		int p2,
-		int p3,
-		int p4,
-		sbyte* p5);
+		Fl_Button* _this,
+		int x,
+		int y,
+		int w,
+		int h,
+		sbyte* label);
 
 	/// <summary>
 	/// Reports pending events without handling them, so it can be polled cheaply inside a long
@@ -639,12 +639,12 @@ internal static unsafe partial class Module
 	[DllImport(NativeStandIn)]
 	[SpecialName]
 	public unsafe static extern Fl_Round_Button* Fl_Round_Button_Construct(
-		Fl_Round_Button* p0,
-		int p1,
-		int p2,
-		int p3,
-		int p4,
-		sbyte* p5);
+		Fl_Round_Button* _this,
+		int x,
+		int y,
+		int w,
+		int h,
+		sbyte* label);
 
 	/// <summary>
 	/// Stops adding newly constructed widgets to this group. If it is skipped, later widgets land
@@ -653,29 +653,29 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Group_End(
-		Fl_Group* p0);
+		Fl_Group* _this);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern Fl_Check_Button* Fl_Check_Button_Construct(
-		Fl_Check_Button* p0,
-		int p1,
-		int p2,
-		int p3,
-		int p4,
-		sbyte* p5);
+		Fl_Check_Button* _this,
+		int x,
+		int y,
+		int w,
+		int h,
+		sbyte* label);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	[SpecialName]
 	public unsafe static extern Fl_Group* Fl_Group_Construct(
-		Fl_Group* p0,
-		int p1,
-		int p2,
-		int p3,
-		int p4,
-		sbyte* p5);
+		Fl_Group* _this,
+		int x,
+		int y,
+		int w,
+		int h,
+		sbyte* label);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
@@ -687,8 +687,8 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Menu_Copy(
-		Fl_Menu_* p0,
-		Fl_Menu_Item* p1);
+		Fl_Menu_* _this,
+		Fl_Menu_Item* items);
 
 	/// <summary>
 	/// This form leaves the window position to the window manager.
@@ -697,42 +697,42 @@ internal static unsafe partial class Module
 	[DllImport(NativeStandIn, EntryPoint = "Fl_Window_Construct_Size")]
 	[SpecialName]
 	public unsafe static extern Fl_Window* Fl_Window_Construct(
-		Fl_Window* p0,
-		int p1,
-		int p2,
-		sbyte* p3);
+		Fl_Window* _this,
+		int w,
+		int h,
+		sbyte* label);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Double_Window_Show(
-		Fl_Double_Window* p0);
+		Fl_Double_Window* _this);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	[SpecialName]
 	public unsafe static extern Fl_Menu_* Fl_Menu_Construct(
-		Fl_Menu_* p0,
-		int p1,
-		int p2,
-		int p3,
-		int p4,
-		sbyte* p5);
+		Fl_Menu_* _this,
+		int x,
+		int y,
+		int w,
+		int h,
+		sbyte* label);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Fl_Menu_Destruct(
-		Fl_Menu_* p0);
+		Fl_Menu_* _this);
 
 	/// <summary>
-	/// When the source has p2 or more characters, no terminator is written: copying "surface" with
-	/// p2 = 4 leaves "surf" unterminated. A shorter source is padded with zeros up to p2.
+	/// When the source has count or more characters, no terminator is written: copying "surface" with
+	/// count = 4 leaves "surf" unterminated. A shorter source is padded with zeros up to count.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibC)]
 	public unsafe static extern sbyte* strncpy(
-		sbyte* p0,
-		sbyte* p1,
-		uint p2);
+		sbyte* dest,
+		sbyte* src,
+		uint count);
 
 	/// <summary>
 	/// Searching for 0 returns the terminator's address. Returns null when the character is absent.
@@ -740,40 +740,40 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibC)]
 	public unsafe static extern sbyte* strchr(
-		sbyte* p0,
-		int p1);
+		sbyte* str,
+		int c);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern exception* Exception_Construct(
-		exception* p0);
+		exception* _this);
 
 	/// <summary>
-	/// The destination must hold strlen(p0) + strlen(p1) + 1 bytes.
+	/// The destination must hold strlen(dest) + strlen(src) + 1 bytes.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibC)]
 	public unsafe static extern sbyte* strcat(
-		sbyte* p0,
-		sbyte* p1);
+		sbyte* dest,
+		sbyte* src);
 
 	/// <summary>
-	/// p2 is the base, from 2 to 36. The buffer must hold 12 bytes for any base-10 int
+	/// radix is the base, from 2 to 36. The buffer must hold 12 bytes for any base-10 int
 	/// ("-2147483648" is 11 characters plus the terminator) and 33 for base 2. A minus sign is
 	/// written only in base 10.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern sbyte* itoa(
-		int p0,
-		sbyte* p1,
-		int p2);
+		int value,
+		sbyte* str,
+		int radix);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glPointSize(
-		float p0);
+		float size);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
@@ -786,7 +786,7 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glVertex3fv(
-		float* p0);
+		float* v);
 
 	/// <summary>
 	/// Between glBegin and glEnd only vertex, normal, colour and material calls are allowed.
@@ -795,19 +795,19 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glBegin(
-		uint p0);
+		uint mode);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glDisable(
-		uint p0);
+		uint cap);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glColor3f(
-		float p0,
-		float p1,
-		float p2);
+		float red,
+		float green,
+		float blue);
 
 	/// <summary>
 	/// Returns a 26-byte buffer ending in a newline and terminator. The next call overwrites it, so
@@ -816,12 +816,12 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern sbyte* _ctime64(
-		long* p0);
+		long* timer);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void _ftime64(
-		__timeb64* p0);
+		__timeb64* timeptr);
 
 	/// <summary>
 	/// Ticks run at 1000 per second on this runtime, so 2500 ticks between two calls is 2.5 s. The
@@ -835,61 +835,61 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Facet_Destruct(
-		std.locale.facet* p0);
+		std.locale.facet* _this);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern bad_cast* Bad_Cast_Construct(
-		bad_cast* p0,
-		sbyte* p1);
+		bad_cast* _this,
+		sbyte* message);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern std.locale.facet* Locale_GetFacet(
-		std.locale* p0,
-		uint p1);
+		std.locale* _this,
+		uint id);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "operator_new_debug")]
 	public unsafe static extern void* @new(
-		uint p0,
-		std._DebugHeapTag_t* p1,
-		sbyte* p2,
-		int p3);
+		uint size,
+		std._DebugHeapTag_t* tag,
+		sbyte* fileName,
+		int line);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "operator_delete_debug")]
 	public unsafe static extern void delete(
-		void* p0,
-		std._DebugHeapTag_t* p1,
-		sbyte* p2,
-		int p3);
+		void* block,
+		std._DebugHeapTag_t* tag,
+		sbyte* fileName,
+		int line);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Locinfo_Destruct(
-		std._Locinfo* p0);
+		std._Locinfo* _this);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern std._Locinfo* Locinfo_Construct(
-		std._Locinfo* p0,
-		sbyte* p1);
+		std._Locinfo* _this,
+		sbyte* localeName);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibC)]
 	public unsafe static extern uint strcspn(
-		sbyte* p0,
-		sbyte* p1);
+		sbyte* str,
+		sbyte* reject);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibC)]
 	public unsafe static extern void* memchr(
-		void* p0,
-		int p1,
-		uint p2);
+		void* buf,
+		int c,
+		uint count);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_localeconv")]
@@ -902,29 +902,29 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Ios_Base_Destruct(
-		std.ios_base* p0);
+		std.ios_base* _this);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Mutex_Destruct(
-		std._Mutex* p0);
+		std._Mutex* _this);
 
 	/// <summary>
-	/// Returns the number of items written. Fewer than p2 means a write error.
+	/// Returns the number of items written. Fewer than count means a write error.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_fwrite")]
 	public unsafe static extern uint fwrite(
-		void* p0,
-		uint p1,
-		uint p2,
-		_iobuf* p3);
+		void* buffer,
+		uint size,
+		uint count,
+		_iobuf* stream);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_fputc")]
 	public unsafe static extern int fputc(
-		int p0,
-		_iobuf* p1);
+		int c,
+		_iobuf* stream);
 
 	/// <summary>
 	/// Only one pushed-back character is guaranteed, pushing EOF fails, and a seek discards it.
@@ -932,8 +932,8 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_ungetc")]
 	public unsafe static extern int ungetc(
-		int p0,
-		_iobuf* p1);
+		int c,
+		_iobuf* stream);
 
 	/// <summary>
 	/// Returns int so that EOF (-1) stays distinct from byte 255.
@@ -941,7 +941,7 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_fgetc")]
 	public unsafe static extern int fgetc(
-		_iobuf* p0);
+		_iobuf* stream);
 
 	/// <summary>
 	/// The position is opaque, so pass to fsetpos only values obtained from this call.
@@ -949,21 +949,21 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_fgetpos")]
 	public unsafe static extern int fgetpos(
-		_iobuf* p0,
-		long* p1);
+		_iobuf* stream,
+		long* pos);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_fseek")]
 	public unsafe static extern int fseek(
-		_iobuf* p0,
-		int p1,
-		int p2);
+		_iobuf* stream,
+		int offset,
+		int origin);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_fsetpos")]
 	public unsafe static extern int fsetpos(
-		_iobuf* p0,
-		long* p1);
+		_iobuf* stream,
+		long* pos);
 
 	/// <summary>
 	/// Must come before any other operation on the stream, and a supplied buffer must outlive the
@@ -972,44 +972,44 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_setvbuf")]
 	public unsafe static extern int setvbuf(
-		_iobuf* p0,
-		sbyte* p1,
-		int p2,
-		uint p3);
+		_iobuf* stream,
+		sbyte* buffer,
+		int mode,
+		uint size);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_fflush")]
 	public unsafe static extern int fflush(
-		_iobuf* p0);
+		_iobuf* stream);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern _iobuf* File_Open(
-		sbyte* p0,
-		int p1,
-		int p2);
+		sbyte* filename,
+		int mode,
+		int protection);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Ios_Base_Init(
-		std.ios_base* p0);
+		std.ios_base* _this);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern void Ios_Base_AddStd(
-		std.ios_base* p0);
+		std.ios_base* _this);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern std.locale* Locale_Construct(
-		std.locale* p0);
+		std.locale* _this);
 
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern std._Mutex* Mutex_Construct(
-		std._Mutex* p0);
+		std._Mutex* _this);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
@@ -1018,14 +1018,14 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern int _Tolower(
-		int p0,
-		_Ctypevec* p1);
+		int ch,
+		_Ctypevec* ctype);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern int _Toupper(
-		int p0,
-		_Ctypevec* p1);
+		int ch,
+		_Ctypevec* ctype);
 
 	/// <summary>
 	/// A leading minus is accepted and the result is negated, so "-1" yields 4294967295 rather than
@@ -1034,9 +1034,9 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_strtoul")]
 	public unsafe static extern uint strtoul(
-		sbyte* p0,
-		sbyte** p1,
-		int p2);
+		sbyte* str,
+		sbyte** endptr,
+		int radix);
 
 	/// <summary>
 	/// Points at the calling thread's errno, so read it on the same thread that made the call.
@@ -1046,51 +1046,51 @@ internal static unsafe partial class Module
 	public unsafe static extern int* _errno();
 
 	/// <summary>
-	/// With base 0 a "0x" prefix means hex and a leading 0 means octal, so "010" parses as 8. On
+	/// With radix 0 a "0x" prefix means hex and a leading 0 means octal, so "010" parses as 8. On
 	/// overflow the result is the int limit and errno becomes ERANGE. Success does not clear errno,
-	/// so set *_errno() to 0 before calling. If *p1 equals p0, no digits were converted.
+	/// so set *_errno() to 0 before calling. If *endptr equals str, no digits were converted.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn, EntryPoint = "standin_strtol")]
 	public unsafe static extern int strtol(
-		sbyte* p0,
-		sbyte** p1,
-		int p2);
+		sbyte* str,
+		sbyte** endptr,
+		int radix);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern long _strtoi64(
-		sbyte* p0,
-		sbyte** p1,
-		int p2);
+		sbyte* str,
+		sbyte** endptr,
+		int radix);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern ulong _strtoui64(
-		sbyte* p0,
-		sbyte** p1,
-		int p2);
+		sbyte* str,
+		sbyte** endptr,
+		int radix);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern float _Stof(
-		sbyte* p0,
-		sbyte** p1,
-		int p2);
+		sbyte* str,
+		sbyte** endptr,
+		int scale);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern double _Stod(
-		sbyte* p0,
-		sbyte** p1,
-		int p2);
+		sbyte* str,
+		sbyte** endptr,
+		int scale);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
 	public unsafe static extern double _Stold(
-		sbyte* p0,
-		sbyte** p1,
-		int p2);
+		sbyte* str,
+		sbyte** endptr,
+		int scale);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
@@ -1127,7 +1127,7 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibM)]
 	public unsafe static extern double fabs(
-		double p0);
+		double x);
 
 	/// <summary>
 	/// abs(int.MinValue) returns int.MinValue, because +2147483648 does not fit in an int.
@@ -1135,7 +1135,7 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibC)]
 	public unsafe static extern int abs(
-		int p0);
+		int n);
 
 	/// <summary>
 	/// Normals should be unit length for correct lighting. Scaling in the modelview also changes
@@ -1144,19 +1144,19 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glNormal3fv(
-		float* p0);
+		float* v);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glColor3fv(
-		float* p0);
+		float* v);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glVertex3f(
-		float p0,
-		float p1,
-		float p2);
+		float x,
+		float y,
+		float z);
 
 	/// <summary>
 	/// Has an effect only in GL_SELECT render mode, and it is an error inside glBegin/glEnd.
@@ -1164,7 +1164,7 @@ internal static unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(LibGL)]
 	public unsafe static extern void glLoadName(
-		uint p0);
+		uint name);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport(NativeStandIn)]
