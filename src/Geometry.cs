@@ -464,9 +464,9 @@ using System.Runtime.InteropServices;
         /// The comparison is strict, so a toler of 0 never matches.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        public static bool NearlyEqual(float num1, float num2, float toler) {
+        public static bool NearlyEqual(float val1, float val2, float toler) {
             int result;
-            if (Math.Abs(num1 - num2) < toler) {
+            if (Math.Abs(val1 - val2) < toler) {
                 result = 1;
             } else {
                 result = 0;

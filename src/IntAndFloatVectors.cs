@@ -232,14 +232,14 @@ internal static unsafe partial class Module
     }
     
     /// <summary>
-    /// Returns one past the last int written (_Dest + num). memmove allows the ranges to overlap in
-    /// either direction. num is an int, so num * 4 overflows past 536870911 elements.
+    /// Returns one past the last int written (_Dest + count). memmove allows the ranges to overlap in
+    /// either direction. count is an int, so count * 4 overflows past 536870911 elements.
     /// </summary>
     public static unsafe int* CopyIntsImpl(int* _First, int* _Last, int* _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        int num;
-        num = (int)(_Last - _First);
-        return (int*)((byte*)memmove(_Dest, _First, (uint)(num * 4)) + num * 4);
+        int count;
+        count = (int)(_Last - _First);
+        return (int*)((byte*)memmove(_Dest, _First, (uint)(count * 4)) + count * 4);
     }
     
     public static unsafe int* UninitializedMoveInts(int* _First, int* _Last, int* _Dest, std.allocator_int* _Al) => UninitializedMoveIntsImpl(_First, _Last, _Dest, _Al, ScalarPointerCategory(_First, _Dest));
@@ -259,9 +259,9 @@ internal static unsafe partial class Module
     
     public static unsafe float* CopyFloatsImpl(float* _First, float* _Last, float* _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        int num;
-        num = (int)(_Last - _First);
-        return (float*)((byte*)memmove(_Dest, _First, (uint)(num * 4)) + num * 4);
+        int count;
+        count = (int)(_Last - _First);
+        return (float*)((byte*)memmove(_Dest, _First, (uint)(count * 4)) + count * 4);
     }
     
     public static unsafe float* UninitializedMoveFloats(float* _First, float* _Last, float* _Dest, std.allocator_float* _Al) => UninitializedMoveFloatsImpl(_First, _Last, _Dest, _Al, ScalarPointerCategory(_First, _Dest));
@@ -271,21 +271,21 @@ internal static unsafe partial class Module
     /// </summary>
     public static unsafe float* CopyFloatsBackwardImpl(float* _First, float* _Last, float* _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        int num;
-        num = (int)(_Last - _First);
-        return (float*)memmove(_Dest - num, _First, (uint)(num * 4));
+        int count;
+        count = (int)(_Last - _First);
+        return (float*)memmove(_Dest - count, _First, (uint)(count * 4));
     }
     
     /// <summary>
-    /// _Dest is the end of the target range. The num ints land in [_Dest - num, _Dest) and the
+    /// _Dest is the end of the target range. The count ints land in [_Dest - count, _Dest) and the
     /// start of that range is returned. For example, 3 ints with _Dest at index 10 fill indices 7
     /// to 9 and return index 7. memmove keeps the result correct when the ranges overlap.
     /// </summary>
     public static unsafe int* CopyIntsBackwardImpl(int* _First, int* _Last, int* _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        int num;
-        num = (int)(_Last - _First);
-        return (int*)memmove(_Dest - num, _First, (uint)(num * 4));
+        int count;
+        count = (int)(_Last - _First);
+        return (int*)memmove(_Dest - count, _First, (uint)(count * 4));
     }
     
     /// <summary>
@@ -347,9 +347,9 @@ internal static unsafe partial class Module
     /// </summary>
     public static unsafe int* UninitializedMoveIntsImpl(int* _First, int* _Last, int* _Dest, std.allocator_int* allocator, std._Scalar_ptr_iterator_tag tag)
     {
-        uint num;
-        num = (uint)(_Last - _First);
-        return (int*)((byte*)memmove(_Dest, _First, num * 4u) + (int)(num * 4u));
+        uint count;
+        count = (uint)(_Last - _First);
+        return (int*)((byte*)memmove(_Dest, _First, count * 4u) + (int)(count * 4u));
     }
     
     /// <summary>
@@ -377,9 +377,9 @@ internal static unsafe partial class Module
     
     public static unsafe float* UninitializedMoveFloatsImpl(float* _First, float* _Last, float* _Dest, std.allocator_float* allocator, std._Scalar_ptr_iterator_tag tag)
     {
-        uint num;
-        num = (uint)(_Last - _First);
-        return (float*)((byte*)memmove(_Dest, _First, num * 4u) + (int)(num * 4u));
+        uint count;
+        count = (uint)(_Last - _First);
+        return (float*)((byte*)memmove(_Dest, _First, count * 4u) + (int)(count * 4u));
     }
     
     public static unsafe std._Nonscalar_ptr_iterator_tag IntConstIteratorCategory(std.vector_int.const_iterator* first, int** dest) => default(std._Nonscalar_ptr_iterator_tag);

@@ -26,8 +26,8 @@ using System;
 
         public static Int32* IntMapKeyOfValue(std.pair_const_int_int* _Val)
         {
-            std.pair_const_int_int* a = _Val;
-            return (Int32*)a;
+            std.pair_const_int_int* _Pair = _Val;
+            return (Int32*)_Pair;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -64,17 +64,17 @@ using System;
         public static std._Tree_int_int.iterator* IntMapIteratorIncrement(std._Tree_int_int.iterator* _this)
         {
             IntMapConstIteratorIncrement((std._Tree_int_int.const_iterator*)(_this));
-            std._Tree_int_int.iterator* ret_val;
-            ret_val = (std._Tree_int_int.iterator*)((nint)_this + 0);
-            return ret_val;
+            std._Tree_int_int.iterator* _Self;
+            _Self = (std._Tree_int_int.iterator*)((nint)_this + 0);
+            return _Self;
         }
 
         public static std._Tree_int_int.iterator* IntMapIteratorDecrement(std._Tree_int_int.iterator* _this)
         {
             IntMapConstIteratorDecrement((std._Tree_int_int.const_iterator*)(_this));
-            std._Tree_int_int.iterator* ret_val;
-            ret_val = (std._Tree_int_int.iterator*)((nint)_this + 0);
-            return ret_val;
+            std._Tree_int_int.iterator* _Self;
+            _Self = (std._Tree_int_int.iterator*)((nint)_this + 0);
+            return _Self;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -86,23 +86,23 @@ using System;
 
         public static std.pair_const_int_int* IntMapConstIteratorDereference(std._Tree_int_int.const_iterator* _this)
         {
-            std.pair_const_int_int* ret_val;
-            ret_val = IntMapValue(((std._Tree_nod_int_int._Node*)*(int*)((nint)_this + 0)));
-            return ret_val;
+            std.pair_const_int_int* _Value;
+            _Value = IntMapValue(((std._Tree_nod_int_int._Node*)*(int*)((nint)_this + 0)));
+            return _Value;
         }
 
         public static SByte* IntMapNodeColor(std._Tree_nod_int_int._Node* _Pnode)
         {
-            std._Tree_nod_int_int._Node* ret_val;
-            ret_val = (std._Tree_nod_int_int._Node*)((nint)_Pnode + 20);
-            return (SByte*)ret_val;
+            std._Tree_nod_int_int._Node* _Color;
+            _Color = (std._Tree_nod_int_int._Node*)((nint)_Pnode + 20);
+            return (SByte*)_Color;
         }
 
         public static UInt32 IntMapMaxSize(std._Tree_int_int* _this)
         {
-            UInt32 ret_val;
-            ret_val = IntPairAllocatorMaxSize((std.allocator_pair_const_int_int*)((nint)_this + 3));
-            return ret_val;
+            UInt32 _Maxsize;
+            _Maxsize = IntPairAllocatorMaxSize((std.allocator_pair_const_int_int*)((nint)_this + 3));
+            return _Maxsize;
         }
 
         /// <summary>
@@ -113,27 +113,27 @@ using System;
         /// </summary>
         public static void IntMapRotateLeft(std._Tree_int_int* _this, std._Tree_nod_int_int._Node* _Wherenode)
         {
-            std._Tree_nod_int_int._Node* _Node_al = *IntMapRight(_Wherenode);
-            *IntMapRight(_Wherenode) = *IntMapLeft(_Node_al);
-            if (*IntMapIsNil(*IntMapLeft(_Node_al)) == 0)
-                *IntMapParent(*IntMapLeft(_Node_al)) = _Wherenode;
-            *IntMapParent(_Node_al) = *IntMapParent(_Wherenode);
+            std._Tree_nod_int_int._Node* _Pivot = *IntMapRight(_Wherenode);
+            *IntMapRight(_Wherenode) = *IntMapLeft(_Pivot);
+            if (*IntMapIsNil(*IntMapLeft(_Pivot)) == 0)
+                *IntMapParent(*IntMapLeft(_Pivot)) = _Wherenode;
+            *IntMapParent(_Pivot) = *IntMapParent(_Wherenode);
             if (_Wherenode == *IntMapRoot(_this))
-                *IntMapRoot(_this) = _Node_al;
+                *IntMapRoot(_this) = _Pivot;
             else if (_Wherenode == *IntMapLeft(*IntMapParent(_Wherenode)))
-                *IntMapLeft(*IntMapParent(_Wherenode)) = _Node_al;
+                *IntMapLeft(*IntMapParent(_Wherenode)) = _Pivot;
             else
-                *IntMapRight(*IntMapParent(_Wherenode)) = _Node_al;
-            *IntMapLeft(_Node_al) = _Wherenode;
-            *IntMapParent(_Wherenode) = _Node_al;
+                *IntMapRight(*IntMapParent(_Wherenode)) = _Pivot;
+            *IntMapLeft(_Pivot) = _Wherenode;
+            *IntMapParent(_Wherenode) = _Pivot;
             return;
         }
 
         public static Ptr32<std._Tree_nod_int_int._Node>* IntMapRoot(std._Tree_int_int* _this)
         {
-            Ptr32<std._Tree_nod_int_int._Node>* ret_val;
-            ret_val = (Ptr32<std._Tree_nod_int_int._Node>*)((nint)IntMapParent(((std._Tree_nod_int_int._Node*)*(int*)((nint)_this + 4))));
-            return ret_val;
+            Ptr32<std._Tree_nod_int_int._Node>* _Rootslot;
+            _Rootslot = (Ptr32<std._Tree_nod_int_int._Node>*)((nint)IntMapParent(((std._Tree_nod_int_int._Node*)*(int*)((nint)_this + 4))));
+            return _Rootslot;
         }
 
         /// <summary>
@@ -141,19 +141,19 @@ using System;
         /// </summary>
         public static void IntMapRotateRight(std._Tree_int_int* _this, std._Tree_nod_int_int._Node* _Wherenode)
         {
-            std._Tree_nod_int_int._Node* _Node_al = *IntMapLeft(_Wherenode);
-            *IntMapLeft(_Wherenode) = *IntMapRight(_Node_al);
-            if (*IntMapIsNil(*IntMapRight(_Node_al)) == 0)
-                *IntMapParent(*IntMapRight(_Node_al)) = _Wherenode;
-            *IntMapParent(_Node_al) = *IntMapParent(_Wherenode);
+            std._Tree_nod_int_int._Node* _Pivot = *IntMapLeft(_Wherenode);
+            *IntMapLeft(_Wherenode) = *IntMapRight(_Pivot);
+            if (*IntMapIsNil(*IntMapRight(_Pivot)) == 0)
+                *IntMapParent(*IntMapRight(_Pivot)) = _Wherenode;
+            *IntMapParent(_Pivot) = *IntMapParent(_Wherenode);
             if (_Wherenode == *IntMapRoot(_this))
-                *IntMapRoot(_this) = _Node_al;
+                *IntMapRoot(_this) = _Pivot;
             else if (_Wherenode == *IntMapRight(*IntMapParent(_Wherenode)))
-                *IntMapRight(*IntMapParent(_Wherenode)) = _Node_al;
+                *IntMapRight(*IntMapParent(_Wherenode)) = _Pivot;
             else
-                *IntMapLeft(*IntMapParent(_Wherenode)) = _Node_al;
-            *IntMapRight(_Node_al) = _Wherenode;
-            *IntMapParent(_Wherenode) = _Node_al;
+                *IntMapLeft(*IntMapParent(_Wherenode)) = _Pivot;
+            *IntMapRight(_Pivot) = _Wherenode;
+            *IntMapParent(_Wherenode) = _Pivot;
             return;
         }
 
@@ -167,43 +167,43 @@ using System;
         public static std._Tree_int_int.const_iterator* IntMapConstIteratorIncrement(std._Tree_int_int.const_iterator* _this)
         {
             IntMapConstIteratorInc(_this);
-            std._Tree_int_int.const_iterator* ret_val;
-            ret_val = (std._Tree_int_int.const_iterator*)((nint)_this + 0);
-            return ret_val;
+            std._Tree_int_int.const_iterator* _Self;
+            _Self = (std._Tree_int_int.const_iterator*)((nint)_this + 0);
+            return _Self;
         }
 
         public static std._Tree_int_int.const_iterator* IntMapConstIteratorDecrement(std._Tree_int_int.const_iterator* _this)
         {
             IntMapConstIteratorDec(_this);
-            std._Tree_int_int.const_iterator* ret_val;
-            ret_val = (std._Tree_int_int.const_iterator*)((nint)_this + 0);
-            return ret_val;
+            std._Tree_int_int.const_iterator* _Self;
+            _Self = (std._Tree_int_int.const_iterator*)((nint)_this + 0);
+            return _Self;
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public static Boolean IntMapConstIteratorNotEqual(std._Tree_int_int.const_iterator* _this, std._Tree_int_int.const_iterator* _Right)
         {
-            Byte ret_val;
-            ret_val = (Byte)(!(IntMapConstIteratorEqual(_this, _Right)) ? 1 : 0);
-            return ret_val != 0 ? true : false;
+            Byte _Notequal;
+            _Notequal = (Byte)(!(IntMapConstIteratorEqual(_this, _Right)) ? 1 : 0);
+            return _Notequal != 0 ? true : false;
         }
 
         public static std._Tree_nod_int_int._Node* IntMapTreeMax(std._Tree_nod_int_int._Node* _Pnode)
         {
             while (*IntMapIsNil(*IntMapRight(_Pnode)) == 0)
                 _Pnode = *IntMapRight(_Pnode);
-            std._Tree_nod_int_int._Node* ret_val;
-            ret_val = (std._Tree_nod_int_int._Node*)((nint)_Pnode);
-            return ret_val;
+            std._Tree_nod_int_int._Node* _Maxnode;
+            _Maxnode = (std._Tree_nod_int_int._Node*)((nint)_Pnode);
+            return _Maxnode;
         }
 
         public static std._Tree_nod_int_int._Node* IntMapTreeMin(std._Tree_nod_int_int._Node* _Pnode)
         {
             while (*IntMapIsNil(*IntMapLeft(_Pnode)) == 0)
                 _Pnode = *IntMapLeft(_Pnode);
-            std._Tree_nod_int_int._Node* ret_val;
-            ret_val = (std._Tree_nod_int_int._Node*)((nint)_Pnode);
-            return ret_val;
+            std._Tree_nod_int_int._Node* _Minnode;
+            _Minnode = (std._Tree_nod_int_int._Node*)((nint)_Pnode);
+            return _Minnode;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -219,16 +219,16 @@ using System;
             UInt32 _Count;
             // The constant is positive, so the guard that falls back to 1 never applies here.
             _Count = 536870911;
-            UInt32 ret_val;
-            ret_val = _Count > 0 ? _Count : 1;
-            return ret_val;
+            UInt32 _Maxcount;
+            _Maxcount = _Count > 0 ? _Count : 1;
+            return _Maxcount;
         }
 
         public static std._Tree_nod_int_int._Node* IntMapNodeAllocatorAllocate(std.allocator_Tree_nod_int_int_Node* _this, UInt32 _Count)
         {
-            std._Tree_nod_int_int._Node* ret_val;
-            ret_val = AllocateIntMapNodes(_Count, (std._Tree_nod_int_int._Node*)((nint)0));
-            return ret_val;
+            std._Tree_nod_int_int._Node* _Nodes;
+            _Nodes = AllocateIntMapNodes(_Count, (std._Tree_nod_int_int._Node*)((nint)0));
+            return _Nodes;
         }
 
         public static void IntMapNodePointerAllocatorConstructElement(std.allocator_Tree_nod_int_int_Node_ptr* _this, std._Tree_nod_int_int._Node** _Ptr, std._Tree_nod_int_int._Node** _Val)
@@ -299,9 +299,9 @@ using System;
 
         public static std.vector_SUBSPACECTREDGE* SubspaceCtrEdgeListsUninitializedCopy(std.vector_vector_SUBSPACECTREDGE* _this, std.vector_vector_SUBSPACECTREDGE.const_iterator _First, std.vector_vector_SUBSPACECTREDGE.const_iterator _Last, std.vector_SUBSPACECTREDGE* _Ptr)
         {
-            std.vector_SUBSPACECTREDGE* ret_val;
-            ret_val = UninitializedCopySubspaceCtrEdgeLists(_First, _Last, _Ptr, (std.allocator_vector_SUBSPACECTREDGE*)((nint)_this + 0));
-            return ret_val;
+            std.vector_SUBSPACECTREDGE* _Destend;
+            _Destend = UninitializedCopySubspaceCtrEdgeLists(_First, _Last, _Ptr, (std.allocator_vector_SUBSPACECTREDGE*)((nint)_this + 0));
+            return _Destend;
         }
 
         public static void DestroyIntMapNode(std._Tree_nod_int_int._Node* _Ptr)
@@ -328,21 +328,21 @@ using System;
 
         public static std._Tree_nod_int_int._Node* AllocateIntMapNodes(UInt32 _Count, std._Tree_nod_int_int._Node* unused)
         {
-            void* ret_val;
+            void* _Nodes;
             // Each node is 24 bytes.
-            ret_val = @new(_Count * 24);
-            return (std._Tree_nod_int_int._Node*)(ret_val);
+            _Nodes = @new(_Count * 24);
+            return (std._Tree_nod_int_int._Node*)(_Nodes);
         }
 
         public static void ConstructIntMapNodePointer(std._Tree_nod_int_int._Node** _Ptr, std._Tree_nod_int_int._Node** _Val)
         {
-            std._Tree_nod_int_int._Node** ret_val;
+            std._Tree_nod_int_int._Node** _Placed;
             // The 4-byte slot at _Ptr is written only if the allocation result is non-null.
-            ret_val = (std._Tree_nod_int_int._Node**)(@new(4, _Ptr));
-            std._Tree_nod_int_int._Node** _Node_al = ret_val;
-            if (_Node_al != (std._Tree_nod_int_int._Node**)((nint)0))
+            _Placed = (std._Tree_nod_int_int._Node**)(@new(4, _Ptr));
+            std._Tree_nod_int_int._Node** _Slot = _Placed;
+            if (_Slot != (std._Tree_nod_int_int._Node**)((nint)0))
             {
-                *(int*)((nint)_Node_al + 0) = (int)(((std._Tree_nod_int_int._Node*)*(int*)((nint)_Val + 0)));
+                *(int*)((nint)_Slot + 0) = (int)(((std._Tree_nod_int_int._Node*)*(int*)((nint)_Val + 0)));
             }
             return;
         }
@@ -385,19 +385,19 @@ using System;
             Int32 _l;
             Int32 _intlist_ivec_off;
             Int32 ncycles;
-            std.vector_int* ret_val;
-            ret_val = IntVectorVectorAt((std.vector_vector_int*)((nint)region + 16), (UInt32)(regioni));
-            ncycles = (Int32)(IntVectorSize(ret_val));
+            std.vector_int* _regioncycles;
+            _regioncycles = IntVectorVectorAt((std.vector_vector_int*)((nint)region + 16), (UInt32)(regioni));
+            ncycles = (Int32)(IntVectorSize(_regioncycles));
             IntVectorVectorResize(cycles, (UInt32)(ncycles));
             for (_i = 0; _i < ncycles; _i++)
             {
                 _intlist_ivec_off = *(Int32*)((nint)IntVectorAt(IntVectorVectorAt((std.vector_vector_int*)((nint)region + 16), (UInt32)(regioni)), (UInt32)(_i)));
-                std.vector_int* ret_val0;
-                ret_val0 = IntVectorVectorAt((std.vector_vector_int*)((nint)region + 0), (UInt32)(_intlist_ivec_off));
-                _l = (Int32)(IntVectorSize(ret_val0));
-                std.vector_int* ret_val1;
-                ret_val1 = IntVectorVectorAt(cycles, (UInt32)(_i));
-                IntVectorResize(ret_val1, (UInt32)(_l));
+                std.vector_int* _intlist;
+                _intlist = IntVectorVectorAt((std.vector_vector_int*)((nint)region + 0), (UInt32)(_intlist_ivec_off));
+                _l = (Int32)(IntVectorSize(_intlist));
+                std.vector_int* _cycle;
+                _cycle = IntVectorVectorAt(cycles, (UInt32)(_i));
+                IntVectorResize(_cycle, (UInt32)(_l));
                 for (_j = 0; _j < _l; _j++)
                 {
                     Int32 id;
@@ -433,11 +433,11 @@ using System;
         /// </summary>
         public static Int32 HashMapBucketIndex(HashMap* _this, Int32 k1, Int32 k2)
         {
-            Int32 _x;
-            _x = (k1 & 255) << 8 | k2 & 255;
-            Int32 ret_val;
-            ret_val = _x & 65535;
-            return ret_val;
+            Int32 _packed;
+            _packed = (k1 & 255) << 8 | k2 & 255;
+            Int32 _bucket;
+            _bucket = _packed & 65535;
+            return _bucket;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -452,17 +452,17 @@ using System;
         public static Int32 HashMapFindOrInsert(HashMap* _this, Int32 k1, Int32 k2, Int32 index)
         {
             HashElement* _h;
-            Int32 _tmp;
-            Int32 _x;
+            Int32 _larger;
+            Int32 _bucket;
             // The pair is put in ascending order first, so (3,7) and (7,3) name the same entry.
             if (k1 > k2)
             {
-                _tmp = k1;
+                _larger = k1;
                 k1 = k2;
-                k2 = _tmp;
+                k2 = _larger;
             }
-            _x = HashMapBucketIndex(_this, k1, k2);
-            _h = ((HashElement*)*(int*)((nint)_this + _x * 4));
+            _bucket = HashMapBucketIndex(_this, k1, k2);
+            _h = ((HashElement*)*(int*)((nint)_this + _bucket * 4));
             // Each element is 16 bytes: k1 at 0, k2 at 4, the stored index at 8, and the next
             // pointer at 12. If the pair is already present, the stored index is returned and the
             // passed index is ignored.
@@ -475,8 +475,8 @@ using System;
             *(Int32*)((nint)_h + 0) = k1;
             *(Int32*)((nint)_h + 4) = k2;
             *(Int32*)((nint)_h + 8) = index;
-            *(int*)((nint)_h + 12) = (int)(((HashElement*)*(int*)((nint)_this + _x * 4)));
-            *(int*)((nint)_this + _x * 4) = (int)(_h);
+            *(int*)((nint)_h + 12) = (int)(((HashElement*)*(int*)((nint)_this + _bucket * 4)));
+            *(int*)((nint)_this + _bucket * 4) = (int)(_h);
             return index;
         }
 
@@ -487,48 +487,48 @@ using System;
         public static Int32 HashMapInsertOrAssign(HashMap* _this, Int32 k1, Int32 k2, Int32 index)
         {
             HashElement* _h;
-            Int32 _tmp;
-            Int32 _x;
+            Int32 _larger;
+            Int32 _bucket;
             if (k1 > k2)
             {
-                _tmp = k1;
+                _larger = k1;
                 k1 = k2;
-                k2 = _tmp;
+                k2 = _larger;
             }
-            _x = HashMapBucketIndex(_this, k1, k2);
-            _h = ((HashElement*)*(int*)((nint)_this + _x * 4));
+            _bucket = HashMapBucketIndex(_this, k1, k2);
+            _h = ((HashElement*)*(int*)((nint)_this + _bucket * 4));
             for (; _h != (HashElement*)((nint)0); _h = ((HashElement*)*(int*)((nint)_h + 12)))
                 if (*(Int32*)((nint)_h + 0) == k1 && *(Int32*)((nint)_h + 4) == k2)
                 {
                     *(Int32*)((nint)_h + 8) = index;
-                    Int32 ret_val;
-                    ret_val = index;
-                    return ret_val;
+                    Int32 _assigned;
+                    _assigned = index;
+                    return _assigned;
                 }
             _h = (HashElement*)(@new(16));
             *(Int32*)((nint)_h + 0) = k1;
             *(Int32*)((nint)_h + 4) = k2;
             *(Int32*)((nint)_h + 8) = index;
-            *(int*)((nint)_h + 12) = (int)(((HashElement*)*(int*)((nint)_this + _x * 4)));
-            *(int*)((nint)_this + _x * 4) = (int)(_h);
-            Int32 ret_val2;
-            ret_val2 = index;
-            return ret_val2;
+            *(int*)((nint)_h + 12) = (int)(((HashElement*)*(int*)((nint)_this + _bucket * 4)));
+            *(int*)((nint)_this + _bucket * 4) = (int)(_h);
+            Int32 _inserted;
+            _inserted = index;
+            return _inserted;
         }
 
         public static void HashMapDestruct(HashMap* _this)
         {
             HashElement* _h;
-            HashElement* _tmp;
+            HashElement* _next;
             Int32 _i;
             for (_i = 0; _i < 65536; _i++)
                 for (_h = ((HashElement*)*(int*)((nint)_this + _i * 4)); _h != (HashElement*)((nint)0);)
                 {
                     // The next pointer is read before the element is deleted, because it lives
                     // inside the freed block.
-                    _tmp = ((HashElement*)*(int*)((nint)_h + 12));
+                    _next = ((HashElement*)*(int*)((nint)_h + 12));
                     delete(_h);
-                    _h = _tmp;
+                    _h = _next;
                 }
             return;
         }
@@ -537,27 +537,27 @@ using System;
         {
             Int32 _i;
             Single _weight;
-            Single _tmp;
+            Single _maxattr;
             Int32 _iter;
-            Int32 ret_val0;
-            ret_val0 = (Int32)(IntVectorSize(nmedgelist));
+            Int32 _nmedgecount;
+            _nmedgecount = (Int32)(IntVectorSize(nmedgelist));
             // The bound is read once, so entries added to nmedgelist during SplitNonManifoldEdge are not visited by
             // this loop. _i, the position in nmedgelist, is what gets passed to SplitNonManifoldEdge, not the edge
             // id.
-            for (_i = 0; _i < ret_val0; _i++)
+            for (_i = 0; _i < _nmedgecount; _i++)
             {
-                Single ret_val1;
+                Single _edgelength;
                 // Vertex positions are 3 floats per vertex, and an edge's two endpoints are at
                 // edgelist[2e] and edgelist[2e+1].
-                ret_val1 = PointDistance(FloatVectorAt(verlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2)) * 3)), FloatVectorAt(verlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2 + 1)) * 3)));
-                _weight = (Single)(ret_val1);
-                // _tmp ends as the larger of the two endpoint attributes.
-                _tmp = *FloatVectorAt(verattrlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2))));
-                if (*FloatVectorAt(verattrlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2 + 1)))) > _tmp)
-                    _tmp = *FloatVectorAt(verattrlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2 + 1))));
+                _edgelength = PointDistance(FloatVectorAt(verlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2)) * 3)), FloatVectorAt(verlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2 + 1)) * 3)));
+                _weight = (Single)(_edgelength);
+                // _maxattr ends as the larger of the two endpoint attributes.
+                _maxattr = *FloatVectorAt(verattrlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2))));
+                if (*FloatVectorAt(verattrlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2 + 1)))) > _maxattr)
+                    _maxattr = *FloatVectorAt(verattrlist, (UInt32)(*IntVectorAt(edgelist, (UInt32)(*IntVectorAt(nmedgelist, (UInt32)(_i)) * 2 + 1))));
                 // The ratio is truncated toward zero. For example 5.0 / 2.0 gives 2, so SplitNonManifoldEdge runs,
                 // while 3.9 / 2.0 gives 1 and the edge is left alone.
-                _iter = (Int32)(_weight / _tmp);
+                _iter = (Int32)(_weight / _maxattr);
                 if (_iter > 1)
                     SplitNonManifoldEdge(_this, _iter, _i, verlist, verattrlist, edgelist, edge2facelist, nmedgelist, normedgelist, facelist, ver2edgehash);
             }
@@ -584,10 +584,10 @@ using System;
         {
             Int32 _i;
             Int32 _nmesh;
-            Int32 ret_val;
+            Int32 _nedges;
             // edgelist holds two ints per edge, so there is one weight per pair.
-            ret_val = (Int32)(IntVectorSize(edgelist) / 2);
-            _nmesh = ret_val;
+            _nedges = (Int32)(IntVectorSize(edgelist) / 2);
+            _nmesh = _nedges;
             for (_i = 0; _i < _nmesh; _i++)
                 *FloatVectorAt(wlist, (UInt32)(_i)) = 1;
             return;
@@ -610,9 +610,9 @@ using System;
             // other vertices. Every neighbour id must be below the count stored at offset 48.
             for (_ver2ip = 0; _ver2ip < _nmesh; _ver2ip++)
             {
-                std.vector_int* ret_val1;
-                ret_val1 = IntVectorVectorAt(verneighbr, (UInt32)(_ver2ip));
-                *(Int32*)((nint)_neighn + _ver2ip * 4) = (Int32)(IntVectorSize(ret_val1));
+                std.vector_int* _neighbours;
+                _neighbours = IntVectorVectorAt(verneighbr, (UInt32)(_ver2ip));
+                *(Int32*)((nint)_neighn + _ver2ip * 4) = (Int32)(IntVectorSize(_neighbours));
             }
             for (_verip = 0; _verip < _nmesh; _verip++)
             {

@@ -696,34 +696,34 @@ internal static unsafe partial class Module
 	/// </summary>
 	public static sbyte* NumPutFloatFormat(global::std.num_put_char* _this, sbyte* _Fmt, sbyte _Spec, int _Flags)
 	{
-		sbyte* ptr = _Fmt;
-		ptr[0] = 37;
-		ptr++;
+		sbyte* next = _Fmt;
+		next[0] = 37;
+		next++;
 		if ((_Flags & 0x20) != 0)
 		{
-			ptr[0] = 43;
-			ptr++;
+			next[0] = 43;
+			next++;
 		}
 		if ((_Flags & 0x10) != 0)
 		{
-			ptr[0] = 35;
-			ptr++;
+			next[0] = 35;
+			next++;
 		}
-		ptr[0] = 46;
-		ptr++;
-		ptr[0] = 42;
-		ptr++;
+		next[0] = 46;
+		next++;
+		next[0] = 42;
+		next++;
 		if (_Spec != 0)
 		{
-			ptr[0] = _Spec;
-			ptr++;
+			next[0] = _Spec;
+			next++;
 		}
 		// A float field of 0x2000 gives 'f' and 0x1000 gives 'e'. Anything else, including both
 		// bits set, gives 'g'. For example, flags 0x2020 with _Spec 'L' give "%+.*Lf".
 		int floatField = _Flags & 0x3000;
-		ptr[0] = (sbyte)((floatField == 8192) ? 102 : ((floatField != 4096) ? 103 : 101));
-		ptr++;
-		ptr[0] = 0;
+		next[0] = (sbyte)((floatField == 8192) ? 102 : ((floatField != 4096) ? 103 : 101));
+		next++;
+		next[0] = 0;
 		return _Fmt;
 	}
 
@@ -734,41 +734,41 @@ internal static unsafe partial class Module
 	/// </summary>
 	public static sbyte* NumPutIntegerFormat(global::std.num_put_char* _this, sbyte* _Fmt, sbyte* _Spec, int _Flags)
 	{
-		sbyte* ptr = _Fmt;
-		ptr[0] = 37;
-		ptr++;
+		sbyte* next = _Fmt;
+		next[0] = 37;
+		next++;
 		if ((_Flags & 0x20) != 0)
 		{
-			ptr[0] = 43;
-			ptr++;
+			next[0] = 43;
+			next++;
 		}
 		if ((_Flags & 8) != 0)
 		{
-			ptr[0] = 35;
-			ptr++;
+			next[0] = 35;
+			next++;
 		}
 		// A length letter 'L' is written as "I64", so "Ld" becomes "%I64d". Any other first char
 		// is copied as it is.
 		if (*_Spec != 76)
 		{
-			ptr[0] = *_Spec;
-			ptr++;
+			next[0] = *_Spec;
+			next++;
 		}
 		else
 		{
-			ptr[0] = 73;
-			ptr++;
-			ptr[0] = 54;
-			ptr++;
-			ptr[0] = 52;
-			ptr++;
+			next[0] = 73;
+			next++;
+			next[0] = 54;
+			next++;
+			next[0] = 52;
+			next++;
 		}
 		// A base field of 0x400 gives 'o'. A base field of 0x800 gives 'x', or 'X' when flag 4 is
 		// set. Anything else keeps _Spec[1]. For example, _Spec "ld" with flags 0x804 gives "%lX".
 		int baseField = _Flags & 0xE00;
-		ptr[0] = (sbyte)((baseField == 1024) ? 111 : ((baseField != 2048) ? _Spec[1] : (((_Flags & 4) != 0) ? 88 : 120)));
-		ptr++;
-		ptr[0] = 0;
+		next[0] = (sbyte)((baseField == 1024) ? 111 : ((baseField != 2048) ? _Spec[1] : (((_Flags & 4) != 0) ? 88 : 120)));
+		next++;
+		next[0] = 0;
 		return _Fmt;
 	}
 
@@ -926,18 +926,18 @@ internal static unsafe partial class Module
 
 	/// <summary>
 	/// The maximum element count for 16-byte elements: 268435455 * 16 = 4294967280 still fits in 32
-	/// bits. The zero test never holds, so num is always returned.
+	/// bits. The zero test never holds, so maxCount is always returned.
 	/// </summary>
 	public static uint SubspaceCtrVerListAllocatorMaxSize(global::std.allocator_vector_SUBSPACECTRVER* _this)
 	{
-		uint num = 268435455u;
-		return (0 >= num) ? 1u : num;
+		uint maxCount = 268435455u;
+		return (0 >= maxCount) ? 1u : maxCount;
 	}
 
 	public static uint SubspaceCtrEdgeListAllocatorMaxSize(global::std.allocator_vector_SUBSPACECTREDGE* _this)
 	{
-		uint num = 268435455u;
-		return (0 >= num) ? 1u : num;
+		uint maxCount = 268435455u;
+		return (0 >= maxCount) ? 1u : maxCount;
 	}
 
 	/// <summary>
@@ -946,8 +946,8 @@ internal static unsafe partial class Module
 	/// </summary>
 	public static uint EdgeRegItemAllocatorMaxSize(global::std.allocator_EdgeRegItem* _this)
 	{
-		uint num = 214748364u;
-		return (0 >= num) ? 1u : num;
+		uint maxCount = 214748364u;
+		return (0 >= maxCount) ? 1u : maxCount;
 	}
 
 	public static global::std.ostreambuf_iterator_char* OstreambufIteratorDereference(global::std.ostreambuf_iterator_char* _this)
@@ -1002,10 +1002,10 @@ internal static unsafe partial class Module
 		}
 		// _Count is clipped to what _Right holds after _Roff. For example, a length of 5, _Roff 3
 		// and _Count 10 copy 2 chars.
-		uint num = StringSize(_Right) - _Roff;
-		if (num < _Count)
+		uint available = StringSize(_Right) - _Roff;
+		if (available < _Count)
 		{
-			_Count = num;
+			_Count = available;
 		}
 		if ((uint)((int)BasicStringNpos - ((int*)_this)[5]) <= _Count)
 		{

@@ -277,24 +277,24 @@ internal static unsafe partial class Module
 
         // The count is clamped to what remains after _Roff. For example, size 10, _Roff 4 and
         // _Count 100 copy 6 characters.
-        uint num = StringSize(_Right) - _Roff;
-        if (_Count < num)
+        uint copyCount = StringSize(_Right) - _Roff;
+        if (_Count < copyCount)
         {
-            num = _Count;
+            copyCount = _Count;
         }
 
-        // Taking a substring of itself needs no copy. The tail after _Roff + num is erased first,
+        // Taking a substring of itself needs no copy. The tail after _Roff + copyCount is erased first,
         // then the head before _Roff. Erasing the head first would shift the tail and make the
         // second offset wrong.
         if (_this == _Right)
         {
-            StringErase(_this, _Roff + num, BasicStringNpos);
+            StringErase(_this, _Roff + copyCount, BasicStringNpos);
             StringErase(_this, 0u, _Roff);
         }
-        else if (StringGrow(_this, num, false))
+        else if (StringGrow(_this, copyCount, false))
         {
-            CharTraitsCopy(StringMyptr(_this), StringMyptrConst(_Right) + (int)_Roff, num);
-            StringEos(_this, num);
+            CharTraitsCopy(StringMyptr(_this), StringMyptrConst(_Right) + (int)_Roff, copyCount);
+            StringEos(_this, copyCount);
         }
 
         return _this;
@@ -310,13 +310,13 @@ internal static unsafe partial class Module
     {
         if (_Built && *(uint*)((nint)_this + 24) >= 16)
         {
-            sbyte* num = (sbyte*)(*(int*)((nint)_this + 4));
+            sbyte* heapPtr = (sbyte*)(*(int*)((nint)_this + 4));
             if (0 < _Newsize)
             {
-                CharTraitsCopy((sbyte*)((nint)_this + 4), num, _Newsize);
+                CharTraitsCopy((sbyte*)((nint)_this + 4), heapPtr, _Newsize);
             }
 
-            CharAllocatorDeallocate((std.allocator_char*)_this, num, *(uint*)((nint)_this + 24) + 1);
+            CharAllocatorDeallocate((std.allocator_char*)_this, heapPtr, *(uint*)((nint)_this + 24) + 1);
         }
 
         *(int*)((nint)_this + 24) = 15;
@@ -349,21 +349,21 @@ internal static unsafe partial class Module
             StringBaseXran((std._String_base*)_this);
         }
 
-        uint num = DebugHeapBasicStringSize(_Right) - _Roff;
-        if (_Count < num)
+        uint copyCount = DebugHeapBasicStringSize(_Right) - _Roff;
+        if (_Count < copyCount)
         {
-            num = _Count;
+            copyCount = _Count;
         }
 
         if (_this == _Right)
         {
-            DebugHeapBasicStringErase(_this, _Roff + num, DebugHeapStringNpos);
+            DebugHeapBasicStringErase(_this, _Roff + copyCount, DebugHeapStringNpos);
             DebugHeapBasicStringErase(_this, 0u, _Roff);
         }
-        else if (DebugHeapBasicStringGrow(_this, num, false))
+        else if (DebugHeapBasicStringGrow(_this, copyCount, false))
         {
-            CharTraitsCopy(DebugHeapBasicStringMyptr(_this), DebugHeapBasicStringMyptrConst(_Right) + (int)_Roff, num);
-            DebugHeapBasicStringEos(_this, num);
+            CharTraitsCopy(DebugHeapBasicStringMyptr(_this), DebugHeapBasicStringMyptrConst(_Right) + (int)_Roff, copyCount);
+            DebugHeapBasicStringEos(_this, copyCount);
         }
 
         return _this;
@@ -373,13 +373,13 @@ internal static unsafe partial class Module
     {
         if (_Built && *(uint*)((nint)_this + 24) >= 16)
         {
-            sbyte* num = (sbyte*)(*(int*)((nint)_this + 4));
+            sbyte* heapPtr = (sbyte*)(*(int*)((nint)_this + 4));
             if (0 < _Newsize)
             {
-                CharTraitsCopy((sbyte*)((nint)_this + 4), num, _Newsize);
+                CharTraitsCopy((sbyte*)((nint)_this + 4), heapPtr, _Newsize);
             }
 
-            DebugHeapAllocatorDeallocate((std._DebugHeapAllocator_char*)_this, num, *(uint*)((nint)_this + 24) + 1);
+            DebugHeapAllocatorDeallocate((std._DebugHeapAllocator_char*)_this, heapPtr, *(uint*)((nint)_this + 24) + 1);
         }
 
         *(int*)((nint)_this + 24) = 15;
@@ -417,8 +417,8 @@ internal static unsafe partial class Module
         if (0 < _Count)
         {
             CharTraitsMove(StringMyptr(_this) + (int)_Off, StringMyptr(_this) + (int)_Off + (int)_Count, *(uint*)((nint)_this + 20) - _Off - _Count);
-            uint num = *(uint*)((nint)_this + 20) - _Count;
-            StringEos(_this, num);
+            uint newSize = *(uint*)((nint)_this + 20) - _Count;
+            StringEos(_this, newSize);
         }
 
         return _this;
@@ -443,17 +443,17 @@ internal static unsafe partial class Module
         }
         else if (_Trim && _Newsize < 16)
         {
-            uint num;
+            uint keepCount;
             if (_Newsize < (uint)(*(int*)((nint)_this + 20)))
             {
-                num = _Newsize;
+                keepCount = _Newsize;
             }
             else
             {
-                num = (uint)(*(int*)((nint)_this + 20));
+                keepCount = (uint)(*(int*)((nint)_this + 20));
             }
 
-            StringTidy(_this, true, num);
+            StringTidy(_this, true, keepCount);
         }
         else if (_Newsize == 0)
         {
@@ -493,8 +493,8 @@ internal static unsafe partial class Module
         if (0 < _Count)
         {
             CharTraitsMove(DebugHeapBasicStringMyptr(_this) + (int)_Off, DebugHeapBasicStringMyptr(_this) + (int)_Off + (int)_Count, *(uint*)((nint)_this + 20) - _Off - _Count);
-            uint num = *(uint*)((nint)_this + 20) - _Count;
-            DebugHeapBasicStringEos(_this, num);
+            uint newSize = *(uint*)((nint)_this + 20) - _Count;
+            DebugHeapBasicStringEos(_this, newSize);
         }
 
         return _this;
@@ -519,17 +519,17 @@ internal static unsafe partial class Module
         }
         else if (_Trim && _Newsize < 16)
         {
-            uint num;
+            uint keepCount;
             if (_Newsize < (uint)(*(int*)((nint)_this + 20)))
             {
-                num = _Newsize;
+                keepCount = _Newsize;
             }
             else
             {
-                num = (uint)(*(int*)((nint)_this + 20));
+                keepCount = (uint)(*(int*)((nint)_this + 20));
             }
 
-            DebugHeapBasicStringTidy(_this, true, num);
+            DebugHeapBasicStringTidy(_this, true, keepCount);
         }
         else if (_Newsize == 0)
         {
@@ -561,16 +561,16 @@ internal static unsafe partial class Module
     /// </summary>
     public unsafe static uint StringMaxSize(std.basic_string_char* _this)
     {
-        uint num = CharAllocatorMaxSize((std.allocator_char*)_this);
-        int num2 = ((num > 1) ? ((int)num - 1) : 1);
-        return (uint)num2;
+        uint allocatorMax = CharAllocatorMaxSize((std.allocator_char*)_this);
+        int maxSize = ((allocatorMax > 1) ? ((int)allocatorMax - 1) : 1);
+        return (uint)maxSize;
     }
 
     public unsafe static uint DebugHeapBasicStringMaxSize(std.basic_string_char_DebugHeapAllocator* _this)
     {
-        uint num = CharAllocatorMaxSize((std.allocator_char*)_this);
-        int num2 = ((num > 1) ? ((int)num - 1) : 1);
-        return (uint)num2;
+        uint allocatorMax = CharAllocatorMaxSize((std.allocator_char*)_this);
+        int maxSize = ((allocatorMax > 1) ? ((int)allocatorMax - 1) : 1);
+        return (uint)maxSize;
     }
 
     public unsafe static sbyte* CharAllocatorAllocate(std.allocator_char* _Alval, uint _Count)
@@ -646,8 +646,8 @@ internal static unsafe partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe static bool Ios_Base_Fail(std.ios_base* _this)
     {
-        int num = (((Ios_Base_RdState(_this) & 6) == 0) ? 0 : 1);
-        byte result = (byte)num;
+        int failed = (((Ios_Base_RdState(_this) & 6) == 0) ? 0 : 1);
+        byte result = (byte)failed;
         return result != 0;
     }
 
