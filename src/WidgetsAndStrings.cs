@@ -22,7 +22,7 @@ internal static unsafe partial class Module
         return (sbyte*)_Result;
     }
 
-    public unsafe static std._Container_base* CharTraitsOperatorAssign(std._Container_base* _Left, std._Container_base* _Right)
+    public unsafe static std._Container_base* ContainerBaseAssign(std._Container_base* _Left, std._Container_base* _Right)
     {
         return _Left;
     }
