@@ -29,7 +29,7 @@ public unsafe class SubspaceTests
     // A vertex within PlaneDistanceTolerance of a plane counts as on it: its edge is not split there. One just
     // beyond PlaneDistanceTolerance is split at the plane, where a new vertex (no whole-data vertex) starts the part.
     [Fact]
-    public void VertexWithinRoOfAPlaneIsOnIt()
+    public void VertexWithinThePlaneDistanceToleranceIsOnIt()
     {
         string file = TestObjects.TempFile("planes 2\nplane 0 0 1 0\nvertices 4\n-0.0005 1 0\n3 1 0\n-0.01 -1 0\n3 -1 0\nedges 2\n0 1 1 0\n2 3 1 0\nplane 1 0 0 0\nvertices 2\n0 -5 -5\n0 5 5\nedges 1\n0 1 1 0\n");
         GLWindow* view = TestObjects.Computed(file);
