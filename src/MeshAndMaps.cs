@@ -185,7 +185,7 @@ using System;
         {
             Byte _Notequal;
             _Notequal = (Byte)(!(IntMapConstIteratorEqual(_this, _Right)) ? 1 : 0);
-            return _Notequal != 0 ? true : false;
+            return _Notequal != 0;
         }
 
         public static std._Tree_nod_int_int._Node* IntMapTreeMax(std._Tree_nod_int_int._Node* _Pnode)
@@ -740,7 +740,7 @@ using System;
         /// </summary>
         public static void MeshToggleFlatShading(Mesh* _this)
         {
-            *(Boolean*)((nint)_this + 316) = *(Byte*)((nint)_this + 316) == 0 ? true : false;
+            *(Boolean*)((nint)_this + 316) = *(Byte*)((nint)_this + 316) == 0;
             return;
         }
 
@@ -752,13 +752,13 @@ using System;
 
         public static void MeshToggleOutline(Mesh* _this)
         {
-            *(Boolean*)((nint)_this + 318) = *(Byte*)((nint)_this + 318) == 0 ? true : false;
+            *(Boolean*)((nint)_this + 318) = *(Byte*)((nint)_this + 318) == 0;
             return;
         }
 
         public static void MeshToggleSurface(Mesh* _this)
         {
-            *(Boolean*)((nint)_this + 319) = *(Byte*)((nint)_this + 319) == 0 ? true : false;
+            *(Boolean*)((nint)_this + 319) = *(Byte*)((nint)_this + 319) == 0;
             return;
         }
 
@@ -770,7 +770,7 @@ using System;
 
         public static void MeshToggleCurrentPartOnly(Mesh* _this)
         {
-            *(Boolean*)((nint)_this + 321) = *(Byte*)((nint)_this + 321) == 0 ? true : false;
+            *(Boolean*)((nint)_this + 321) = *(Byte*)((nint)_this + 321) == 0;
             return;
         }
 
